@@ -1,0 +1,121 @@
+using System;
+using System.Runtime.InteropServices;
+using daltavik.Controls.ffPlayer;
+using PublicUntility;
+using daltavik.Controls;
+using System.IO;
+using ProjectInfoManager;
+
+namespace daltavik.client.DVDCreater
+{
+    /// <summary>
+    /// Converts each entry of ParamLists.ListFileInfo into one VOB file, one after another on the
+    /// calling thread, with progress reported out of 10000.
+    /// </summary>
+    class CreateVOB : IProcessor
+    {
+        private const int _PROCESS_SCALE = 10000;
+
+        private bool _isConverting;
+        private long _convertedTime;
+
+        private ConvertOption _option;
+        private int _now;
+        private IntPtr _timeLineConverter;
+        private bool _isStop;
+
+        public CreateVOB(ConvertOption option)
+        {
+            _option = option;
+            _timeLineConverter = IntPtr.Zero;
+        }
+
+        public void StartCreate()
+        {
+            // The stop flag is only checked between files; Stop also aborts the one in progress.
+            for (int i = 0; i < ParamLists.ListFileInfo.Count && !_isStop; i++)
+            {
+                CreateOneVideo(i);
+            }
+        }
+
+        private void CreateOneVideo(int i)
+        {
+            try
+            {
+                System.Diagnostics.Trace.WriteLine("[Info] Start create one video.");
+                FileItemInfo fileInfo = ParamLists.ListFileInfo[i];
+                // A missing entry is logged and skipped, and later files are still converted.
+                if (fileInfo == null)
+                {
+                    System.Diagnostics.Trace.WriteLine("[Error] File info not found in edit, file index=" + i + ".");
+                    ParamLists.ListFileInfo.WriteAllFileToLog();
+                    return;
+                }
+                string strPath = fileInfo.FileName;
+                // ConvertPath must end with a separator. Index 0 gives title_01_00.vob and index 9
+                // gives title_10_00.vob.
+                _option.outfile = ParamLists.ConvertPath + (i < 9 ? "title_0" : "title_") + (i + 1) + "_00.vob";
+                Int32 l1 = Marshal.SizeOf(_option);
+                IntPtr pm1 = Marshal.AllocHGlobal(l1);
+                Marshal.StructureToPtr(_option, pm1, true);
+                MediaItem mediaItem = fileInfo.MediaItem;
+                Int32 l2 = Marshal.SizeOf(mediaItem);
+                IntPtr pm2 = Marshal.AllocHGlobal(l2);
+                Marshal.StructureToPtr(mediaItem, pm2, true);
+                _timeLineConverter = daltavik.Controls.ffPlayer.NativeMethods.VideoConverter_CreateConverterObj();
+                System.Diagnostics.Trace.WriteLine("[Info] Start create video on cur thread.");
+                // GetCurrentValue and Stop only touch the native converter while this flag is set.
+                _isConverting = true;
+                int ret = daltavik.Controls.ffPlayer.NativeMethods.VideoConverter_ConvertOnCurThread(_timeLineConverter, pm2, 1, pm1, (IntPtr)0, 0, 0, (IntPtr)0);
+                _isConverting = false;
+                _convertedTime = mediaItem.MediaEndPos - mediaItem.MediaStartPos;
+                System.Diagnostics.Trace.WriteLine("[Info] End convert video. The result code is " + ret + ".");
+            }
+            catch (Exception err)
+            {
+                System.Diagnostics.Trace.WriteLine("[Error] Failed to convert video, error:" + err.Message);
+                System.Windows.Forms.MessageBox.Show(err.ToString());
+            }
+            // Outside the try so the converter is destroyed even after an exception.
+            if (_timeLineConverter != IntPtr.Zero)
+            {
+                daltavik.Controls.ffPlayer.NativeMethods.VideoConverter_DestoryObj(_timeLineConverter);
+                _timeLineConverter = IntPtr.Zero;
+            }
+        }
+
+        public int GetCurrentValue()
+        {
+            if (_isConverting && _timeLineConverter != IntPtr.Zero)
+            {
+                long nCurTime = daltavik.Controls.ffPlayer.NativeMethods.DvdMark_GetCurrentTime(_timeLineConverter);
+                // Times are measured against seconds times 1,000,000, so they are taken as
+                // microseconds. E.g. 30 s done of 120 s in total gives 2500. AllDurationSeconds
+                // must be nonzero.
+                _now = (int)(((nCurTime + _convertedTime) * _PROCESS_SCALE) / (ParamLists.ListFileInfo.AllDurationSeconds * 1000000));
+            }
+            // Between conversions the last computed value is returned.
+            return _now;
+        }
+
+        public int GetTotal()
+        {
+            return _PROCESS_SCALE;
+        }
+
+        public string GetProcessorName()
+        {
+            return "Converting videos";
+        }
+
+        public void Stop()
+        {
+            _isStop = true;
+            if (_isConverting && _timeLineConverter != IntPtr.Zero)
+            {
+                daltavik.Controls.ffPlayer.NativeMethods.VideoConverter_AbortObj(_timeLineConverter);
+            }
+        }
+    }
+}
