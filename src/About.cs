@@ -6,10 +6,6 @@ using System.Windows.Forms;
 using System.Threading;
 using PublicUntility;
 using CustControls;
-using daltavik.client.DVDCreater.ProjectPSManager;
-using daltavik.client.DVDCreater.DVDBurn;
-using DRM.Controls_2;
-using PublicUntility.Tools.NetWork;
 using FaceManager;
 using daltavik.Controls;
 

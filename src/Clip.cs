@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 using daltavik.Controls;
-using daltavik.Controls.ffPlayer;
+using static daltavik.Controls.ffPlayer;
 using CustControls;
 using PublicUntility;
 

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 using daltavik.Controls;
-using PublicUntility.UtilityHelper;
+using static PublicUntility.UtilityHelper;
 using System.Windows.Forms;
 using PublicUntility;
 

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using PublicUntility;
 using System.Windows.Forms;
-using PublicUntility.UtilityHelper;
+using static PublicUntility.UtilityHelper;
 namespace daltavik.client.DVDCreater
 {
     class CreatePicture : IProcessor

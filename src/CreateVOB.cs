@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using daltavik.Controls.ffPlayer;
+using static daltavik.Controls.ffPlayer;
 using PublicUntility;
 using daltavik.Controls;
 using System.IO;

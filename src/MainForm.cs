@@ -12,16 +12,15 @@ using System.Windows.Forms;
 using CustControls;
 
 using daltavik.Controls;
-using daltavik.Controls.ffPlayer;
+using static daltavik.Controls.ffPlayer;
 
 using FaceManager;
 
 using ProjectInfoManager;
 
 using PublicUntility;
-using PublicUntility.VideoPlay;
+using static PublicUntility.VideoPlay;
 using System.Diagnostics;
-using XPBurnComponent;
 
 namespace daltavik.client.DVDCreater
 {

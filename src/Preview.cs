@@ -7,7 +7,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using daltavik.Controls;
-using daltavik.Controls.ffPlayer;
+using static daltavik.Controls.ffPlayer;
 using PublicUntility;
 using System.Media;
 using CustControls;

@@ -4,6 +4,19 @@ namespace daltavik.client.DVDCreater
 {
     public static class MsgBox
     {
+        public enum TYPE { OK = 1, ALERT = 5 }
+        public enum DialogType { CustomerError = 1 }
+
+        public static bool Show(string MessageTitle, string MessageBody, TYPE sType)
+        {
+            return Show(MessageTitle, MessageBody, (int)sType);
+        }
+
+        public static bool Show(string MessageTitle, string MessageBody, DialogType sType)
+        {
+            return Show(MessageTitle, MessageBody, (int)sType);
+        }
+
         /// <summary>
         /// Blocks until the modal dialog closes, then returns its isYES flag; TopMost keeps it
         /// above other windows.

@@ -1,10 +1,10 @@
 using CustControls;
 using daltavik.Controls;
-using daltavik.Controls.ffPlayer;
+using static daltavik.Controls.ffPlayer;
 using FaceManager;
 using PublicUntility;
 using PublicUntility.SDvdCreator;
-using PublicUntility.UtilityHelper;
+using static PublicUntility.UtilityHelper;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

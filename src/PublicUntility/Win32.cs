@@ -1,0 +1,43 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+namespace PublicUntility
+{
+    public static partial class Win32
+    {
+        public const int WM_NCPAINT = 0x0085;
+        public const int WM_NCACTIVATE = 0x0086;
+        public const int WM_NCHITTEST = 0x0084;
+        public const int WM_NCLBUTTONDBLCLK = 0x00A3;
+        public const int HTCAPTION = 2;
+        public const int HTLEFT = 10;
+        public const int HTRIGHT = 11;
+        public const int HTTOP = 12;
+        public const int HTTOPLEFT = 13;
+        public const int HTTOPRIGHT = 14;
+        public const int HTBOTTOM = 15;
+        public const int HTBOTTOMLEFT = 16;
+        public const int HTBOTTOMRIGHT = 17;
+        public static bool ReleaseCapture() { throw new NotImplementedException(); }
+        public static IntPtr SendMessage(IntPtr hWnd, int msg, int wParam, int lParam) { throw new NotImplementedException(); }
+        public static int LOWORD(int value) { throw new NotImplementedException(); }
+        public static int HIWORD(int value) { throw new NotImplementedException(); }
+    }
+
+    public enum IntPtrHTandMsg
+    {
+        CLIENT = 1,
+        LEFT = 10,
+        RIGHT = 11,
+        TOP = 12,
+        TOPLEFT = 13,
+        TOPRIGHT = 14,
+        BOTTOM = 15,
+        LEFTBOTTOM = 16,
+        RIGHTBOTTOM = 17,
+    }
+}
