@@ -1,19 +1,18 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
+// Stand-in for the maker's licence library (the registration DLL). The licence server and its keys
+// cannot be had here, so every licence check refuses: no name, code, setting or date registers a
+// copy. The system check reports a sound system.
 using System.Runtime.InteropServices;
-using System.Windows.Forms;
 
 namespace PublicUntility.RegistInfo
 {
     public enum RegistResult
     {
-        Success,
+        Success = 0,
+        InvalidCode = 1,
     }
 
-    [Serializable]
-    public partial struct RegistrationInfo
+    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
+    public struct RegistrationInfo
     {
         public string companyName;
         public string productName;
@@ -21,11 +20,31 @@ namespace PublicUntility.RegistInfo
         public string md5LicenseCode;
     }
 
-    public static partial class NativeMethods
+    public static class NativeMethods
     {
-        public static int checkSystemBroken() { throw new NotImplementedException(); }
-        public static string getErrorInfo(int code, string msg, int flag) { throw new NotImplementedException(); }
-        public static int checkRegCode(ref RegistrationInfo info) { throw new NotImplementedException(); }
-        public static RegistResult CheckRegCode(string userName, string licenseCode) { throw new NotImplementedException(); }
+        /// <summary>
+        /// The result checkRegCode gives for a copy that is not registered.
+        /// </summary>
+        public const int Unregistered = 1;
+
+        public static int checkSystemBroken()
+        {
+            return 0;
+        }
+
+        public static string getErrorInfo(int code, string msg, int flag)
+        {
+            return "The system check failed, code=" + code + ".";
+        }
+
+        public static int checkRegCode(ref RegistrationInfo info)
+        {
+            return Unregistered;
+        }
+
+        public static RegistResult CheckRegCode(string userName, string licenseCode)
+        {
+            return RegistResult.InvalidCode;
+        }
     }
 }

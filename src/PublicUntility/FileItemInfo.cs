@@ -1,14 +1,14 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.Drawing;
-using System.Runtime.InteropServices;
-using System.Windows.Forms;
 
 namespace PublicUntility
 {
+    /// <summary>
+    /// One imported video: its file, its engine settings (trim, edits, watermark), its screenshot
+    /// frames and thumbnail.
+    /// </summary>
     [Serializable]
-    public partial class FileItemInfo
+    public class FileItemInfo
     {
         public string FileName { get; set; }
         public daltavik.Controls.MediaItem MediaItem { get; set; }
@@ -16,6 +16,13 @@ namespace PublicUntility
         public bool ScreenshotCreated { get; set; }
         public Image Thumbnail { get; set; }
         public int WatermarkSelect { get; set; }
-        public long OuputTimeSecond { get { throw new NotImplementedException(); } }
+
+        /// <summary>
+        /// Seconds of the kept part (from MediaStartPos to MediaEndPos).
+        /// </summary>
+        public long OuputTimeSecond
+        {
+            get { return (MediaItem.MediaEndPos - MediaItem.MediaStartPos) / 1000000; }
+        }
     }
 }

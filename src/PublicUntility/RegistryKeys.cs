@@ -1,15 +1,30 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Runtime.InteropServices;
-using System.Windows.Forms;
+using Microsoft.Win32;
 
 namespace PublicUntility
 {
-    public partial class RegistryKeys
+    /// <summary>
+    /// Reads values under one registry hive ("CURRENT_USER" or "LOCAL_MACHINE").
+    /// </summary>
+    public class RegistryKeys
     {
-        public RegistryKeys(string hive) { }
-        public string GetRegVal(string keyPath, string valueName, string defaultValue) { throw new NotImplementedException(); }
+        private readonly RegistryKey _hive;
+
+        public RegistryKeys(string hive)
+        {
+            _hive = hive == "LOCAL_MACHINE" ? Registry.LocalMachine : Registry.CurrentUser;
+        }
+
+        /// <summary>
+        /// The value as a string, or defaultValue when the key or value is missing.
+        /// </summary>
+        public string GetRegVal(string keyPath, string valueName, string defaultValue)
+        {
+            using (RegistryKey key = _hive.OpenSubKey(keyPath))
+            {
+                object value = key == null ? null : key.GetValue(valueName);
+                return value == null ? defaultValue : value.ToString();
+            }
+        }
     }
 }

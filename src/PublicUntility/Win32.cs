@@ -1,12 +1,11 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Runtime.InteropServices;
-using System.Windows.Forms;
 
 namespace PublicUntility
 {
+    /// <summary>
+    /// Window message and hit-test codes, and the word helpers for message parameters. The user32
+    /// calls themselves are in the user32 stand-in (stubs/User32.cs).
+    /// </summary>
     public static partial class Win32
     {
         public const int WM_NCPAINT = 0x0085;
@@ -22,12 +21,21 @@ namespace PublicUntility
         public const int HTBOTTOM = 15;
         public const int HTBOTTOMLEFT = 16;
         public const int HTBOTTOMRIGHT = 17;
-        public static bool ReleaseCapture() { throw new NotImplementedException(); }
-        public static IntPtr SendMessage(IntPtr hWnd, int msg, int wParam, int lParam) { throw new NotImplementedException(); }
-        public static int LOWORD(int value) { throw new NotImplementedException(); }
-        public static int HIWORD(int value) { throw new NotImplementedException(); }
+
+        public static int LOWORD(int value)
+        {
+            return (short)(value & 0xFFFF);
+        }
+
+        public static int HIWORD(int value)
+        {
+            return (short)((value >> 16) & 0xFFFF);
+        }
     }
 
+    /// <summary>
+    /// Hit-test results for WM_NCHITTEST.
+    /// </summary>
     public enum IntPtrHTandMsg
     {
         CLIENT = 1,
