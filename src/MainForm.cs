@@ -807,7 +807,7 @@ namespace daltavik.client.DVDCreater
                         for (int i_sub = 0; i_sub < listMenulst[i_series].Count; i_sub++)
                         {
                             var detail = listMenulst[i_series][i_sub];
-                            CustomSideBarSubItem subitem = new CustomSideBarSubItem(i_sub, Image.FromFile(ParamLists.templetePath + "\\" + detail.thumImage.Replace(@"/", @"\")), 86, 68, detail.thumImage, 0);
+                            CustomSideBarSubItem subitem = new CustomSideBarSubItem(i_sub, Image.FromFile(Path.Combine(ParamLists.templetePath, detail.thumImage)), 86, 68, detail.thumImage, 0);
                             subitem.SettingClick += subItem_SettingClick;
                             subitem.ItemClick += subItem_ItemClick;
                             if (i_series == 0 && i_sub == 0)
