@@ -1,16 +1,35 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.Drawing;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace daltavik.Controls
 {
+    /// <summary>
+    /// Skinned button with one image per mouse state. ButtonState "Normal" uses the Mou* set,
+    /// any other state the Mou*Change set. Caption is drawn centred over the image.
+    /// </summary>
     public partial class ButtonControl : System.Windows.Forms.UserControl
     {
-        public string ButtonState { get; set; }
-        public string Caption { get; set; }
+        private string buttonState = "Normal";
+        private string caption = "";
+        private bool isHover;
+        private bool isDown;
+
+        public ButtonControl()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint, true);
+        }
+
+        public string ButtonState
+        {
+            get { return buttonState; }
+            set { buttonState = value; Invalidate(); }
+        }
+        public string Caption
+        {
+            get { return caption; }
+            set { caption = value; Invalidate(); }
+        }
         public bool LabHint { get; set; }
         public Image MouDisabled { get; set; }
         public Image MouDisabledChange { get; set; }
@@ -20,5 +39,67 @@ namespace daltavik.Controls
         public Image MouMouseOnChange { get; set; }
         public Image MouNormal { get; set; }
         public Image MouNormalChange { get; set; }
+
+        private Image StateImage()
+        {
+            bool normalSet = buttonState == "Normal";
+            if (!Enabled)
+            {
+                return normalSet ? MouDisabled : MouDisabledChange;
+            }
+            if (isDown)
+            {
+                return normalSet ? MouMouseDown : MouMouseDownChange;
+            }
+            if (isHover)
+            {
+                return normalSet ? MouMouseOn : MouMouseOnChange;
+            }
+            return normalSet ? MouNormal : MouNormalChange;
+        }
+
+        protected override void OnMouseEnter(EventArgs e)
+        {
+            isHover = true;
+            Invalidate();
+            base.OnMouseEnter(e);
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            isHover = false;
+            isDown = false;
+            Invalidate();
+            base.OnMouseLeave(e);
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            isDown = e.Button == MouseButtons.Left;
+            Invalidate();
+            base.OnMouseDown(e);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            isDown = false;
+            Invalidate();
+            base.OnMouseUp(e);
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            Image image = StateImage() ?? MouNormal;
+            if (image != null)
+            {
+                e.Graphics.DrawImage(image, ClientRectangle);
+            }
+            if (!string.IsNullOrEmpty(caption))
+            {
+                TextRenderer.DrawText(e.Graphics, caption, Font, ClientRectangle, ForeColor,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
+            }
+        }
     }
 }

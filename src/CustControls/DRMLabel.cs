@@ -1,13 +1,18 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.Drawing;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace CustControls
 {
+    /// <summary>
+    /// Label with a transparent background, so the skin picture behind it shows through.
+    /// </summary>
     public partial class DRMLabel : System.Windows.Forms.Label
     {
+        public DRMLabel()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.OptimizedDoubleBuffer, true);
+            BackColor = Color.Transparent;
+        }
     }
 }
