@@ -5,7 +5,10 @@ cd "$(dirname "$0")"
 dotnet build tests/Tests.csproj -c Release -nologo -v q || exit 1
 export MONO_IOMAP=all
 cd tests/bin/Release/net48
-xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe DVDCreater.Tests.dll -parallel none -noshadow -xml results.xml
+# The runner is copied beside the program so that Application.StartupPath is the program's folder,
+# where its templates, skins and languages are.
+cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/* .
+xvfb-run -a mono xunit.console.exe DVDCreater.Tests.dll -parallel none -noshadow -xml results.xml
 rc=$?
 python3 - <<'PY'
 import xml.etree.ElementTree as ET

@@ -38,7 +38,7 @@ namespace DVDCreater.Tests
             {
                 if (DateTime.Now > end)
                 {
-                    throw new TimeoutException("Timed out; open windows: " + string.Join(", ", OpenForms().Select(f => f.Name + "/" + f.Text)));
+                    throw new TimeoutException("Timed out; open windows: " + string.Join(", ", OpenForms().Select(f => f.GetType().Name + "/" + f.Name + "/" + f.Text + "/" + string.Join("|", f.Controls.Cast<Control>().Select(c => c.Text)))));
                 }
                 Thread.Sleep(100);
             }
@@ -102,7 +102,7 @@ namespace DVDCreater.Tests
         public static string Answer(string button)
         {
             ShowMessage message = WaitFor<ShowMessage>();
-            string text = On(message, () => Field<TextBox>(message, "textBoxMessage").Text);
+            string text = On(message, () => Field<Label>(message, "textBoxMessage").Text);
             Click(message, button + "_" + (button == "Confirm" ? "btn" : "Btn") + "_Click");
             return text;
         }
