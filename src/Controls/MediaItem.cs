@@ -146,7 +146,33 @@ namespace daltavik.Controls
         public int Contrast { get; set; }
         public int Satruation { get; set; }
         public ffPlayer.WatermarkInfo WaterMarkInfo { get; set; }
-        public static MediaItem CreateMediaItem(string fileName, DECODER_INFO info) { throw new NotImplementedException(); }
+        public static MediaItem CreateMediaItem(string fileName, DECODER_INFO info)
+        {
+            // The whole file, the whole frame, the default audio stream, no effect, volume 100 %.
+            MediaItem item = new MediaItem();
+            item.FileName = fileName;
+            item.MediaType = ViewoMediaTypes.VIEWO_MT_FILE;
+            item.Info = info;
+            item.MediaStartPos = 0;
+            item.MediaEndPos = info.m_Duration;
+            item.CropW = info.m_Width;
+            item.CropH = info.m_Height;
+            item.RotateAngle = RotateAngles.ROTATE_ANGLE_0;
+            item.ViewType = ViewTypes.VIEW_TYPE_NORMAL;
+            item.AudioDisable = info.m_AudioStreamCount > 0 ? 0 : 1;
+            item.AudioStreamIndex = info.m_defaultAudioStream;
+            item.Volume = 1.0f;
+            item.EffectID = Effects.None;
+            // The Edit form's font dialog starts from this font (a size of 0 would not make one).
+            ffPlayer.WatermarkInfo mark = new ffPlayer.WatermarkInfo();
+            mark.fontInfo.fontName = "Arial";
+            mark.fontInfo.fontSize = 24;
+            mark.fontInfo.fontStyle = FontStyle.Regular;
+            mark.fontInfo.fontColor = 0xFFFFFFFF;
+            item.WaterMarkInfo = mark;
+            item.Cbsize = Marshal.SizeOf(item);
+            return item;
+        }
     }
 
     [Serializable]
