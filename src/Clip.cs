@@ -700,7 +700,7 @@ namespace daltavik.client.DVDCreater
                     // The item is marshalled into unmanaged memory for the native render call;
                     // this method never frees the block.
                     IntPtr ip = Marshal.AllocHGlobal(size);
-                    Marshal.StructureToPtr(tagItem, ip, true);
+                    Marshal.StructureToPtr(tagItem, ip, false);
                     NativeMethods.VideoConverter_Render(ip, Player_Panel.Handle, Player_Panel.Width, Player_Panel.Height, 1, IntPtr.Zero, Player_Panel.Width, Player_Panel.Height);
                     // The new render starts at the current clip start, not at zero.
                     NativeMethods.Dvdmark_RenderSeek(_mediaStart);

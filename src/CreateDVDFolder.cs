@@ -57,7 +57,7 @@ namespace daltavik.client.DVDCreater
                 // The option struct is marshalled to unmanaged memory because the native creator
                 // takes it by pointer.
                 IntPtr opData = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(ConverteGroup2DVDUIOption)));
-                Marshal.StructureToPtr(PublicUntility.ParamLists.objDVDUIOption, opData, true);
+                Marshal.StructureToPtr(PublicUntility.ParamLists.objDVDUIOption, opData, false);
                 bool pro = true;
                 Trace.WriteLine("[Info] Waiting the ffenc.exe.");
                 // Polls with no sleep until no process named "ffenc" is running; the folder build

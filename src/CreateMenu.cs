@@ -236,7 +236,7 @@ namespace daltavik.client.DVDCreater
 
             int sizeConvertionOption = Marshal.SizeOf(_option);
             IntPtr opConvertedOption = Marshal.AllocHGlobal(sizeConvertionOption);
-            Marshal.StructureToPtr(_option, opConvertedOption, true);
+            Marshal.StructureToPtr(_option, opConvertedOption, false);
             // Uses _currentMenu, which advances only on success, not the index passed in; the two
             // stay equal while menus succeed in order.
             _objMenu = PublicUntility.ParamLists.MenuInfo[_currentMenu];
@@ -307,7 +307,7 @@ namespace daltavik.client.DVDCreater
                 string path = picPath + "\\" + (num+1).ToString() + ".bmp";
                 if (System.IO.File.Exists(path))
                 {
-                    image = Bitmap.FromFile(path) as Bitmap;
+                    image = Bitmap.FromFile(path.Replace('\\', '/')) as Bitmap;
                     return image;
                 }
                 else
@@ -316,7 +316,7 @@ namespace daltavik.client.DVDCreater
                     path = picPath + "\\" + (0).ToString() + ".bmp";
                     if (System.IO.File.Exists(path))
                     {
-                        image = Bitmap.FromFile(path) as Bitmap;
+                        image = Bitmap.FromFile(path.Replace('\\', '/')) as Bitmap;
                         return image;
                     }
                     else
@@ -466,7 +466,7 @@ namespace daltavik.client.DVDCreater
                 }
                 // Only a frame whose thumbnails were all drawn is saved; an early return leaves no
                 // file for that frame.
-                bg.Save(PublicUntility.ParamLists.TempBurnPath + "\\" + (num+1).ToString() + ".bmp", System.Drawing.Imaging.ImageFormat.Bmp);
+                bg.Save((PublicUntility.ParamLists.TempBurnPath + "\\" + (num+1).ToString() + ".bmp").Replace('\\', '/'), System.Drawing.Imaging.ImageFormat.Bmp);
                 return 0;
             }
             catch (Exception ee)
@@ -514,11 +514,11 @@ namespace daltavik.client.DVDCreater
             // slashes turned into backslashes.
             if (!_objMenu.bgImage.Trim().Contains(":"))
             {
-            	_bgImage = Bitmap.FromFile(PublicUntility.ParamLists.templetePath + "\\" + _objMenu.bgImage.Trim().Replace("/", "\\"));
+            	_bgImage = Bitmap.FromFile((PublicUntility.ParamLists.templetePath + "\\" + _objMenu.bgImage.Trim().Replace("/", "\\")).Replace('\\', '/'));
             }
             else 
             {
-            	_bgImage = Bitmap.FromFile(_objMenu.bgImage.Trim());
+            	_bgImage = Bitmap.FromFile((_objMenu.bgImage.Trim()).Replace('\\', '/'));
             }
             #endregion
             Bitmap bm = null;
@@ -528,21 +528,21 @@ namespace daltavik.client.DVDCreater
             {
                 if (!btItemImage[thumbnail].seleteImage.Trim().Contains(":"))
                 {
-                	bm = Bitmap.FromFile(PublicUntility.ParamLists.templetePath + "\\" + btItemImage[thumbnail].seleteImage.Trim().Replace("/", "\\")) as Bitmap;;
+                	bm = Bitmap.FromFile((PublicUntility.ParamLists.templetePath + "\\" + btItemImage[thumbnail].seleteImage.Trim().Replace("/", "\\")).Replace('\\', '/')) as Bitmap;;
                 } 
                 else
                 {
-                	bm = Bitmap.FromFile(btItemImage[thumbnail].seleteImage.Trim()) as Bitmap;;
+                	bm = Bitmap.FromFile((btItemImage[thumbnail].seleteImage.Trim()).Replace('\\', '/')) as Bitmap;;
                 }
                 // Applied to each mask before it is stored for compositing.
                 ImageUtility.ooBm(bm);
                 if (!btItemImage[thumbnail].imageName.Trim().Contains(":"))
                 {
-                	file = Bitmap.FromFile(PublicUntility.ParamLists.templetePath + "\\" + btItemImage[thumbnail].imageName.Trim().Replace("/", "\\")) as Bitmap;;
+                	file = Bitmap.FromFile((PublicUntility.ParamLists.templetePath + "\\" + btItemImage[thumbnail].imageName.Trim().Replace("/", "\\")).Replace('\\', '/')) as Bitmap;;
                 }
                 else
                 {
-                	file = Bitmap.FromFile(btItemImage[thumbnail].imageName.Trim()) as Bitmap;
+                	file = Bitmap.FromFile((btItemImage[thumbnail].imageName.Trim()).Replace('\\', '/')) as Bitmap;
                 }
 
                 _bmMask[thumbnail] = bm;
@@ -553,11 +553,11 @@ namespace daltavik.client.DVDCreater
             {
                 if (!btItemText[i].imageName.Trim().Contains(":"))
                 {
-                	image = Bitmap.FromFile(PublicUntility.ParamLists.templetePath + "\\" + btItemText[i].imageName.Trim().Replace("/", "\\"));
+                	image = Bitmap.FromFile((PublicUntility.ParamLists.templetePath + "\\" + btItemText[i].imageName.Trim().Replace("/", "\\")).Replace('\\', '/'));
                 }
                 else
                 {
-                	image = Bitmap.FromFile(btItemText[i].imageName.Trim());
+                	image = Bitmap.FromFile((btItemText[i].imageName.Trim()).Replace('\\', '/'));
                 } 
                 _gImageBtn[i] = image ;
             }

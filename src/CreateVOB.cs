@@ -58,18 +58,18 @@ namespace daltavik.client.DVDCreater
                 _option.outfile = ParamLists.ConvertPath + (i < 9 ? "title_0" : "title_") + (i + 1) + "_00.vob";
                 Int32 l1 = Marshal.SizeOf(_option);
                 IntPtr pm1 = Marshal.AllocHGlobal(l1);
-                Marshal.StructureToPtr(_option, pm1, true);
+                Marshal.StructureToPtr(_option, pm1, false);
                 MediaItem mediaItem = fileInfo.MediaItem;
                 Int32 l2 = Marshal.SizeOf(mediaItem);
                 IntPtr pm2 = Marshal.AllocHGlobal(l2);
-                Marshal.StructureToPtr(mediaItem, pm2, true);
+                Marshal.StructureToPtr(mediaItem, pm2, false);
                 _timeLineConverter = daltavik.Controls.ffPlayer.NativeMethods.VideoConverter_CreateConverterObj();
                 System.Diagnostics.Trace.WriteLine("[Info] Start create video on cur thread.");
                 // GetCurrentValue and Stop only touch the native converter while this flag is set.
                 _isConverting = true;
                 int ret = daltavik.Controls.ffPlayer.NativeMethods.VideoConverter_ConvertOnCurThread(_timeLineConverter, pm2, 1, pm1, (IntPtr)0, 0, 0, (IntPtr)0);
                 _isConverting = false;
-                _convertedTime = mediaItem.MediaEndPos - mediaItem.MediaStartPos;
+                _convertedTime += mediaItem.MediaEndPos - mediaItem.MediaStartPos;
                 System.Diagnostics.Trace.WriteLine("[Info] End convert video. The result code is " + ret + ".");
             }
             catch (Exception err)
@@ -93,7 +93,7 @@ namespace daltavik.client.DVDCreater
                 // Times are measured against seconds times 1,000,000, so they are taken as
                 // microseconds. E.g. 30 s done of 120 s in total gives 2500. AllDurationSeconds
                 // must be nonzero.
-                _now = (int)(((nCurTime + _convertedTime) * _PROCESS_SCALE) / (ParamLists.ListFileInfo.AllDurationSeconds * 1000000));
+                _now = (int)(((nCurTime + _convertedTime) * _PROCESS_SCALE) / (ParamLists.ListFileInfo.AllDurationSeconds * 1000000L));
             }
             // Between conversions the last computed value is returned.
             return _now;

@@ -789,7 +789,7 @@ namespace daltavik.client.DVDCreater
                 foreach (UtilityHelper.DVDMenuInfo temp in ParamLists.listMenuinfo)
                 {
                     UtilityHelper.DVDMenuInfo objInfo = (UtilityHelper.DVDMenuInfo)temp;
-                    PicGroupItem pictureBackGround = new PicGroupItem(System.Drawing.Image.FromFile(ParamLists.templetePath + "\\" + objInfo.bgImage.Trim().Replace("/", "\\")), 114, 91, "BackGround", ParamLists.templetePath + "\\" + objInfo.bgImage.Trim().Replace("/", "\\"),
+                    PicGroupItem pictureBackGround = new PicGroupItem(System.Drawing.Image.FromFile((ParamLists.templetePath + "\\" + objInfo.bgImage.Trim().Replace("/", "\\")).Replace('\\', '/')), 114, 91, "BackGround", ParamLists.templetePath + "\\" + objInfo.bgImage.Trim().Replace("/", "\\"),
                         ParamLists.templetePath + "\\" + objInfo.bgImage.Trim().Replace("/", "\\"));
                     pictureBackGround.ItemClick += new PicGroupItem._ItemClick(picItemBackGroup_ItemClick);
                     picListBackGround.Add(pictureBackGround);
@@ -803,7 +803,7 @@ namespace daltavik.client.DVDCreater
                         {
                             if (!string.IsNullOrEmpty(videoItem[i].imageName))
                             {
-                                PicGroupItem pictureFrame = new PicGroupItem(System.Drawing.Image.FromFile(ParamLists.templetePath + "\\" + videoItem[i].imageName.Trim().Replace("/", "\\")), 110, 86, "Frame", ParamLists.templetePath + "\\" + videoItem[i].imageName.Trim().Replace("/", "\\"),
+                                PicGroupItem pictureFrame = new PicGroupItem(System.Drawing.Image.FromFile((ParamLists.templetePath + "\\" + videoItem[i].imageName.Trim().Replace("/", "\\")).Replace('\\', '/')), 110, 86, "Frame", ParamLists.templetePath + "\\" + videoItem[i].imageName.Trim().Replace("/", "\\"),
                                    ParamLists.templetePath + "\\" + videoItem[i].seleteImage.Trim().Replace("/", "\\"));
                                 pictureFrame.ItemClick += new PicGroupItem._ItemClick(picItemFrame_ItemClick);
                                 picListFrame.Add(pictureFrame);
@@ -818,7 +818,7 @@ namespace daltavik.client.DVDCreater
                         {
                             if (!string.IsNullOrEmpty(navItem[j].imageName))
                             {
-                                PicGroupItem pictureButtonStyle = new PicGroupItem(System.Drawing.Image.FromFile(PublicUntility.ParamLists.templetePath + "\\" + navItem[j].imageName.Trim().Replace("/", "\\")), 70, 70, "Button", ParamLists.templetePath + "\\" + navItem[j].imageName.Trim().Replace("/", "\\"),
+                                PicGroupItem pictureButtonStyle = new PicGroupItem(System.Drawing.Image.FromFile((PublicUntility.ParamLists.templetePath + "\\" + navItem[j].imageName.Trim().Replace("/", "\\")).Replace('\\', '/')), 70, 70, "Button", ParamLists.templetePath + "\\" + navItem[j].imageName.Trim().Replace("/", "\\"),
                             ParamLists.templetePath + "\\" + navItem[j].seleteImage.Trim().Replace("/", "\\"));
                                 pictureButtonStyle.ItemClick += new PicGroupItem._ItemClick(picItemButtonStyle_ItemClick);
                                 picListButtonStyle.Add(pictureButtonStyle);
@@ -1179,7 +1179,7 @@ namespace daltavik.client.DVDCreater
                 if (objMenu.bgImage.Trim().Contains(":"))
                 {
                     picture_BackGround.AccessibleDescription = objMenu.bgImage.Trim().ToString();
-                    bg = Image.FromFile(objMenu.bgImage.Trim().ToString());
+                    bg = Image.FromFile((objMenu.bgImage.Trim().ToString()).Replace('\\', '/'));
                     // An absolute path outside the application's Template folder counts as a local
                     // file and is shown in the text box.
                     if (!objMenu.bgImage.Contains(System.Windows.Forms.Application.StartupPath + "\\Template"))
@@ -1196,7 +1196,7 @@ namespace daltavik.client.DVDCreater
                 else
                 {
                     picture_BackGround.AccessibleDescription = PublicUntility.ParamLists.templetePath + "\\" + objMenu.bgImage.Trim().Replace("/", "\\");
-                    bg = Image.FromFile(PublicUntility.ParamLists.templetePath + "\\" + objMenu.bgImage.Trim().Replace("/", "\\"));
+                    bg = Image.FromFile((PublicUntility.ParamLists.templetePath + "\\" + objMenu.bgImage.Trim().Replace("/", "\\")).Replace('\\', '/'));
                     radio_Samples.Checked = true;
                     BackFiels_Text.Text = "";
                 }
@@ -1241,12 +1241,12 @@ namespace daltavik.client.DVDCreater
                             if (videoItem[i].imageName.Trim().Contains(":"))
                             {
                                 screenShotPic.AccessibleDescription = videoItem[i].imageName.Trim().ToString();
-                                Image imageFile = Image.FromFile(videoItem[i].imageName.Trim().ToString());
+                                Image imageFile = Image.FromFile((videoItem[i].imageName.Trim().ToString()).Replace('\\', '/'));
                             }
                             else
                             {
                                 screenShotPic.AccessibleDescription = PublicUntility.ParamLists.templetePath + "\\" + videoItem[i].imageName.Trim().Replace("/", "\\");
-                                Image imageFile = Image.FromFile(PublicUntility.ParamLists.templetePath + "\\" + videoItem[i].imageName.Trim().Replace("/", "\\"));
+                                Image imageFile = Image.FromFile((PublicUntility.ParamLists.templetePath + "\\" + videoItem[i].imageName.Trim().Replace("/", "\\")).Replace('\\', '/'));
                             }
                             UpdateImageForControl(screenShotPic, true);
                             if (videoItem[i].seleteImage.Trim().Contains(":"))
@@ -1293,12 +1293,12 @@ namespace daltavik.client.DVDCreater
                             if (navItem[j].imageName.Trim().Contains(":"))
                             {
                                 screenShotPic.AccessibleDescription = navItem[j].imageName.Trim().ToString();
-                                Image imageFile = Image.FromFile(navItem[j].imageName.Trim().ToString());
+                                Image imageFile = Image.FromFile((navItem[j].imageName.Trim().ToString()).Replace('\\', '/'));
                             }
                             else
                             {
                                 screenShotPic.AccessibleDescription = PublicUntility.ParamLists.templetePath + "\\" + navItem[j].imageName.Trim().Replace("/", "\\");
-                                Image imageFile = Image.FromFile(PublicUntility.ParamLists.templetePath + "\\" + navItem[j].imageName.Trim().Replace("/", "\\"));
+                                Image imageFile = Image.FromFile((PublicUntility.ParamLists.templetePath + "\\" + navItem[j].imageName.Trim().Replace("/", "\\")).Replace('\\', '/'));
                             }
                             UpdateImageForControl(screenShotPic);
 
@@ -1571,9 +1571,9 @@ namespace daltavik.client.DVDCreater
                 Bitmap bmPic = null;
                 try
                 {
-                    bmMask = (Bitmap)(Image.FromFile(((PictureBox)sender).Name));
-                    gImage = (Bitmap)(Image.FromFile(((PictureBox)sender).AccessibleDescription));
-                    bmPic = (Bitmap)(Image.FromFile(tag[0]));
+                    bmMask = (Bitmap)(Image.FromFile((((PictureBox)sender).Name).Replace('\\', '/')));
+                    gImage = (Bitmap)(Image.FromFile((((PictureBox)sender).AccessibleDescription).Replace('\\', '/')));
+                    bmPic = (Bitmap)(Image.FromFile(tag[0].Replace('\\', '/')));
                 }
                 catch (Exception ex)
                 {
@@ -2194,7 +2194,7 @@ namespace daltavik.client.DVDCreater
             
             if (File.Exists(pic.AccessibleDescription))
             {
-                Image source = Image.FromFile(pic.AccessibleDescription);
+                Image source = Image.FromFile(pic.AccessibleDescription.Replace('\\', '/'));
                 
                 if (pic != picture_BackGround)
                 {

@@ -59,7 +59,7 @@ namespace daltavik.client.DVDCreater
             {
                 // Loads skins\<SkinName>\FrmProcess.gif, named after this form's Name, so renaming
                 // the form changes which file it loads. A failure is only logged.
-                picMain.Image = Image.FromFile(Application.StartupPath + "\\skins\\" + ProjectInfoManager.UserSettingInfo.SettingInfo.SkinName + "\\" + this.Name + ".gif");
+                picMain.Image = Image.FromFile((Application.StartupPath + "\\skins\\" + ProjectInfoManager.UserSettingInfo.SettingInfo.SkinName + "\\" + this.Name + ".gif").Replace('\\', '/'));
 
             }
             catch (Exception err)

@@ -496,7 +496,7 @@ namespace daltavik.client.DVDCreater
                     objItem.Info = objPlay;
                     itemInfo.MediaItem = objItem;
                     // 2.
-                    itemInfo.Thumbnail = Image.FromFile(thumbnailPath);
+                    itemInfo.Thumbnail = Image.FromFile(thumbnailPath.Replace('\\', '/'));
                 }
             }
             // Close form.
@@ -1254,7 +1254,7 @@ namespace daltavik.client.DVDCreater
             itemInfo.FileName = fileName;
             itemInfo.MediaItem = MediaItem.CreateMediaItem(fileName, objPlayer);
             itemInfo.ScreenshotFolder = ParamLists.ConvertPath + @"FramPic\" + fileNameWithoutExt;
-            itemInfo.Thumbnail = Image.FromFile(thumbailPathStr);
+            itemInfo.Thumbnail = Image.FromFile(thumbailPathStr.Replace('\\', '/'));
 
             // 将此对象增加到列表中
             ParamLists.ListFileInfo.Add(itemInfo);
@@ -1276,7 +1276,7 @@ namespace daltavik.client.DVDCreater
                                 {
                                     Directory.CreateDirectory(Path.GetDirectoryName(itemInfo.MediaItem.Info.m_Thumbnail));
                                 }
-                                itemInfo.Thumbnail.Save(itemInfo.MediaItem.Info.m_Thumbnail);
+                                itemInfo.Thumbnail.Save(itemInfo.MediaItem.Info.m_Thumbnail.Replace('\\', '/'));
                             }
                         }
                         catch (Exception exp)
@@ -1592,7 +1592,7 @@ namespace daltavik.client.DVDCreater
                 int tmpPlayerConverter = System.Runtime.InteropServices.Marshal.SizeOf(objPlayerConverter);
 
                 IntPtr ptrPlayerConverter = System.Runtime.InteropServices.Marshal.AllocHGlobal(tmpPlayerConverter);
-                System.Runtime.InteropServices.Marshal.StructureToPtr(objPlayerConverter, ptrPlayerConverter, true);
+                System.Runtime.InteropServices.Marshal.StructureToPtr(objPlayerConverter, ptrPlayerConverter, false);
                 playerRes = NativeMethods.VideoConverter_Render(ptrPlayerConverter,
                                                             this.Player_Panel.Handle,
                                                             this.Player_Panel.Width,
@@ -1675,7 +1675,7 @@ namespace daltavik.client.DVDCreater
                 if (mediaItem.Cbsize > 0)
                 {
                     IntPtr ptrPlayerConverter = System.Runtime.InteropServices.Marshal.AllocHGlobal(playerSize);
-                    System.Runtime.InteropServices.Marshal.StructureToPtr(mediaItem, ptrPlayerConverter, true);
+                    System.Runtime.InteropServices.Marshal.StructureToPtr(mediaItem, ptrPlayerConverter, false);
 
                     this.Invoke(new Action(delegate()
                        {
@@ -1718,7 +1718,7 @@ namespace daltavik.client.DVDCreater
                 item.Cbsize = Marshal.SizeOf(item);//Structure size.
 
                 IntPtr intptr = Marshal.AllocHGlobal(item.Cbsize);
-                Marshal.StructureToPtr(item, intptr, true);
+                Marshal.StructureToPtr(item, intptr, false);
 
                 playerRes = NativeMethods.VideoConverter_Render(intptr,
                                                                 this.Player_Panel.Handle,

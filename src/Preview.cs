@@ -573,7 +573,7 @@ namespace daltavik.client.DVDCreater
                     // renderer takes a pointer; the block from AllocHGlobal is not freed here.
                     int sizeOfMediaMsg = Marshal.SizeOf(f.MediaItem);
                     IntPtr ptrMediaMsg = Marshal.AllocHGlobal(sizeOfMediaMsg);
-                    Marshal.StructureToPtr(f.MediaItem, ptrMediaMsg, true);
+                    Marshal.StructureToPtr(f.MediaItem, ptrMediaMsg, false);
                     D3DRESULT = NativeMethods.VideoConverter_Render(ptrMediaMsg, Player_Panel.Handle, Player_Panel.Width, Player_Panel.Height, 1, IntPtr.Zero, Player_Panel.Width, Player_Panel.Height);
                     if (D3DRESULT == 0)
                     {
@@ -957,8 +957,8 @@ namespace daltavik.client.DVDCreater
                             PictureBox btn = new PictureBox();
                             // The image is loaded only to test that it exists and opens; the
                             // result is not kept, and painting loads it again.
-                            if (navButton[i].imageName.Trim().Contains(":")) { btn.AccessibleDescription = navButton[i].imageName.Trim().ToString(); Image.FromFile(navButton[i].imageName.Trim().ToString()); }
-                            else { btn.AccessibleDescription = ParamLists.templetePath + "\\" + navButton[i].imageName.Trim().Replace("/", "\\"); Image.FromFile(ParamLists.templetePath + "\\" + navButton[i].imageName.Trim().Replace("/", "\\")); }
+                            if (navButton[i].imageName.Trim().Contains(":")) { btn.AccessibleDescription = navButton[i].imageName.Trim().ToString(); Image.FromFile((navButton[i].imageName.Trim().ToString()).Replace('\\', '/')); }
+                            else { btn.AccessibleDescription = ParamLists.templetePath + "\\" + navButton[i].imageName.Trim().Replace("/", "\\"); Image.FromFile((ParamLists.templetePath + "\\" + navButton[i].imageName.Trim().Replace("/", "\\")).Replace('\\', '/')); }
                             // The "Btn" prefix is how CreatePicTimer tells navigation buttons from
                             // video frames.
                             btn.Name = "Btn" + i;
@@ -1064,7 +1064,7 @@ namespace daltavik.client.DVDCreater
             // The current animation frame comes from the second part of the name; if the file is
             // missing, a blank bitmap of the mask size is used.
             if (File.Exists(picName[1]))
-                effectImage = (Bitmap)Image.FromFile(picName[1]);
+                effectImage = (Bitmap)Image.FromFile(picName[1].Replace('\\', '/'));
             else
             {
                 effectImage = new Bitmap(mask.Width, mask.Height);
@@ -1109,7 +1109,7 @@ namespace daltavik.client.DVDCreater
             }
 
             // The button image is read from disk on every paint and is not disposed here.
-            Image img = Image.FromFile(((PictureBox)sender).AccessibleDescription);
+            Image img = Image.FromFile((((PictureBox)sender).AccessibleDescription).Replace('\\', '/'));
             Graphics e2 = e.Graphics;
             e2.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
             e2.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
@@ -1175,7 +1175,7 @@ namespace daltavik.client.DVDCreater
 
                 int sizeOfMediaMsg = Marshal.SizeOf(item1);
                 IntPtr ptrMediaMsg = Marshal.AllocHGlobal(sizeOfMediaMsg);
-                Marshal.StructureToPtr(item1, ptrMediaMsg, true);
+                Marshal.StructureToPtr(item1, ptrMediaMsg, false);
 
                 D3DRESULT = NativeMethods.VideoConverter_Render(ptrMediaMsg, Player_Panel.Handle, Player_Panel.Width, Player_Panel.Height, 1, IntPtr.Zero, Player_Panel.Width, Player_Panel.Height);
                 if (D3DRESULT == 0)
@@ -1329,7 +1329,7 @@ namespace daltavik.client.DVDCreater
 
                     int sizeOfMediaMsg = Marshal.SizeOf(item1);
                     IntPtr ptrMediaMsg = Marshal.AllocHGlobal(sizeOfMediaMsg);
-                    Marshal.StructureToPtr(item1, ptrMediaMsg, true);
+                    Marshal.StructureToPtr(item1, ptrMediaMsg, false);
                     int D3DRESULT = 0;
                     try
                     {
@@ -1386,7 +1386,7 @@ namespace daltavik.client.DVDCreater
 
             int sizeOfMediaMsg = Marshal.SizeOf(item1);
             IntPtr ptrMediaMsg = Marshal.AllocHGlobal(sizeOfMediaMsg);
-            Marshal.StructureToPtr(item1, ptrMediaMsg, true);
+            Marshal.StructureToPtr(item1, ptrMediaMsg, false);
 
             D3DRESULT = NativeMethods.VideoConverter_Render(ptrMediaMsg, Player_Panel.Handle, Player_Panel.Width, Player_Panel.Height, 1, IntPtr.Zero, Player_Panel.Width, Player_Panel.Height);
             if (D3DRESULT == 0)
@@ -1520,7 +1520,7 @@ namespace daltavik.client.DVDCreater
             {
                 // Image.FromFile keeps the file locked while the image is in use; the previous
                 // background image is not disposed.
-                Image img = Image.FromFile(this.picture_BackGround.AccessibleDescription);
+                Image img = Image.FromFile(this.picture_BackGround.AccessibleDescription.Replace('\\', '/'));
                 picture_BackGround.Image = img;
             }
             else
@@ -1536,7 +1536,7 @@ namespace daltavik.client.DVDCreater
         private void UpdateImagesForFrames(PictureBox pic)
         {
             string[] picName = pic.Name.Split('|');
-            Bitmap img = (Bitmap)Image.FromFile(Convert.ToString(picName[0]));
+            Bitmap img = (Bitmap)Image.FromFile((Convert.ToString(picName[0])).Replace('\\', '/'));
             ImageUtility.ooBm(img);
 
             if (maskImages.ContainsKey(pic))
@@ -1545,7 +1545,7 @@ namespace daltavik.client.DVDCreater
             }
             maskImages.Add(pic, img);
 
-            var imgFrame = (Bitmap)Image.FromFile(pic.AccessibleDescription);
+            var imgFrame = (Bitmap)Image.FromFile(pic.AccessibleDescription.Replace('\\', '/'));
             if (frameImages.ContainsKey(pic))
             {
                 frameImages.Remove(pic);

@@ -677,7 +677,7 @@ namespace daltavik.client.DVDCreater
                     // in data. This method never frees the block; the pointer is passed on to the
                     // engine options.
                     IntPtr p = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(DVDMenuInfo)));
-                    Marshal.StructureToPtr(info, p, true);
+                    Marshal.StructureToPtr(info, p, false);
                     data.aDVDMenuInfo = p;
 
                     data.inputfileNumber = ParamLists.MenuInfo[i].videoBTItem.Length;
