@@ -1098,7 +1098,7 @@ namespace daltavik.client.DVDCreater
                     this.Invoke(new Action<bool>(UpdateMouseBusy), true);
                 }
 
-                SelectFilePath = fd.FileNames[0].ToString().Remove(fd.FileNames[0].ToString().LastIndexOf('\\'));
+                SelectFilePath = Path.GetDirectoryName(fd.FileNames[0]);
 
                 NativeConstants.OpenFiles = fd.FileNames;
 

@@ -4,6 +4,8 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using daltavik.client.DVDCreater;
+using PublicUntility;
+using System.Collections.Generic;
 
 namespace DVDCreater.Tests
 {
@@ -15,8 +17,20 @@ namespace DVDCreater.Tests
     {
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
+        /// <summary>
+        /// Starts the program on a thread of its own, with the shared state a new process has.
+        /// </summary>
         public static Thread Start(params string[] args)
         {
+            ParamLists.ListFileInfo = new FileItemInfoList();
+            ParamLists.listMenuinfo = new List<UtilityHelper.DVDMenuInfo>();
+            ParamLists.dicDVDMenuInfo = new Dictionary<string, UtilityHelper.DVDMenuInfo>();
+            ParamLists.MenuInfo = new Dictionary<int, UtilityHelper.DVDMenuInfo>();
+            ParamLists.textInfo = new Dictionary<int, UtilityHelper.TextInfo>();
+            ParamLists.musicPath = ParamLists.CustomizeBgPath = "";
+            ParamLists.CheckSaveProject = false;
+            ParamLists.ProjectFilePath = null;
+            MainForm.DvepFilePath = null;
             Thread thread = new Thread(() => typeof(MainForm).Assembly.EntryPoint.Invoke(null, new object[] { args }));
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
@@ -94,6 +108,47 @@ namespace DVDCreater.Tests
                 type = type.BaseType;
             }
             return (T)type.GetField(name, Any).GetValue(target);
+        }
+
+        /// <summary>
+        /// Imports files as File > Import does once its file dialog has returned them: the chosen
+        /// names go to NativeConstants.OpenFiles and the form's own ThreadAddItem adds them, then
+        /// AddControlItem reports. Returns when the import has finished or shows a message.
+        /// </summary>
+        public static void Import(MainForm main, params string[] files)
+        {
+            bool done = false;
+            Post(main, () =>
+            {
+                daltavik.Controls.ffPlayer.NativeConstants.OpenFiles = files;
+                Action report = () => { Call(main, "AddControlItem"); done = true; };
+                new Thread(() => Call(main, "ThreadAddItem", report)).Start();
+            });
+            WaitUntil(() => done || OpenForms().OfType<ShowMessage>().Any(f => f.Visible), 120);
+        }
+
+        /// <summary>
+        /// Starts the program, takes the Free Trial and returns its main window.
+        /// </summary>
+        public static MainForm StartTrial(out Thread program)
+        {
+            program = Start();
+            Regist regist = WaitFor<Regist>();
+            Click(regist, "FreeTrail_Btn_Click");
+            WaitUntil(() => !regist.Visible);
+            return WaitFor<MainForm>();
+        }
+
+        /// <summary>
+        /// Quits the program through File > Exit, answering its questions with No / Yes.
+        /// </summary>
+        public static void Quit(MainForm main, Thread program)
+        {
+            Click(main, "exitToolStripMenuItem_Click");
+            ShowMessage question = WaitFor<ShowMessage>();
+            bool saveQuestion = On(question, () => Field<Control>(question, "Cancel_Btn").Visible);
+            Click(question, saveQuestion ? "No_Btn_Click" : "Yes_Btn_Click");
+            program.Join(30000);
         }
 
         /// <summary>

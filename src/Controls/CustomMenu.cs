@@ -105,8 +105,16 @@ namespace daltavik.Controls
             get { return CurrMenuItem != null && _items.IndexOf(CurrMenuItem) >= 0 && _items.IndexOf(CurrMenuItem) < _items.Count - 1; }
         }
 
+        /// <summary>
+        /// Adds an item for the file. The import calls this from its worker thread, so the item is
+        /// made on the list's own thread.
+        /// </summary>
         public object AddRange(string fileName, string thumbnailPath, long durationSeconds)
         {
+            if (InvokeRequired)
+            {
+                return Invoke(new Func<string, string, long, object>(AddRange), fileName, thumbnailPath, durationSeconds);
+            }
             CustomMenuItem item = new CustomMenuItem(this, fileName, thumbnailPath, durationSeconds);
             item.ForeColor = ItemFontColor;
             _items.Add(item);
@@ -116,6 +124,11 @@ namespace daltavik.Controls
 
         public void SetItemAudioStreams(object item, MediaItem mediaItem, bool isVideo)
         {
+            if (InvokeRequired)
+            {
+                Invoke(new Action<object, MediaItem, bool>(SetItemAudioStreams), item, mediaItem, isVideo);
+                return;
+            }
             ((CustomMenuItem)item).SetAudioStreams(mediaItem.Info.m_AudioStreamCount, mediaItem.AudioDisable != 0 ? -1 : mediaItem.AudioStreamIndex, isVideo);
         }
 
@@ -177,6 +190,11 @@ namespace daltavik.Controls
 
         internal void SelectItem(CustomMenuItem selected)
         {
+            if (InvokeRequired)
+            {
+                Invoke(new Action<CustomMenuItem>(SelectItem), selected);
+                return;
+            }
             CurrMenuItem = selected;
             foreach (CustomMenuItem item in _items)
             {
