@@ -148,7 +148,10 @@ namespace DVDCreater.Tests
             ShowMessage question = WaitFor<ShowMessage>();
             bool saveQuestion = On(question, () => Field<Control>(question, "Cancel_Btn").Visible);
             Click(question, saveQuestion ? "No_Btn_Click" : "Yes_Btn_Click");
-            program.Join(30000);
+            if (!program.Join(60000))
+            {
+                throw new TimeoutException("The program did not quit.");
+            }
         }
 
         /// <summary>
@@ -159,6 +162,7 @@ namespace DVDCreater.Tests
             ShowMessage message = WaitFor<ShowMessage>();
             string text = On(message, () => Field<Label>(message, "textBoxMessage").Text);
             Click(message, button + "_" + (button == "Confirm" ? "btn" : "Btn") + "_Click");
+            WaitUntil(() => !message.Visible);
             return text;
         }
     }

@@ -51,7 +51,7 @@ namespace daltavik.Controls
             buttons.Height = 28;
             foreach (Button button in new Button[] { _addButton, _upButton, _downButton, _deleteButton })
             {
-                button.Size = new Size(40, 22);
+                button.Size = new Size(36, 22);
                 button.FlatStyle = FlatStyle.Flat;
                 buttons.Controls.Add(button);
             }

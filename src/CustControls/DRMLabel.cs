@@ -13,6 +13,17 @@ namespace CustControls
         {
             SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.OptimizedDoubleBuffer, true);
             BackColor = Color.Transparent;
+            AutoSize = true;
+        }
+
+        /// <summary>
+        /// The label fits its text unless a form says otherwise.
+        /// </summary>
+        [System.ComponentModel.DefaultValue(true)]
+        public override bool AutoSize
+        {
+            get { return base.AutoSize; }
+            set { base.AutoSize = value; }
         }
     }
 }

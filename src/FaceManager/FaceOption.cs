@@ -5,6 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using CustControls;
+using daltavik.Controls;
 using ProjectInfoManager;
 
 namespace FaceManager
@@ -12,7 +13,8 @@ namespace FaceManager
     /// <summary>
     /// Skins and languages. A skin is a folder under the skins directory; it holds
     /// FORMNAME.png (the form's background, drawn on pic_main), close.png and min.png (the caption
-    /// buttons). A language is a .lan file of NAME=VALUE lines; FORMNAME.CONTROLNAME=TEXT lines give
+    /// buttons) and FORMNAME.BUTTONNAME.png (an image button's face); a button the skin has no face
+    /// for gets a blank one of its size. A language is a .lan file of NAME=VALUE lines; FORMNAME.CONTROLNAME=TEXT lines give
     /// a control's text.
     /// </summary>
     public static class FaceOption
@@ -42,6 +44,7 @@ namespace FaceManager
                 form.Icon = Icon;
             }
             form.ApplyFace(SkinImage(form.Name), SkinImage("close"), SkinImage("min"));
+            SkinButtons(form, form);
             foreach (KeyValuePair<string, string> text in _texts)
             {
                 string[] names = text.Key.Split('.');
@@ -53,6 +56,30 @@ namespace FaceManager
                     }
                 }
             }
+        }
+
+        private static void SkinButtons(Form form, Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                ImageButton button = control as ImageButton;
+                if (button != null && button.NormalImage == null && button.Width > 0 && button.Height > 0)
+                {
+                    button.NormalImage = SkinImage(form.Name + "." + button.Name) ?? BlankFace(button.Size);
+                }
+                SkinButtons(form, control);
+            }
+        }
+
+        private static Image BlankFace(Size size)
+        {
+            Bitmap face = new Bitmap(size.Width, size.Height);
+            using (Graphics g = Graphics.FromImage(face))
+            {
+                g.Clear(Color.FromArgb(96, 104, 120));
+                g.DrawRectangle(Pens.Gray, 0, 0, size.Width - 1, size.Height - 1);
+            }
+            return face;
         }
 
         private static Image SkinImage(string name)
