@@ -324,8 +324,8 @@ namespace daltavik.client.DVDCreater
         private void Open_Btn_Click(object sender, EventArgs e)
         {
             // The path is wrapped in quotes so explorer receives it as one argument even when it
-            // contains spaces.
-            Process.Start( "explorer.exe", "\"" + this.txtFilePath.Text + "\"");
+            // contains spaces; its closing backslash goes, as it would escape the closing quote.
+            Process.Start( "explorer.exe", "\"" + this.txtFilePath.Text.TrimEnd('\\') + "\"");
         }
         /// <summary>
         /// WM_NCHITTEST事件处理过程
