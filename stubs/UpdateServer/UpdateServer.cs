@@ -1,6 +1,6 @@
 // Stand-in for the product's update server (ReleaseInfo.ReleaseURL, ReleaseInfo.UpgradeURL): serves
 // the files of a folder over HTTP on 127.0.0.1 - the release record (release.txt: Version, FileName
-// and MD5 lines) and the update file.
+// and MD5 lines) and the update file. Each connection is closed after its answer.
 // Usage: mono UpdateServer.exe <folder> [port, default 8731]. It prints "Listening on <address>" when
 // ready and runs until it is ended.
 using System;
@@ -24,6 +24,7 @@ namespace Stubs
                 HttpListenerContext context = listener.GetContext();
                 string file = Path.Combine(folder, Uri.UnescapeDataString(context.Request.Url.AbsolutePath.TrimStart('/')));
                 Console.WriteLine(context.Request.HttpMethod + " " + context.Request.Url.AbsolutePath);
+                context.Response.KeepAlive = false;
                 if (File.Exists(file))
                 {
                     byte[] body = File.ReadAllBytes(file);
