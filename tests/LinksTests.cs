@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using daltavik.client.DVDCreater;
@@ -73,6 +74,7 @@ namespace DVDCreater.Tests
             ShowMessage message = Ui.WaitFor<ShowMessage>();
             Opens(message, "Open_Btn_Click", "explorer " + ParamLists.ConvertPath.TrimEnd('\\'));
             Ui.Answer("Confirm");
+            Ui.WaitUntil(() => !Ui.OpenForms().OfType<ShowMessage>().Any(f => f.Visible));
             Ui.Quit(main, program);
         }
     }
