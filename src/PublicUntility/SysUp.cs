@@ -28,9 +28,13 @@ namespace PublicUntility
             try
             {
                 Dictionary<string, string> record = new Dictionary<string, string>();
-                using (WebClient client = new WebClient())
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(ReleaseInfo.ReleaseURL);
+                request.KeepAlive = false;
+                request.Timeout = 10000;
+                using (WebResponse response = request.GetResponse())
+                using (StreamReader reader = new StreamReader(response.GetResponseStream()))
                 {
-                    foreach (string line in client.DownloadString(ReleaseInfo.ReleaseURL).Split('\n'))
+                    foreach (string line in reader.ReadToEnd().Split('\n'))
                     {
                         int equals = line.IndexOf('=');
                         if (equals > 0)
