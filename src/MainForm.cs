@@ -1285,7 +1285,6 @@ namespace daltavik.client.DVDCreater
                         }
                     }
                 }
-                _lstFileInfoByProject = null;
             }
 
             object o = customMenu1.AddRange(fileName, thumbailPathStr, (itemInfo.MediaItem.MediaEndPos - itemInfo.MediaItem.MediaStartPos) / 1000000L);
@@ -1914,7 +1913,7 @@ namespace daltavik.client.DVDCreater
                 ParamLists.ProjectFilePath = sfd.FileName;
             }
             Thread thd = new Thread(SaveProjectByString) { IsBackground = true };
-            thd.Start();
+            this.BeginInvoke(new Action(thd.Start));
             ParamLists.CheckSaveProject = false;
             this._frmProcess = new FrmProcess();
             _frmProcess.ShowDialog();
@@ -2063,7 +2062,7 @@ namespace daltavik.client.DVDCreater
                 {
                     if (filePath.Count > 0)
                     {
-                        SelectFilePath = filePath[0].ToString().Remove(filePath[0].ToString().LastIndexOf('\\'));
+                        SelectFilePath = Path.GetDirectoryName(filePath[0]);
                         NativeConstants.OpenFiles = filePath.ToArray();
                     }
                 }
