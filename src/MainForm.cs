@@ -1900,7 +1900,7 @@ namespace daltavik.client.DVDCreater
                 return;
             }
 
-            if (ParamLists.ProjectFilePath == "")
+            if (String.IsNullOrEmpty(ParamLists.ProjectFilePath))
             {
                 SaveFileDialog sfd = new SaveFileDialog();
                 sfd.DefaultExt = "dvdMarkProj";

@@ -95,7 +95,7 @@ namespace DVDCreater.Tests
             Assert.Equal(6, ParamLists.ListFileInfo.AllDurationSeconds);
             Assert.Equal("Holiday", ParamLists.ListFileInfo[second].MediaItem.WaterMarkInfo.waterText);
             Assert.Equal(ffPlayer.Water_Type.Text, ParamLists.ListFileInfo[second].MediaItem.WaterMarkInfo.watermartType);
-            Assert.NotNull(ParamLists.ListFileInfo[second].Thumbnail);
+            Assert.True(File.Exists(ParamLists.ListFileInfo[second].MediaItem.Info.m_Thumbnail));
             Assert.Equal(template, ParamLists.MenuInfo[0].thumImage);
             Assert.Equal(second, ParamLists.musicPath);
             UtilityHelper.TextInfo title = ParamLists.textInfo[0];
