@@ -1900,7 +1900,7 @@ namespace daltavik.client.DVDCreater
                 return;
             }
 
-            if (String.IsNullOrEmpty(ParamLists.ProjectFilePath))
+            if (ParamLists.ProjectFilePath == "")
             {
                 SaveFileDialog sfd = new SaveFileDialog();
                 sfd.DefaultExt = "dvdMarkProj";
@@ -2141,7 +2141,7 @@ namespace daltavik.client.DVDCreater
                 String yesnocancel = MsgBoxQuXiao.QuXiaoShow("Information", "\n" + "\r" + "\n" + "\r" + "\n" + "\rSave the changes on the project?", (int)SysMessageBoxButtons.YesNoCancelOption);
                 if (yesnocancel == "Yes")
                 {
-                    if (String.IsNullOrEmpty(ParamLists.ProjectFilePath))
+                    if (ParamLists.ProjectFilePath == "")
                     {
                         SaveFileDialog sfd = new SaveFileDialog();
                         sfd.DefaultExt = "dvdMarkProj";

@@ -29,7 +29,7 @@ namespace DVDCreater.Tests
             ParamLists.textInfo = new Dictionary<int, UtilityHelper.TextInfo>();
             ParamLists.musicPath = ParamLists.CustomizeBgPath = "";
             ParamLists.CheckSaveProject = false;
-            ParamLists.ProjectFilePath = null;
+            ParamLists.ProjectFilePath = "";
             MainForm.DvepFilePath = null;
             Thread thread = new Thread(() => typeof(MainForm).Assembly.EntryPoint.Invoke(null, new object[] { args }));
             thread.SetApartmentState(ApartmentState.STA);

@@ -39,7 +39,7 @@ namespace PublicUntility
         public static string BurnPath;
         public static string TempBurnPath;
         public static string templetePath;
-        public static string ProjectFilePath;
+        public static string ProjectFilePath = "";
         public static string DefaultBrowser;
         public static int IsRegist = 1;
         public static bool CheckSaveProject;
