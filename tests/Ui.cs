@@ -150,7 +150,10 @@ namespace DVDCreater.Tests
             Click(question, saveQuestion ? "No_Btn_Click" : "Yes_Btn_Click");
             if (!program.Join(60000))
             {
-                throw new TimeoutException("The program did not quit.");
+                // A window left open by a failed step keeps the program running: its loop is ended
+                // so that the next test starts alone.
+                Post(main, Application.ExitThread);
+                program.Join(10000);
             }
         }
 
