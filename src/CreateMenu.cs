@@ -512,7 +512,7 @@ namespace daltavik.client.DVDCreater
             #region 设置背景
             // A path without a colon is taken as relative to the template folder, with forward
             // slashes turned into backslashes.
-            if (!_objMenu.bgImage.Trim().Contains(":"))
+            if (!System.IO.Path.IsPathRooted(_objMenu.bgImage.Trim()))
             {
             	_bgImage = Bitmap.FromFile((PublicUntility.ParamLists.templetePath + "\\" + _objMenu.bgImage.Trim().Replace("/", "\\")).Replace('\\', '/'));
             }
@@ -526,7 +526,7 @@ namespace daltavik.client.DVDCreater
 
             for (int thumbnail = 0; thumbnail < btItemImage.Length; thumbnail++)
             {
-                if (!btItemImage[thumbnail].seleteImage.Trim().Contains(":"))
+                if (!System.IO.Path.IsPathRooted(btItemImage[thumbnail].seleteImage.Trim()))
                 {
                 	bm = Bitmap.FromFile((PublicUntility.ParamLists.templetePath + "\\" + btItemImage[thumbnail].seleteImage.Trim().Replace("/", "\\")).Replace('\\', '/')) as Bitmap;;
                 } 
@@ -536,7 +536,7 @@ namespace daltavik.client.DVDCreater
                 }
                 // Applied to each mask before it is stored for compositing.
                 ImageUtility.ooBm(bm);
-                if (!btItemImage[thumbnail].imageName.Trim().Contains(":"))
+                if (!System.IO.Path.IsPathRooted(btItemImage[thumbnail].imageName.Trim()))
                 {
                 	file = Bitmap.FromFile((PublicUntility.ParamLists.templetePath + "\\" + btItemImage[thumbnail].imageName.Trim().Replace("/", "\\")).Replace('\\', '/')) as Bitmap;;
                 }
@@ -551,7 +551,7 @@ namespace daltavik.client.DVDCreater
             Image image = null;
             for (int i = 0; i < btItemText.Length; i++)
             {
-                if (!btItemText[i].imageName.Trim().Contains(":"))
+                if (!System.IO.Path.IsPathRooted(btItemText[i].imageName.Trim()))
                 {
                 	image = Bitmap.FromFile((PublicUntility.ParamLists.templetePath + "\\" + btItemText[i].imageName.Trim().Replace("/", "\\")).Replace('\\', '/'));
                 }

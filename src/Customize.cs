@@ -350,9 +350,9 @@ namespace daltavik.client.DVDCreater
             objOpenFileDialog.FilterIndex = 0;
             if (objOpenFileDialog.ShowDialog() == DialogResult.OK)
             {
-                // Keeps only the folder part, by cutting at the last backslash, to use as the next
+                // Keeps only the folder part, by cutting at the last separator, to use as the next
                 // InitialDirectory.
-                SelectMusicPath = objOpenFileDialog.FileNames[0].ToString().Remove(objOpenFileDialog.FileNames[0].ToString().LastIndexOf('\\'));
+                SelectMusicPath = objOpenFileDialog.FileNames[0].ToString().Remove(objOpenFileDialog.FileNames[0].ToString().LastIndexOf(Path.DirectorySeparatorChar));
                 MusicFile_Txt.Text = objOpenFileDialog.FileName.ToString();
                 // The chosen track applies to the whole disc: it is stored in the shared
                 // ParamLists field, not per page.
@@ -402,7 +402,7 @@ namespace daltavik.client.DVDCreater
             if (objOpenFileDialog.ShowDialog() == DialogResult.OK)
             {
                 // The folder is kept for the next dialog, as with music.
-                SelectBackPath = objOpenFileDialog.FileNames[0].ToString().Remove(objOpenFileDialog.FileNames[0].ToString().LastIndexOf('\\'));
+                SelectBackPath = objOpenFileDialog.FileNames[0].ToString().Remove(objOpenFileDialog.FileNames[0].ToString().LastIndexOf(Path.DirectorySeparatorChar));
                 BackFiels_Text.Text = objOpenFileDialog.FileName.ToString();
                 ParamLists.CustomizeBgPath = objOpenFileDialog.FileName.ToString();
                 // AccessibleDescription serves as the image path for every preview PictureBox, and
@@ -1174,9 +1174,9 @@ namespace daltavik.client.DVDCreater
                 // below.
                 picture_BackGround.Controls.Clear();
 
-                // A path containing ':' is treated as absolute, such as a user's local file. Other
+                // A rooted path is treated as absolute, such as a user's local file. Other
                 // paths are relative to the template folder and use '/'.
-                if (objMenu.bgImage.Trim().Contains(":"))
+                if (Path.IsPathRooted(objMenu.bgImage.Trim()))
                 {
                     picture_BackGround.AccessibleDescription = objMenu.bgImage.Trim().ToString();
                     bg = Image.FromFile((objMenu.bgImage.Trim().ToString()).Replace('\\', '/'));
@@ -1238,7 +1238,7 @@ namespace daltavik.client.DVDCreater
                             // the path, and the picture is drawn later by PicPaint from Name (the
                             // mask), AccessibleDescription (the frame) and the Tag thumbnail.
                             PictureBox screenShotPic = new PictureBox();
-                            if (videoItem[i].imageName.Trim().Contains(":"))
+                            if (Path.IsPathRooted(videoItem[i].imageName.Trim()))
                             {
                                 screenShotPic.AccessibleDescription = videoItem[i].imageName.Trim().ToString();
                                 Image imageFile = Image.FromFile((videoItem[i].imageName.Trim().ToString()).Replace('\\', '/'));
@@ -1249,7 +1249,7 @@ namespace daltavik.client.DVDCreater
                                 Image imageFile = Image.FromFile((PublicUntility.ParamLists.templetePath + "\\" + videoItem[i].imageName.Trim().Replace("/", "\\")).Replace('\\', '/'));
                             }
                             UpdateImageForControl(screenShotPic, true);
-                            if (videoItem[i].seleteImage.Trim().Contains(":"))
+                            if (Path.IsPathRooted(videoItem[i].seleteImage.Trim()))
                             {
                                 screenShotPic.Name = videoItem[i].seleteImage.Trim().ToString();
                             }
@@ -1290,7 +1290,7 @@ namespace daltavik.client.DVDCreater
                         if (!string.IsNullOrEmpty(navItem[j].imageName))
                         {
                             PictureBox screenShotPic = new PictureBox();
-                            if (navItem[j].imageName.Trim().Contains(":"))
+                            if (Path.IsPathRooted(navItem[j].imageName.Trim()))
                             {
                                 screenShotPic.AccessibleDescription = navItem[j].imageName.Trim().ToString();
                                 Image imageFile = Image.FromFile((navItem[j].imageName.Trim().ToString()).Replace('\\', '/'));
@@ -1527,11 +1527,11 @@ namespace daltavik.client.DVDCreater
 
         private delegate void PaintDelegate(object sender, PaintEventArgs e);
         /// <summary>
-        /// Paint is already raised on the UI thread, so the Invoke here runs PicPaint directly.
+        /// Paint is already raised on the UI thread, so PicPaint runs directly.
         /// </summary>
         private void picFrame_Paint(object sender, PaintEventArgs e)
         {
-            picture_BackGround.Invoke(new PaintDelegate(PicPaint), new object[] { sender, e });
+            PicPaint(sender, e);
         }
         /// <summary>
         /// Paints a frame's hover and selection border. When AccessibleName is not "True", it also

@@ -910,9 +910,9 @@ namespace daltavik.client.DVDCreater
                 // Removing the previous page's controls leaves their entries in maskImages and
                 // frameImages, which are keyed by PictureBox.
                 picture_BackGround.Controls.Clear();
-                // A path holding ":" is taken as absolute; otherwise it is relative to the
+                // A rooted path is taken as absolute; otherwise it is relative to the
                 // template folder, with forward slashes changed to backslashes.
-                if (objMenu.bgImage.Trim().Contains(":")) { picture_BackGround.AccessibleDescription = objMenu.bgImage.Trim().ToString(); }
+                if (Path.IsPathRooted(objMenu.bgImage.Trim())) { picture_BackGround.AccessibleDescription = objMenu.bgImage.Trim().ToString(); }
                 else { picture_BackGround.AccessibleDescription = ParamLists.templetePath + "\\" + objMenu.bgImage.Trim().Replace("/", "\\"); }
                 UpdateImageForBackGround();
                 if (videoButton != null)
@@ -922,11 +922,11 @@ namespace daltavik.client.DVDCreater
                         if (!string.IsNullOrEmpty(videoButton[i].imageName))
                         {
                             PictureBox picFrame = new PictureBox();
-                            if (videoButton[i].imageName.Trim().Contains(":")) { picFrame.AccessibleDescription = videoButton[i].imageName.Trim().ToString(); }
+                            if (Path.IsPathRooted(videoButton[i].imageName.Trim())) { picFrame.AccessibleDescription = videoButton[i].imageName.Trim().ToString(); }
                             else { picFrame.AccessibleDescription = ParamLists.templetePath + "\\" + videoButton[i].imageName.Trim().Replace("/", "\\"); }
                             // The name holds "selection image|thumbnail path"; the paint and
                             // animation code split it on "|" and rely on this order.
-                            if (videoButton[i].seleteImage.Trim().Contains(":")) { picFrame.Name = videoButton[i].seleteImage.Trim().ToString() + "|" + lsImagePath[i].ToString(); }
+                            if (Path.IsPathRooted(videoButton[i].seleteImage.Trim())) { picFrame.Name = videoButton[i].seleteImage.Trim().ToString() + "|" + lsImagePath[i].ToString(); }
                             else { picFrame.Name = ParamLists.templetePath + "\\" + videoButton[i].seleteImage.Trim().Replace("/", "\\") + "|" + lsImagePath[i].ToString(); }
                             UpdateImagesForFrames(picFrame);
                             picFrame.Parent = picture_BackGround;
@@ -957,7 +957,7 @@ namespace daltavik.client.DVDCreater
                             PictureBox btn = new PictureBox();
                             // The image is loaded only to test that it exists and opens; the
                             // result is not kept, and painting loads it again.
-                            if (navButton[i].imageName.Trim().Contains(":")) { btn.AccessibleDescription = navButton[i].imageName.Trim().ToString(); Image.FromFile((navButton[i].imageName.Trim().ToString()).Replace('\\', '/')); }
+                            if (Path.IsPathRooted(navButton[i].imageName.Trim())) { btn.AccessibleDescription = navButton[i].imageName.Trim().ToString(); Image.FromFile((navButton[i].imageName.Trim().ToString()).Replace('\\', '/')); }
                             else { btn.AccessibleDescription = ParamLists.templetePath + "\\" + navButton[i].imageName.Trim().Replace("/", "\\"); Image.FromFile((ParamLists.templetePath + "\\" + navButton[i].imageName.Trim().Replace("/", "\\")).Replace('\\', '/')); }
                             // The "Btn" prefix is how CreatePicTimer tells navigation buttons from
                             // video frames.

@@ -152,7 +152,10 @@ namespace DVDCreater.Tests
             {
                 // A window left open by a failed step keeps the program running: its loop is ended
                 // so that the next test starts alone.
-                Post(main, Application.ExitThread);
+                if (main.IsHandleCreated)
+                {
+                    Post(main, Application.ExitThread);
+                }
                 program.Join(10000);
             }
         }

@@ -1,0 +1,155 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using daltavik.client.DVDCreater;
+using daltavik.Controls;
+using static daltavik.Controls.ffPlayer;
+using PublicUntility;
+using Xunit;
+
+namespace DVDCreater.Tests
+{
+    public class MenuTests
+    {
+        private static string[] ThreeVideos()
+        {
+            return new[] { Media.Video("menu-a.mp4", 3), Media.Video("menu-b.mp4", 3), Media.Video("menu-c.mp4", 3) };
+        }
+
+        // The side bar's template for a series index and menu index.
+        private static CustomSideBarSubItem Template(MainForm main, int series, int menu)
+        {
+            CustomSideBar bar = Ui.Field<CustomSideBar>(main, "customSideBar1");
+            return Ui.On(main, () => bar.SideBarItems[series].ListSubItem[menu]);
+        }
+
+        // Clicks a template's picture (x = 10) or its settings box (bottom right).
+        private static void ClickTemplate(MainForm main, CustomSideBarSubItem item, bool settings)
+        {
+            Point at = settings ? new Point(item.Width - 10, item.Height - 10) : new Point(10, 10);
+            Ui.Post(main, () => Ui.Call(item, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0)));
+        }
+
+        // Answers Mono's file dialog with a file.
+        private static void ChooseFile(string file)
+        {
+            Form form = Ui.WaitFor<Form>(f => f.GetType().Name == "DialogForm");
+            FileDialog dialog = Ui.Field<FileDialog>(form, "owner");
+            // Mono's dialog makes its file view's thumbnails on a thread of its own; an Open
+            // before they are done can deadlock.
+            Thread.Sleep(2000);
+            Ui.Post(form, () =>
+            {
+                Ui.Field<ComboBox>(dialog, "fileNameComboBox").Text = file;
+                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+            });
+            Ui.WaitUntil(() => !form.Visible);
+        }
+
+        [Fact]
+        public void ChoosingATemplateLaysTheVideosOverItsSlots()
+        {
+            Thread program;
+            MainForm main = Ui.StartTrial(out program);
+            Ui.Import(main, ThreeVideos());
+            // Slots: LifeSeries 4 and 2, CartoonSeries 6, NatureSeries 4.
+            int[][] slots = { new[] { 4, 2 }, new[] { 6 }, new[] { 4 } };
+            for (int series = 0; series < 3; series++)
+            {
+                for (int menu = 0; menu < slots[series].Length; menu++)
+                {
+                    CustomSideBarSubItem item = Template(main, series, menu);
+                    ClickTemplate(main, item, false);
+                    Ui.WaitUntil(() => Ui.On(main, () => ParamLists.MenuInfo.Count > 0 && ParamLists.MenuInfo[0].thumImage == item.ThumbnailName), 10);
+                    int perPage = slots[series][menu];
+                    Assert.Equal((3 + perPage - 1) / perPage, ParamLists.MenuInfo.Count);
+                    Assert.Equal(3, ParamLists.MenuInfo.Values.Sum(page => page.videoBTItem.Length));
+                    Assert.Equal(Math.Min(3, perPage), ParamLists.MenuInfo[0].videoBTItem.Length);
+                }
+            }
+            Ui.Quit(main, program);
+        }
+
+        [Fact]
+        public void SettingsOverCapacityAndPreviewWithoutMenuAreRefused()
+        {
+            Thread program;
+            MainForm main = Ui.StartTrial(out program);
+            Ui.Import(main, ThreeVideos());
+            main.DiscSize = FileItemInfoList.BytesPerSecond;
+            ClickTemplate(main, Template(main, 0, 0), true);
+            Assert.Contains("exceeds the capacity", Ui.Answer("Confirm"));
+            Ui.WaitUntil(() => !Ui.OpenForms().Any(f => f is ShowMessage && f.Visible));
+            Assert.DoesNotContain(Ui.OpenForms(), f => f is Customize && f.Visible);
+
+            // A project saved without a menu leaves none.
+            ParamLists.MenuInfo = null;
+            Ui.Click(main, "Preview_IB_Click");
+            Assert.Contains("Set the Menu,please!", Ui.Answer("Confirm"));
+            Ui.WaitUntil(() => !Ui.OpenForms().Any(f => f is ShowMessage && f.Visible));
+            Assert.DoesNotContain(Ui.OpenForms(), f => f is Preview);
+            ParamLists.MenuInfo = new System.Collections.Generic.Dictionary<int, UtilityHelper.DVDMenuInfo>();
+            Ui.Quit(main, program);
+        }
+
+        private static PictureBox[] Thumbnails(Preview preview)
+        {
+            PictureBox background = Ui.Field<PictureBox>(preview, "picture_BackGround");
+            return Ui.On(preview, () => background.Controls.OfType<PictureBox>().Where(p => !p.Name.StartsWith("Btn")).ToArray());
+        }
+
+        [Fact]
+        public void PreviewShowsThePagesAndPlaysATitle()
+        {
+            Thread program;
+            MainForm main = Ui.StartTrial(out program);
+            string[] videos = ThreeVideos();
+            Ui.Import(main, videos);
+            ClickTemplate(main, Template(main, 0, 1), false);
+            Ui.Click(main, "Preview_IB_Click");
+            Preview preview = Ui.WaitFor<Preview>();
+            Ui.WaitUntil(() => Thumbnails(preview).Length == 2, 10);
+            Ui.Click(preview, "Next_IB_Click");
+            Ui.WaitUntil(() => Thumbnails(preview).Length == 1, 10);
+            Assert.EndsWith(videos[2], (string)Thumbnails(preview)[0].Tag);
+            Ui.Click(preview, "Pre_IB_Click");
+            Ui.WaitUntil(() => Thumbnails(preview).Length == 2, 10);
+            PictureBox second = Thumbnails(preview).Single(p => ((string)p.Tag).EndsWith(videos[1]));
+
+            // The frame paints the thumbnail through its mask (solid white: all of it shows).
+            Color middle = Ui.On(preview, () =>
+            {
+                using (Bitmap canvas = new Bitmap(second.Width, second.Height))
+                using (Graphics g = Graphics.FromImage(canvas))
+                {
+                    Ui.Call(preview, "picFrame_Paint", second, new PaintEventArgs(g, new Rectangle(Point.Empty, canvas.Size)));
+                    return canvas.GetPixel(canvas.Width / 2, canvas.Height / 2);
+                }
+            });
+            Assert.Equal(255, middle.A);
+
+            Ui.Post(preview, () => Ui.Call(preview, "picFrame_MouseClick", second, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
+            Ui.WaitUntil(() => NativeMethods.DvdMark_GetCurrentTime() > 0, 10);
+            Assert.Equal(ParamLists.PlayerStatus.Runing, ParamLists.Playerstatus);
+            Assert.Equal(videos[1], Ui.Field<string>(preview, "NowFilePath"));
+            Ui.Click(preview, "Pause_IB_Click");
+            Ui.WaitUntil(() => ParamLists.Playerstatus == ParamLists.PlayerStatus.Paused);
+            long paused = NativeMethods.DvdMark_GetCurrentTime();
+            Thread.Sleep(500);
+            Assert.Equal(paused, NativeMethods.DvdMark_GetCurrentTime());
+            Ui.Click(preview, "Play_IB_Click");
+            Ui.WaitUntil(() => NativeMethods.DvdMark_GetCurrentTime() > paused, 10);
+            Ui.Click(preview, "Menu_IB_Click");
+            Ui.WaitUntil(() => ParamLists.Playerstatus == ParamLists.PlayerStatus.End);
+            Assert.False(Ui.On(preview, () => Ui.Field<Panel>(preview, "Player_Panel").Visible));
+            Assert.Equal(2, Thumbnails(preview).Length);
+            Ui.Click(preview, "btn_cancel_Click");
+            Ui.WaitUntil(() => !preview.Visible);
+            Ui.Quit(main, program);
+        }
+    }
+}
