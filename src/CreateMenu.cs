@@ -510,7 +510,7 @@ namespace daltavik.client.DVDCreater
             _gImageBtn = new Bitmap[btItemText.Length];
             
             #region 设置背景
-            // A path without a colon is taken as relative to the template folder, with forward
+            // A path that is not rooted is taken as relative to the template folder, with forward
             // slashes turned into backslashes.
             if (!System.IO.Path.IsPathRooted(_objMenu.bgImage.Trim()))
             {
