@@ -31,7 +31,19 @@ namespace DVDCreater.Tests
             ParamLists.CheckSaveProject = false;
             ParamLists.ProjectFilePath = "";
             MainForm.DvepFilePath = null;
-            Thread thread = new Thread(() => typeof(MainForm).Assembly.EntryPoint.Invoke(null, new object[] { args }));
+            Thread thread = new Thread(() =>
+            {
+                try
+                {
+                    typeof(MainForm).Assembly.EntryPoint.Invoke(null, new object[] { args });
+                }
+                catch (Exception e)
+                {
+                    // Under Mono a window invalidated from another thread can break the message
+                    // loop; the test that ran it fails on its own, and the run goes on.
+                    Console.WriteLine("The program ended with: " + e.InnerException);
+                }
+            });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
             thread.Start();
