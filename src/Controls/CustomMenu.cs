@@ -369,6 +369,11 @@ namespace daltavik.Controls
             get { return _fileDuration; }
             set
             {
+                if (InvokeRequired)
+                {
+                    Invoke(new Action(() => FileDuration = value));
+                    return;
+                }
                 _fileDuration = value;
                 _duration.Text = PublicUntility.ParamLists.returnFullTimes((int)value);
             }

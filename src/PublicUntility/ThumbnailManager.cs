@@ -20,6 +20,17 @@ namespace PublicUntility
         /// </summary>
         public static void CreateScreenshot(FileItemInfoList files, bool force)
         {
+            // The import, clip and edit threads each call this; one at a time works on the folders.
+            lock (Sync)
+            {
+                CreateScreenshots(files, force);
+            }
+        }
+
+        private static readonly object Sync = new object();
+
+        private static void CreateScreenshots(FileItemInfoList files, bool force)
+        {
             for (int i = 0; i < files.Count; i++)
             {
                 FileItemInfo file = files[i];
