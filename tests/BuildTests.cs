@@ -126,6 +126,8 @@ namespace DVDCreater.Tests
                 Ui.Post(notice, notice.Close);
             }
             Setting setting = Ui.WaitFor<Setting>();
+            // Under Mono the dialog is visible before its Load has listed the writers.
+            Ui.WaitUntil(() => Interface.RecorderDrive.Length < 2 || Ui.On(setting, () => Ui.Field<ComboBox>(setting, "cbDriverList").Items.Count > 0));
             Ui.On(setting, () =>
             {
                 Ui.Field<TextBox>(setting, "txtDiscLabel").Text = label;
