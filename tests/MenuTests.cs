@@ -39,9 +39,14 @@ namespace DVDCreater.Tests
         {
             Form form = Ui.WaitFor<Form>(f => f.GetType().Name == "DialogForm");
             FileDialog dialog = Ui.Field<FileDialog>(form, "owner");
-            // Mono's dialog makes its file view's thumbnails on a thread of its own; an Open
-            // before they are done can deadlock.
-            Thread.Sleep(2000);
+            // Mono's dialog draws the thumbnails of the listed images on a thread that holds a lock
+            // while it waits for the window, and Open takes that lock: Open waits until they are
+            // drawn.
+            ListView view = Ui.Field<ListView>(dialog, "mwfFileView");
+            Ui.WaitUntil(() => Ui.On(form, () => view.Items.Count > 0 && view.Items.Cast<ListViewItem>()
+                .Select(item => Ui.Field<object>(item, "fsEntry"))
+                .All(entry => !(bool)Ui.Call(entry, "IsImageFile") || entry.GetType().GetProperty("Image", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(entry) != null)));
+            Thread.Sleep(500);
             Ui.Post(form, () =>
             {
                 Ui.Field<ComboBox>(dialog, "fileNameComboBox").Text = file;
@@ -72,6 +77,70 @@ namespace DVDCreater.Tests
                 }
             }
             Ui.Quit(main, program);
+        }
+
+        [Fact]
+        public void CustomiseKeepsBackgroundTitleAndMusicOnOkAndCancelLeavesThem()
+        {
+            // The file dialogs open on the desktop: a folder of the test's own.
+            string desktop = Path.Combine(Media.Folder, "desktop");
+            Directory.CreateDirectory(desktop);
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", desktop);
+            string image = Path.Combine(desktop, "menu-bg.png");
+            Media.Run("ffmpeg", "-y -v error -f lavfi -i color=c=red:s=720x540 -frames:v 1 \"" + image + "\"");
+            string music = Path.Combine(desktop, "menu-music.mp3");
+            Media.Run("ffmpeg", "-y -v error -f lavfi -i sine=duration=2 \"" + music + "\"");
+            Thread program;
+            MainForm main = Build.Start(out program);
+            try
+            {
+                Ui.Import(main, ThreeVideos());
+                ClickTemplate(main, Template(main, 0, 1), true);
+                Customize customize = Ui.WaitFor<Customize>();
+                Ui.Click(customize, "SelectBackFiels_IB_Click");
+                ChooseFile(image);
+                Ui.Click(customize, "SelectMusic_IB_Click");
+                ChooseFile(music);
+                Ui.On(customize, () => Ui.Field<TextBox>(customize, "txt_Menu").Text = "My Disc");
+                Ui.Click(customize, "Next_IB_Click");
+                Ui.Click(customize, "UP_IB_Click");
+                Ui.Click(customize, "OK_IB_Click");
+                Ui.WaitUntil(() => !customize.Visible);
+                Assert.Equal(2, ParamLists.MenuInfo.Count);
+                Assert.Equal(image, ParamLists.MenuInfo[0].bgImage);
+                Assert.Equal("Template/LifeSeries/Menu2/bg.png", ParamLists.MenuInfo[1].bgImage);
+                Assert.Equal(image, ParamLists.CustomizeBgPath);
+                Assert.Equal(music, ParamLists.musicPath);
+                Assert.Equal("My Disc", ParamLists.textInfo[0].Text);
+                Assert.False(ParamLists.textInfo.ContainsKey(1));
+
+                // Opened again on the same template, the dialog shows the edits; Cancel leaves them.
+                ClickTemplate(main, Template(main, 0, 1), true);
+                customize = Ui.WaitFor<Customize>();
+                Assert.Equal(music, Ui.On(customize, () => Ui.Field<TextBox>(customize, "MusicFile_Txt").Text));
+                Ui.Click(customize, "imageButton2_Click");
+                Ui.WaitUntil(() => !customize.Visible);
+                Assert.Equal(image, ParamLists.MenuInfo[0].bgImage);
+                Assert.Equal(music, ParamLists.musicPath);
+                Assert.Equal("My Disc", ParamLists.textInfo[0].Text);
+
+                // The preview shows the local background.
+                Ui.Click(main, "Preview_IB_Click");
+                Preview preview = Ui.WaitFor<Preview>();
+                PictureBox background = Ui.Field<PictureBox>(preview, "picture_BackGround");
+                Ui.WaitUntil(() => Ui.On(preview, () => background.Image != null && ((Bitmap)background.Image).GetPixel(5, 5).G < 50), 10);
+                Ui.Click(preview, "btn_cancel_Click");
+                Ui.WaitUntil(() => !preview.Visible);
+
+                // So does the built disc's first menu page.
+                Assert.Contains("Burn Successfully!", Build.Run(main, "menu", setting => Build.Iso(setting, false)));
+                string stats = Media.Run("ffprobe", "-v error -f lavfi -i \"movie=" + ParamLists.ConvertPath.Replace('\\', '/') + "menu_01_01_bg.mpg,select=eq(n\\,5),signalstats\" -show_entries frame_tags=lavfi.signalstats.VAVG -of csv=p=0");
+                Assert.InRange(double.Parse(stats.Trim().Split('\n')[0], System.Globalization.CultureInfo.InvariantCulture), 200, 255);
+            }
+            finally
+            {
+                Ui.Quit(main, program);
+            }
         }
 
         [Fact]
