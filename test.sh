@@ -4,6 +4,9 @@ set -uo pipefail
 cd "$(dirname "$0")"
 dotnet build tests/Tests.csproj -c Release -nologo -v q || exit 1
 export MONO_IOMAP=all
+# Each test runs the program's windows on a thread of its own; Mono's X input method support
+# can then crash in XFilterEvent, so it is turned off.
+export MONO_WINFORMS_XIM_STYLE=disabled
 cd tests/bin/Release/net48
 # The runner is copied beside the program so that Application.StartupPath is the program's folder,
 # where its templates, skins and languages are.
