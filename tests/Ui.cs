@@ -16,12 +16,29 @@ namespace DVDCreater.Tests
     public static class Ui
     {
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+        private static Thread _program;
 
         /// <summary>
         /// Starts the program on a thread of its own, with the shared state a new process has.
         /// </summary>
         public static Thread Start(params string[] args)
         {
+            // A program that a failed test left running is ended first: two programs in one
+            // process share ParamLists and the display.
+            if (_program != null && _program.IsAlive)
+            {
+                foreach (Form form in OpenForms().Where(f => f.IsHandleCreated))
+                {
+                    try
+                    {
+                        Post(form, Application.ExitThread);
+                    }
+                    catch (InvalidOperationException)
+                    {
+                    }
+                }
+                _program.Join(10000);
+            }
             ParamLists.ListFileInfo = new FileItemInfoList();
             ParamLists.listMenuinfo = new List<UtilityHelper.DVDMenuInfo>();
             ParamLists.dicDVDMenuInfo = new Dictionary<string, UtilityHelper.DVDMenuInfo>();
@@ -47,6 +64,7 @@ namespace DVDCreater.Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
             thread.Start();
+            _program = thread;
             return thread;
         }
 
