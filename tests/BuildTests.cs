@@ -89,8 +89,7 @@ namespace DVDCreater.Tests
         // The mean saturation of the middle frame, rounded.
         private static string Saturation(string file)
         {
-            string stats = Media.Run("ffprobe", "-v error -f lavfi -i \"movie=" + file + ",select=eq(n\\,25),signalstats\" -show_entries frame_tags=lavfi.signalstats.SATAVG -of csv=p=0");
-            return Math.Round(double.Parse(stats.Trim().Split('\n')[0], CultureInfo.InvariantCulture)).ToString(CultureInfo.InvariantCulture);
+            return Math.Round(Media.Signal(file, 25, "SATAVG")).ToString(CultureInfo.InvariantCulture);
         }
     }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 
 namespace DVDCreater.Tests
@@ -24,6 +25,15 @@ namespace DVDCreater.Tests
                 Run("ffmpeg", "-y -v error -f lavfi -i testsrc=duration=" + seconds + ":size=" + size + ":rate=25" + audio + " -pix_fmt yuv420p \"" + file + "\"");
             }
             return file;
+        }
+
+        /// <summary>
+        /// A signalstats value (YAVG, SATAVG, VAVG...) of one frame of a video.
+        /// </summary>
+        public static double Signal(string file, int frame, string stat)
+        {
+            string value = Run("ffprobe", "-v error -f lavfi -i \"movie=" + file + ",select=eq(n\\," + frame + "),signalstats\" -show_entries frame_tags=lavfi.signalstats." + stat + " -of csv=p=0");
+            return double.Parse(value.Trim().Split('\n')[0], CultureInfo.InvariantCulture);
         }
 
         public static string Run(string tool, string arguments)

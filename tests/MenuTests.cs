@@ -134,8 +134,7 @@ namespace DVDCreater.Tests
 
                 // So does the built disc's first menu page.
                 Assert.Contains("Burn Successfully!", Build.Run(main, "menu", setting => Build.Iso(setting, false)));
-                string stats = Media.Run("ffprobe", "-v error -f lavfi -i \"movie=" + ParamLists.ConvertPath.Replace('\\', '/') + "menu_01_01_bg.mpg,select=eq(n\\,5),signalstats\" -show_entries frame_tags=lavfi.signalstats.VAVG -of csv=p=0");
-                Assert.InRange(double.Parse(stats.Trim().Split('\n')[0], System.Globalization.CultureInfo.InvariantCulture), 200, 255);
+                Assert.InRange(Media.Signal(ParamLists.ConvertPath.Replace('\\', '/') + "menu_01_01_bg.mpg", 5, "VAVG"), 200, 255);
             }
             finally
             {

@@ -27,17 +27,7 @@ namespace DVDCreater.Tests
             // process share ParamLists and the display.
             if (_program != null && _program.IsAlive)
             {
-                foreach (Form form in OpenForms().Where(f => f.IsHandleCreated))
-                {
-                    try
-                    {
-                        Post(form, Application.ExitThread);
-                    }
-                    catch (InvalidOperationException)
-                    {
-                    }
-                }
-                _program.Join(10000);
+                EndLoop(_program, OpenForms());
             }
             ParamLists.ListFileInfo = new FileItemInfoList();
             ParamLists.listMenuinfo = new List<UtilityHelper.DVDMenuInfo>();
@@ -182,12 +172,24 @@ namespace DVDCreater.Tests
             {
                 // A window left open by a failed step keeps the program running: its loop is ended
                 // so that the next test starts alone.
-                if (main.IsHandleCreated)
-                {
-                    Post(main, Application.ExitThread);
-                }
-                program.Join(10000);
+                EndLoop(program, new Form[] { main });
             }
+        }
+
+        // Ends the program's message loop through its windows and waits for its thread.
+        private static void EndLoop(Thread program, IEnumerable<Form> windows)
+        {
+            foreach (Form window in windows.Where(f => f.IsHandleCreated))
+            {
+                try
+                {
+                    Post(window, Application.ExitThread);
+                }
+                catch (InvalidOperationException)
+                {
+                }
+            }
+            program.Join(10000);
         }
 
         /// <summary>
