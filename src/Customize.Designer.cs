@@ -188,11 +188,11 @@ namespace daltavik.client.DVDCreater
             // 
             // lblColor
             // 
-            this.lblColor.AutoSize = true;
+            this.lblColor.AutoSize = false;
             this.lblColor.BackColor = System.Drawing.Color.Black;
             this.lblColor.Location = new System.Drawing.Point(79, 6);
             this.lblColor.Name = "lblColor";
-            this.lblColor.Size = new System.Drawing.Size(0, 12);
+            this.lblColor.Size = new System.Drawing.Size(24, 12);
             this.lblColor.TabIndex = 1;
             this.lblColor.MouseClick += new System.Windows.Forms.MouseEventHandler(this.lblColor_MouseClick);
             // 
@@ -219,7 +219,7 @@ namespace daltavik.client.DVDCreater
             this.Background_panel.Controls.Add(this.AddMusic_Lable);
             this.Background_panel.Controls.Add(this.ChangeBg_Label);
             this.Background_panel.Controls.Add(this.MusicFile_Txt);
-            this.Background_panel.Location = new System.Drawing.Point(318, 68);
+            this.Background_panel.Location = new System.Drawing.Point(626, 71);
             this.Background_panel.Name = "Background_panel";
             this.Background_panel.Size = new System.Drawing.Size(272, 400);
             this.Background_panel.TabIndex = 54;

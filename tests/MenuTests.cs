@@ -102,16 +102,35 @@ namespace DVDCreater.Tests
                 Ui.Click(customize, "SelectMusic_IB_Click");
                 ChooseFile(music);
                 Ui.On(customize, () => Ui.Field<TextBox>(customize, "txt_Menu").Text = "My Disc");
+                // The title is recoloured through the colour swatch and dragged 60 px right and 90 px
+                // down inside the 360 x 288 menu area.
+                Label title = Ui.Field<Label>(customize, "lmenu");
+                Ui.On(customize, () => Ui.Field<ColorDialog>(customize, "colorDialog1").Color = Color.Yellow);
+                Ui.Post(customize, () => Ui.Call(customize, "lblColor_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)));
+                Form colours = Ui.WaitFor<Form>(f => f.GetType().Name == "DialogForm");
+                Ui.Post(colours, () => colours.Close());
+                Ui.WaitUntil(() => Ui.On(customize, () => title.ForeColor.ToArgb() == Color.Yellow.ToArgb()));
+                Point moved = Ui.On(customize, () =>
+                {
+                    Point from = title.Location;
+                    Ui.Call(customize, "lmenu_MouseDown", title, new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
+                    Ui.Call(customize, "lmenu_MouseMove", title, new MouseEventArgs(MouseButtons.Left, 0, 62, 92, 0));
+                    Ui.Call(customize, "lmenu_MouseUp", title, new MouseEventArgs(MouseButtons.Left, 1, 62, 92, 0));
+                    return new Point(from.X + 60, from.Y + 90);
+                });
                 Ui.Click(customize, "Next_IB_Click");
                 Ui.Click(customize, "UP_IB_Click");
                 Ui.Click(customize, "OK_IB_Click");
                 Ui.WaitUntil(() => !customize.Visible);
+                Ui.WaitUntil(() => Ui.On(main, () => main.Enabled), 10);
                 Assert.Equal(2, ParamLists.MenuInfo.Count);
                 Assert.Equal(image, ParamLists.MenuInfo[0].bgImage);
                 Assert.Equal("Template/LifeSeries/Menu2/bg.png", ParamLists.MenuInfo[1].bgImage);
                 Assert.Equal(image, ParamLists.CustomizeBgPath);
                 Assert.Equal(music, ParamLists.musicPath);
                 Assert.Equal("My Disc", ParamLists.textInfo[0].Text);
+                Assert.Equal(new Point(moved.X * 720 / 360, moved.Y * 540 / 288), ParamLists.textInfo[0].TextPoint);
+                Assert.Equal(Color.Yellow.ToArgb(), ParamLists.textInfo[0].TextColor.ToArgb());
                 Assert.False(ParamLists.textInfo.ContainsKey(1));
 
                 // Opened again on the same template, the dialog shows the edits; Cancel leaves them.
@@ -124,11 +143,13 @@ namespace DVDCreater.Tests
                 Assert.Equal(music, ParamLists.musicPath);
                 Assert.Equal("My Disc", ParamLists.textInfo[0].Text);
 
-                // The preview shows the local background.
+                // The preview shows the local background and the title.
                 Ui.Click(main, "Preview_IB_Click");
                 Preview preview = Ui.WaitFor<Preview>();
                 PictureBox background = Ui.Field<PictureBox>(preview, "picture_BackGround");
                 Ui.WaitUntil(() => Ui.On(preview, () => background.Image != null && ((Bitmap)background.Image).GetPixel(5, 5).G < 50), 10);
+                Label shown = Ui.Field<Label>(preview, "lmenu");
+                Assert.Equal(Color.Yellow.ToArgb(), Ui.On(preview, () => shown.Visible && shown.Text == "My Disc" ? shown.ForeColor.ToArgb() : 0));
                 Ui.Click(preview, "btn_cancel_Click");
                 Ui.WaitUntil(() => !preview.Visible);
 

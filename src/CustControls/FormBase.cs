@@ -45,5 +45,18 @@ namespace CustControls
             btn_min.Location = new Point(btn_close.Left - btn_min.Width - 2, 4);
             btn_close.Anchor = btn_min.Anchor = AnchorStyles.Top | AnchorStyles.Right;
         }
+
+        /// <summary>
+        /// Hiding a form shown with ShowDialog ends the dialog with Cancel, as on .NET. Mono ends the
+        /// dialog too but leaves the other windows disabled unless it ends with a result.
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            if (!value && Modal && DialogResult == DialogResult.None)
+            {
+                DialogResult = DialogResult.Cancel;
+            }
+            base.SetVisibleCore(value);
+        }
     }
 }
