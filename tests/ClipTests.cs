@@ -60,7 +60,11 @@ namespace DVDCreater.Tests
         private static Clip Open(MainForm main, string video)
         {
             Ui.Post(main, () => Ui.Call(main, "customMenu1_PlayStop", video, true));
-            return Ui.WaitFor<Clip>();
+            Clip clip = Ui.WaitFor<Clip>();
+            // As with Edit, the dialog is visible before its Load has placed the markers (Load ends
+            // by putting the file's name in the title).
+            Ui.WaitUntil(() => Ui.On(clip, () => Ui.Field<Control>(clip, "Profile_Lab").Text.Contains(": ")));
+            return clip;
         }
 
         /// <summary>
