@@ -197,6 +197,7 @@ namespace daltavik.client.DVDCreater
             Cancel_IB.Parent = pic_main;
             imageButton2.Parent = pic_main;
             picture_BackGround.Parent = pic_main;
+            // The 360 x 288 menu area that the drag comments are written for, left of the panels.
             picture_BackGround.Bounds = new Rectangle(133, 71, 360, 288);
 
             label1.Parent = MenuTitle_Panel;

@@ -433,6 +433,7 @@ namespace daltavik.client.DVDCreater
         private void SetControlParent()
         {
             picture_BackGround.Parent = pic_main;
+            // The menu is shown where the titles play; each hides the other.
             picture_BackGround.Bounds = Player_Panel.Bounds;
             Profile_Lab.Parent = pic_main;
             Player_Panel.Parent = pic_main;
