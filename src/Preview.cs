@@ -1491,7 +1491,7 @@ namespace daltavik.client.DVDCreater
                                     {
                                         // Screenshots are expected as "1.bmp", "2.bmp" and so on
                                         // in ScreenshotFolder; frame j uses file j+1.
-                                        if (r.Equals(picPath + "\\" + (j + 1).ToString() + ".bmp")) { return true; }
+                                        if (r.Equals(Path.Combine(picPath, (j + 1).ToString() + ".bmp"))) { return true; }
                                         return false;
                                     });
                                     this.j++;

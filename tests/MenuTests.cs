@@ -209,7 +209,9 @@ namespace DVDCreater.Tests
             Ui.WaitUntil(() => Thumbnails(preview).Length == 2, 10);
             PictureBox second = Thumbnails(preview).Single(p => ((string)p.Tag).EndsWith(videos[1]));
 
-            // The frame paints the thumbnail through its mask (solid white: all of it shows).
+            // The frames cycle through their items' screenshots, painted through the mask (solid
+            // white: all of it shows).
+            Ui.WaitUntil(() => Ui.On(preview, () => second.Name.Split('|')[1].Contains("FramPic")), 10);
             Color middle = Ui.On(preview, () =>
             {
                 using (Bitmap canvas = new Bitmap(second.Width, second.Height))
