@@ -60,11 +60,7 @@ namespace DVDCreater.Tests
         private static Clip Open(MainForm main, string video)
         {
             Ui.Post(main, () => Ui.Call(main, "customMenu1_PlayStop", video, true));
-            Clip clip = Ui.WaitFor<Clip>();
-            // As with Edit, the dialog is visible before its Load has placed the markers (Load ends
-            // by putting the file's name in the title).
-            Ui.WaitUntil(() => Ui.On(clip, () => Ui.Field<Control>(clip, "Profile_Lab").Text.Contains(": ")));
-            return clip;
+            return Ui.WaitForLoaded<Clip>("Profile_Lab");
         }
 
         /// <summary>

@@ -68,11 +68,7 @@ namespace DVDCreater.Tests
         private static Edit Open(MainForm main, string video)
         {
             Ui.Post(main, () => Ui.Call(main, "customMenu1_PlayEffection", video, true));
-            Edit edit = Ui.WaitFor<Edit>();
-            // Under Mono the dialog is visible before its Load has filled it (the title ends with
-            // the file's name).
-            Ui.WaitUntil(() => Ui.On(edit, () => Ui.Field<Control>(edit, "TitleLab").Text.Contains(": ")));
-            return edit;
+            return Ui.WaitForLoaded<Edit>("TitleLab");
         }
     }
 }

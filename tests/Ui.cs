@@ -65,6 +65,18 @@ namespace DVDCreater.Tests
             return found;
         }
 
+        /// <summary>
+        /// Waits for a dialog that opens on a file and for its Load: under Mono the dialog is
+        /// visible before Load has run, and Load ends by putting the file's name after ": " in the
+        /// title label.
+        /// </summary>
+        public static T WaitForLoaded<T>(string titleLabel) where T : Form
+        {
+            T dialog = WaitFor<T>();
+            WaitUntil(() => On(dialog, () => Field<Control>(dialog, titleLabel).Text.Contains(": ")));
+            return dialog;
+        }
+
         public static void WaitUntil(Func<bool> condition, int seconds = 60)
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);
