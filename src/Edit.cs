@@ -359,12 +359,15 @@ namespace daltavik.client.DVDCreater
 
         private void SetTab(Panel pan, ImageButton btn)
         {
-            // A tab that is already selected is left alone. Otherwise its panel is brought to the
-            // front and only its button stays selected.
+            // A tab that is already selected is left alone. Otherwise its panel is shown where the
+            // crop panel sits, the other panels are hidden, and only its button stays selected.
             if (btn.Selected)
             {
                 return;
             }
+            TabCropPanel.Visible = TabEffectPanel.Visible = Tab3DEffectPanel.Visible = TabAudioEffectPanel.Visible = TabWatermarkPanel.Visible = false;
+            pan.Location = TabCropPanel.Location;
+            pan.Visible = true;
             pan.BringToFront();
             TabEffectBtn.Selected = false;
             TabCropBtn.Selected = false;

@@ -271,7 +271,7 @@ namespace daltavik.client.DVDCreater
             if (!File.Exists(file))
             {
                 MsgBox.Show("Information",
-                    "File not found, file name is \"DRM.Update.exe\".",
+                    "\n\r\n\r\n\rFile not found, file name is \"DRM.Update.exe\".",
                     5);
                 return;
             }
@@ -1266,6 +1266,7 @@ namespace daltavik.client.DVDCreater
                     if (item.FileName == itemInfo.FileName)
                     {
                         itemInfo.MediaItem = item.MediaItem;
+                        ParamLists.ListFileInfo.calcFileSize();
 
                         try
                         {
@@ -1454,6 +1455,7 @@ namespace daltavik.client.DVDCreater
             this.Burn_IB.Enabled = !isEmpty;
             this.Play_IB.Enabled = !isEmpty;
             this.customSideBar1.Enabled = !isEmpty;
+            this.setControlEnble();
         }
 
         private void customMenu1_ClearFile(string FilePath, string newFilePath)
@@ -1496,6 +1498,7 @@ namespace daltavik.client.DVDCreater
         {
             // Sort.
             ParamLists.ListFileInfo.Reordering(customMenu1.ListFile.ToArray());
+            TotalFilePath = customMenu1.ListFile;
             this.objC.isNew = true;
         }
 
@@ -2074,6 +2077,7 @@ namespace daltavik.client.DVDCreater
                 thd.Start(cb);
                 this._frmProcess = new FrmProcess();
                 _frmProcess.ShowDialog();
+                _lstFileInfoByProject = null;
 
                 //多个文件，当有一个不需要改变模板的时候，有可能出错
                 if (ParamLists.MenuInfo != null && ParamLists.MenuInfo.Count > 0)
@@ -2123,7 +2127,7 @@ namespace daltavik.client.DVDCreater
             }
             catch (Exception e)
             {
-                MsgBox.Show("Information", "Import error", (int)SysMessageBoxButtons.OKOption);
+                MsgBox.Show("Information", "\n\r\n\r\n\rImport error", (int)SysMessageBoxButtons.OKOption);
                 Trace.WriteLine("[ERROR]Import error, message:\n" + e.Message);
             }
             finally
@@ -2166,6 +2170,7 @@ namespace daltavik.client.DVDCreater
 
             this.customMenu1.ClearAll();
             TotalFilePath.Clear();
+            ParamLists.ProjectFilePath = "";
             Stop_IB_Click(null, null);
             ParamLists.ListFileInfo.Clear();
             if (ParamLists.MenuInfo != null)

@@ -345,10 +345,12 @@ namespace daltavik.client.DVDCreater
         private static bool IsRuning()
         {
             Process currentApp = Process.GetCurrentProcess();
-            Process[] appProcess = System.Diagnostics.Process.GetProcessesByName(currentApp.ProcessName);
+            // Under Mono every copy is listed under the runtime's name, and its command line names the program.
+            Process[] appProcess = System.Diagnostics.Process.GetProcessesByName(Path.GetFileNameWithoutExtension(currentApp.MainModule.FileName));
             foreach (Process app in appProcess)
             {
-                if (app.Id != currentApp.Id)
+                string commandLine = "/proc/" + app.Id + "/cmdline";
+                if (app.Id != currentApp.Id && (!File.Exists(commandLine) || Array.Exists(File.ReadAllText(commandLine).Split('\0'), arg => Path.GetFileName(arg) == currentApp.MainModule.ModuleName)))
                 {
                     return true;
                 }

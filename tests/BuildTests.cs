@@ -40,6 +40,12 @@ namespace DVDCreater.Tests
             Assert.Contains("Burn Successfully!", Build.Run(main, "label", setting => Build.Iso(setting, true)));
             Assert.True(File.Exists(Path.Combine(ParamLists.BurnPath, "label(1).iso")));
             Assert.Equal(written, File.GetLastWriteTimeUtc(iso));
+            // Cancel after an OK starts no build.
+            Setting again = Build.Open(main);
+            Ui.Click(again, "Cancel_IB_Click");
+            Ui.WaitUntil(() => !again.Visible);
+            Thread.Sleep(2000);
+            Assert.DoesNotContain(Ui.OpenForms(), f => f.Visible && (f is Regist || f is Burn));
             Ui.Quit(main, program);
         }
 
@@ -117,16 +123,7 @@ namespace DVDCreater.Tests
         /// </summary>
         public static string Run(MainForm main, string label, Action<Setting> choose, bool staysOpen = false)
         {
-            Ui.Click(main, "Burn_IB_Click");
-            if (Interface.RecorderDrive.Length < 2)
-            {
-                Form notice = Ui.WaitFor<Form>(f => f.GetType().Name == "MessageBoxForm");
-                Assert.Equal("No Writer-Device Available.", Ui.Field<string>(notice, "msgbox_text"));
-                Ui.Post(notice, notice.Close);
-            }
-            Setting setting = Ui.WaitFor<Setting>();
-            // Under Mono the dialog is visible before its Load has listed the writers.
-            Ui.WaitUntil(() => Interface.RecorderDrive.Length < 2 || Ui.On(setting, () => Ui.Field<ComboBox>(setting, "cbDriverList").Items.Count > 0));
+            Setting setting = Open(main);
             Ui.On(setting, () =>
             {
                 Ui.Field<TextBox>(setting, "txtDiscLabel").Text = label;
@@ -147,6 +144,24 @@ namespace DVDCreater.Tests
             }
             Ui.WaitUntil(() => !setting.Visible);
             return text;
+        }
+
+        /// <summary>
+        /// Burn: closes the no-writer notice if shown and returns the settings once loaded.
+        /// </summary>
+        public static Setting Open(MainForm main)
+        {
+            Ui.Click(main, "Burn_IB_Click");
+            if (Interface.RecorderDrive.Length < 2)
+            {
+                Form notice = Ui.WaitFor<Form>(f => f.GetType().Name == "MessageBoxForm");
+                Assert.Equal("No Writer-Device Available.", Ui.Field<string>(notice, "msgbox_text"));
+                Ui.Post(notice, notice.Close);
+            }
+            Setting setting = Ui.WaitFor<Setting>();
+            // Under Mono the dialog is visible before its Load has listed the writers.
+            Ui.WaitUntil(() => Interface.RecorderDrive.Length < 2 || Ui.On(setting, () => Ui.Field<ComboBox>(setting, "cbDriverList").Items.Count > 0));
+            return setting;
         }
 
         public static void Iso(Setting setting, bool disableMenu)

@@ -26,6 +26,8 @@ namespace DVDCreater.Tests
             Ui.Click(edit, "ClockwiseVideoBtn_Click");
             Ui.Click(edit, "btn_addVol_Click");
             Ui.Click(edit, "TabWatermarkBtn_Click");
+            Panel crop = Ui.Field<Panel>(edit, "TabCropPanel"), watermark = Ui.Field<Panel>(edit, "TabWatermarkPanel");
+            Assert.True(Ui.On(edit, () => watermark.Visible && !crop.Visible && watermark.Location == crop.Location));
             Ui.On(edit, () =>
             {
                 Ui.Field<RadioButton>(edit, "rbTextType").Checked = true;

@@ -61,6 +61,10 @@ namespace DVDCreater.Tests
             Thread program;
             MainForm main = Ui.StartTrial(out program);
             Ui.Import(main, first, second);
+            CustomMenu list = Ui.Field<CustomMenu>(main, "customMenu1");
+            Ui.On(main, () => list.GetSelectMenuItem(second).Panelstate = 2);
+            Ui.Click(main, "moveUpToolStripMenuItem_Click");
+            Ui.WaitUntil(() => ParamLists.ListFileInfo.IndexOf(second) == 0);
             CustomSideBar sideBar = Ui.Field<CustomSideBar>(main, "customSideBar1");
             string template = Ui.On(main, () => sideBar.SideBarItems[1].ListSubItem[0].ThumbnailName);
             Font font = new Font("Arial", 18, FontStyle.Bold);
@@ -89,10 +93,11 @@ namespace DVDCreater.Tests
 
             program = Ui.Start(project);
             main = TakeTrial(2);
-            Assert.Equal(new[] { first, second }, Ui.On(main, () => Ui.Field<CustomMenu>(main, "customMenu1").ListFile));
+            Assert.Equal(new[] { second, first }, Ui.On(main, () => Ui.Field<CustomMenu>(main, "customMenu1").ListFile));
             Assert.Equal(1000000, ParamLists.ListFileInfo[first].MediaItem.MediaStartPos);
             Assert.Equal(4000000, ParamLists.ListFileInfo[first].MediaItem.MediaEndPos);
             Assert.Equal(6, ParamLists.ListFileInfo.AllDurationSeconds);
+            Assert.Equal(6 * FileItemInfoList.BytesPerSecond, ParamLists.ListFileInfo.AllSize);
             Assert.Equal("Holiday", ParamLists.ListFileInfo[second].MediaItem.WaterMarkInfo.waterText);
             Assert.Equal(ffPlayer.Water_Type.Text, ParamLists.ListFileInfo[second].MediaItem.WaterMarkInfo.watermartType);
             Assert.True(File.Exists(ParamLists.ListFileInfo[second].MediaItem.Info.m_Thumbnail));
@@ -103,6 +108,12 @@ namespace DVDCreater.Tests
             Assert.Equal(template, Ui.Field<string>(main, "ClickThumi"));
             sideBar = Ui.Field<CustomSideBar>(main, "customSideBar1");
             Assert.True(Ui.On(main, () => sideBar.SideBarItems[1].ListSubItem[0].IsMouseDown && !sideBar.SideBarItems[0].ListSubItem[0].IsMouseDown));
+
+            // After New, a video of the project comes in fresh.
+            Ui.Click(main, "NewProject_toolItem_Click");
+            Answer("No");
+            Ui.Import(main, first);
+            Assert.Equal(0, ParamLists.ListFileInfo[first].MediaItem.MediaStartPos);
             Ui.Quit(main, program);
         }
 
@@ -127,7 +138,7 @@ namespace DVDCreater.Tests
             Thread program;
             MainForm main = Ui.StartTrial(out program);
             Ui.Post(main, () => Ui.Call(main, "OpenProject", junk));
-            Assert.Equal("Import error", Answer("Confirm"));
+            Assert.Equal("\n\r\n\r\n\rImport error", Answer("Confirm"));
             Ui.Post(main, () => Ui.Call(main, "OpenProject", other));
             Assert.Contains("The project file is corrupted.", Answer("Confirm"));
             Assert.Equal(0, ParamLists.ListFileInfo.Count);
@@ -164,6 +175,7 @@ namespace DVDCreater.Tests
             Ui.WaitUntil(() => ParamLists.ListFileInfo.Count == 0);
             Assert.True(File.Exists(project));
             Assert.Empty(Ui.On(main, () => list.ListFile));
+            Assert.Equal("", ParamLists.ProjectFilePath);
             Ui.Quit(main, program);
         }
     }

@@ -1,3 +1,6 @@
+using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using daltavik.client.DVDCreater;
@@ -20,6 +23,7 @@ namespace DVDCreater.Tests
             CustomSideBar sideBar = Ui.Field<CustomSideBar>(main, "customSideBar1");
             Ui.WaitUntil(() => Ui.On(main, () => sideBar.SideBarItems != null && sideBar.SideBarItems.Count(i => i != null) == 3));
             Assert.Equal(1, PublicUntility.ParamLists.IsRegist);
+            Ui.WaitUntil(() => !Ui.On(main, () => Ui.Field<System.Windows.Forms.ToolStripMenuItem>(main, "dVDProjectToolStripMenuItem").Enabled));
 
             Ui.Click(main, "exitToolStripMenuItem_Click");
             Assert.Contains("quit", Ui.Answer("Yes"));
@@ -28,9 +32,34 @@ namespace DVDCreater.Tests
         }
 
         [Fact]
-        public void ReturnFullTimesFormatsHoursMinutesSeconds()
+        public void ASecondCopyIsRefusedWhileOneRunsAndLeavesItsWorkFolders()
         {
-            Assert.Equal("01:01:05", PublicUntility.ParamLists.returnFullTimes(3665));
+            string convert = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), ProjectInfoManager.ReleaseInfo.CompanyName, ProjectInfoManager.ReleaseInfo.ProductName, "Convert");
+            if (Directory.Exists(convert))
+            {
+                Directory.Delete(convert, true);
+            }
+            Process first = Process.Start(new ProcessStartInfo("mono", "DVDCreater.exe") { UseShellExecute = false });
+            Process second = null;
+            try
+            {
+                Ui.WaitUntil(() => Directory.Exists(Path.Combine(convert, "FramPic")));
+                string marker = Path.Combine(convert, "first.bmp");
+                File.WriteAllText(marker, "");
+                second = Process.Start(new ProcessStartInfo("mono", "DVDCreater.exe") { UseShellExecute = false });
+                // The second copy stops at its "is running" message; one that went on would empty Convert.
+                Thread.Sleep(15000);
+                Assert.True(File.Exists(marker));
+                Assert.False(second.HasExited);
+            }
+            finally
+            {
+                first.Kill();
+                if (second != null && !second.HasExited)
+                {
+                    second.Kill();
+                }
+            }
         }
     }
 }

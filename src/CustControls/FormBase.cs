@@ -47,11 +47,16 @@ namespace CustControls
         }
 
         /// <summary>
-        /// Hiding a form shown with ShowDialog ends the dialog with Cancel, as on .NET. Mono ends the
-        /// dialog too but leaves the other windows disabled unless it ends with a result.
+        /// Showing a form with ShowDialog clears the result of its last showing, and hiding it ends
+        /// the dialog with Cancel, as on .NET. Mono keeps the last result, and ends the dialog too
+        /// but leaves the other windows disabled unless it ends with a result.
         /// </summary>
         protected override void SetVisibleCore(bool value)
         {
+            if (value && Modal)
+            {
+                DialogResult = DialogResult.None;
+            }
             if (!value && Modal && DialogResult == DialogResult.None)
             {
                 DialogResult = DialogResult.Cancel;
