@@ -40,13 +40,11 @@ namespace DVDCreater.Tests
             Form form = Ui.WaitFor<Form>(f => f.GetType().Name == "DialogForm");
             FileDialog dialog = Ui.Field<FileDialog>(form, "owner");
             // Mono's dialog draws the thumbnails of the listed images on a thread that holds a lock
-            // while it waits for the window, and Open takes that lock: Open waits until they are
-            // drawn.
+            // while it waits for the window, and Open stops that drawing under the same lock: the
+            // drawing is stopped first from this thread, which leaves the window free.
             ListView view = Ui.Field<ListView>(dialog, "mwfFileView");
-            Ui.WaitUntil(() => Ui.On(form, () => view.Items.Count > 0 && view.Items.Cast<ListViewItem>()
-                .Select(item => Ui.Field<object>(item, "fsEntry"))
-                .All(entry => !(bool)Ui.Call(entry, "IsImageFile") || entry.GetType().GetProperty("Image", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(entry) != null)));
-            Thread.Sleep(500);
+            Ui.WaitUntil(() => Ui.On(form, () => view.Items.Count > 0 && Ui.Field<object>(view, "thumbCreator") != null));
+            Ui.Call(view, "StopThumbnailCreation");
             Ui.Post(form, () =>
             {
                 Ui.Field<ComboBox>(dialog, "fileNameComboBox").Text = file;
