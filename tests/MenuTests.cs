@@ -45,9 +45,11 @@ namespace DVDCreater.Tests
             ListView view = Ui.Field<ListView>(dialog, "mwfFileView");
             Ui.WaitUntil(() => Ui.On(form, () => view.Items.Count > 0 && Ui.Field<object>(view, "thumbCreator") != null));
             Ui.Call(view, "StopThumbnailCreation");
+            // The dialog is on the file's folder: the name alone is typed, as a longer text makes the
+            // name box scroll, and Mono's scroll can wait for ever for an X event.
             Ui.Post(form, () =>
             {
-                Ui.Field<ComboBox>(dialog, "fileNameComboBox").Text = file;
+                Ui.Field<ComboBox>(dialog, "fileNameComboBox").Text = Path.GetFileName(file);
                 typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
             });
             Ui.WaitUntil(() => !form.Visible);
