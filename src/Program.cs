@@ -346,11 +346,12 @@ namespace daltavik.client.DVDCreater
         {
             Process currentApp = Process.GetCurrentProcess();
             // Under Mono every copy is listed under the runtime's name, and its command line names the program.
-            Process[] appProcess = System.Diagnostics.Process.GetProcessesByName(Path.GetFileNameWithoutExtension(currentApp.MainModule.FileName));
+            ProcessModule mainModule = currentApp.MainModule;
+            Process[] appProcess = System.Diagnostics.Process.GetProcessesByName(Path.GetFileNameWithoutExtension(mainModule.FileName));
             foreach (Process app in appProcess)
             {
                 string commandLine = "/proc/" + app.Id + "/cmdline";
-                if (app.Id != currentApp.Id && (!File.Exists(commandLine) || Array.Exists(File.ReadAllText(commandLine).Split('\0'), arg => Path.GetFileName(arg) == currentApp.MainModule.ModuleName)))
+                if (app.Id != currentApp.Id && (!File.Exists(commandLine) || Array.Exists(File.ReadAllText(commandLine).Split('\0'), arg => Path.GetFileName(arg) == mainModule.ModuleName)))
                 {
                     return true;
                 }
