@@ -695,7 +695,7 @@ namespace daltavik.client.DVDCreater
 
                     tagItem.FadeOut_length = 0;
                     tagItem.FadeIn_length = 0;
-                    tagItem.EffectID = Effects.NONE;//no transition effect
+                    tagItem.EffectID = Effects.None;//no transition effect
                     int size = Marshal.SizeOf(tagItem);
                     // The item is marshalled into unmanaged memory for the native render call;
                     // this method never frees the block.

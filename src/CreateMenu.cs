@@ -209,7 +209,7 @@ namespace daltavik.client.DVDCreater
                     item.RotateAngle = RotateAngles.ROTATE_ANGLE_0;
                     item.CropW = _mediaInfo.m_Width;
                     item.CropH = _mediaInfo.m_Height;
-                    item.ViewType = ViewTypes.VIEW_TYPE_NORMAL;
+                    item.ViewType = ViewTypes.Original;
                     item.VideoDisable = 0;
                     // Audio is disabled when the default stream has no audio flag set (XOR with 1
                     // flips 1 to 0).

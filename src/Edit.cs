@@ -1215,7 +1215,7 @@ namespace daltavik.client.DVDCreater
             MediaItem mediaItemDefault = _fileInfo.MediaItem;
             mediaitem.CropW = mediaItemDefault.Info.m_Width;
             mediaitem.CropH = _fileInfo.MediaItem.Info.m_Height;
-            mediaitem.ViewType = ViewTypes.ViewType_Normal;
+            mediaitem.ViewType = ViewTypes.Original;
 
             SaveConfigTemp(mediaitem);
 

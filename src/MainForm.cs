@@ -1110,6 +1110,7 @@ namespace daltavik.client.DVDCreater
                 //进度条阻滞，防止用户操作
                 this._frmProcess = new FrmProcess();
                 _frmProcess.ShowDialog();
+                this.setControlEnble();
             }
         }
 
@@ -2124,6 +2125,7 @@ namespace daltavik.client.DVDCreater
                 objC.getAllVideoStyle();
 
                 customMenu1.IsError = false;
+                this.setControlEnble();
             }
             catch (Exception e)
             {

@@ -1318,7 +1318,7 @@ namespace daltavik.client.DVDCreater
                     item1.VideoDisable = 1;
                     item1.AudioDisable = m_DecoderInfo.m_AudioStreamInfo[m_DecoderInfo.m_defaultAudioStream].m_bAudioStream ^ 1;
                     item1.AudioStreamIndex = m_DecoderInfo.m_defaultAudioStream;
-                    item1.EffectID = daltavik.Controls.Effects.none;
+                    item1.EffectID = daltavik.Controls.Effects.None;
                     item1.Volume = 1.0f;
                     item1.FadeOut_length = 0;
                     item1.FadeIn_length = 0;

@@ -416,11 +416,21 @@ namespace daltavik.Controls
                     case Effects.Blur: chain += "boxblur=2:1,"; break;
                     case Effects.Sharpen: chain += "unsharp=5:5:1.0,"; break;
                 }
-                // Brightness, contrast and saturation run -200..200 with 0 (NoneValue) for no change.
-                if (item.Brightness != NoneValue || item.Contrast != NoneValue || item.Satruation != NoneValue)
+                // Brightness, contrast and saturation run -200..200 with 0 for no change.
+                if (item.Brightness != 0 || item.Contrast != 0 || item.Satruation != 0)
                 {
                     chain += "eq=brightness=" + Number(item.Brightness / 200.0) + ":contrast=" + Number(1 + item.Contrast / 200.0)
                         + ":saturation=" + Number(1 + item.Satruation / 200.0) + ",";
+                }
+                // A 3D effect is the anaglyph of the picture (left eye) and a copy of it moved right by
+                // twice the depth (arg1, -20..20) in pixels (right eye).
+                if (item.EffectID_3d != Effects_3D.None)
+                {
+                    int shift = 2 * Math.Abs(item.PEffectArgs_3D.arg1);
+                    string left = "[left" + input + "]", right = "[right" + input + "]", moved = "[moved" + input + "]";
+                    chain += "split" + left + right + ";" + right + "crop=iw-" + shift + ":ih:" + (item.PEffectArgs_3D.arg1 < 0 ? shift : 0) + ":0,pad=iw+" + shift
+                        + ":ih:" + (item.PEffectArgs_3D.arg1 < 0 ? 0 : shift) + ":0" + moved + ";" + left + moved + "hstack,stereo3d=sbsl:"
+                        + (item.EffectID_3d == Effects_3D.Redblue ? "arcc" : item.EffectID_3d == Effects_3D.Greenred ? "agmc" : "aybc") + ",";
                 }
 
                 // Transparency runs 0 (opaque) to 255.

@@ -26,9 +26,9 @@ namespace DVDCreater.Tests
             Thread program;
             MainForm main = Build.Start(out program);
             Ui.Import(main, first, second);
-            // As Clip keeps 1 s..3 s of the first, and Edit turns the second grey.
-            Change(first, 1000000, Effects.None);
-            Change(second, 0, Effects.Gray);
+            // As Clip keeps 1 s..3 s of the first, and Edit turns both grey, the first in red/blue 3D.
+            Change(first, 1000000, Effects.Gray, Effects_3D.Redblue);
+            Change(second, 0, Effects.Gray, Effects_3D.None);
 
             Assert.Contains("Please name your disc.", Build.Run(main, "", setting => Build.Iso(setting, true), true));
             Assert.Contains("Burn Successfully!", Build.Run(main, "label", setting => Build.Iso(setting, true)));
@@ -36,6 +36,7 @@ namespace DVDCreater.Tests
             DateTime written = File.GetLastWriteTimeUtc(iso);
             string vob = ParamLists.ConvertPath.Replace('\\', '/') + "title_01_00.vob";
             Assert.InRange(Media.Duration(vob), 1.8, 2.3);
+            Assert.InRange(Media.Signal(vob, 25, "SATAVG"), 10, 255);
             Assert.Equal("0", Saturation(ParamLists.ConvertPath.Replace('\\', '/') + "title_02_00.vob"));
             Assert.Contains("Burn Successfully!", Build.Run(main, "label", setting => Build.Iso(setting, true)));
             Assert.True(File.Exists(Path.Combine(ParamLists.BurnPath, "label(1).iso")));
@@ -82,12 +83,14 @@ namespace DVDCreater.Tests
             return folder;
         }
 
-        private static void Change(string file, long start, Effects effect)
+        private static void Change(string file, long start, Effects effect, Effects_3D effect3D)
         {
             FileItemInfo info = ParamLists.ListFileInfo[file];
             MediaItem item = info.MediaItem;
             item.MediaStartPos = start;
             item.EffectID = effect;
+            item.EffectID_3d = effect3D;
+            item.PEffectArgs_3D = new EffectsArgs() { arg1 = 10, arg6 = (int)effect3D };
             info.MediaItem = item;
             ParamLists.ListFileInfo.calcFileSize();
         }

@@ -22,6 +22,16 @@ namespace DVDCreater.Tests
             Ui.Import(main, first, second);
 
             Edit edit = Open(main, first);
+            // Each choice once, under its name; the fade labels show the fresh item's 0 s.
+            string[] zoom = Ui.On(edit, () => ((NewComboboxItem[])Ui.Field<ComboBox>(edit, "ViewTypesBox").DataSource).Select(i => i.Text).ToArray());
+            Assert.Equal(new[] { "Original", "4:3", "16:9" }, zoom);
+            Assert.Equal("None Gray", Ui.On(edit, () => string.Join(" ", ((NewComboboxItem[])Ui.Field<ComboBox>(edit, "EffectBox").DataSource).Take(2).Select(i => i.Text))));
+            Assert.Equal("0s", Ui.On(edit, () => Ui.Field<Control>(edit, "ShowFadeInLab").Text));
+            // Red/blue 3D: the depth passes the slider's middle (depth 0) on its way to 250 (depth 5).
+            PlayProgressBar depth = Ui.Field<PlayProgressBar>(edit, "EffectDepth_Track");
+            Ui.On(edit, () => Ui.Field<NewCombobox>(edit, "EffectBox_3d").SelectedValue = (int)Effects_3D.Redblue);
+            Ui.On(edit, () => depth.Value = 200);
+            Ui.On(edit, () => depth.Value = 250);
             Ui.On(edit, () => Ui.Field<NumericUpDown>(edit, "LeftNum").Value = 40);
             Ui.Click(edit, "ClockwiseVideoBtn_Click");
             Ui.Click(edit, "btn_addVol_Click");
@@ -45,6 +55,7 @@ namespace DVDCreater.Tests
             Assert.Equal(new[] { 40, 280, 240 }, new[] { a.CropX, a.CropW, a.CropH });
             Assert.Equal(RotateAngles.Angle_270, a.RotateAngle);
             Assert.Equal(1.1f, a.Volume, 3);
+            Assert.Equal(new[] { (int)Effects_3D.Redblue, 5 }, new[] { (int)a.EffectID_3d, a.PEffectArgs_3D.arg1 });
             Assert.Equal(ffPlayer.Water_Type.Text, a.WaterMarkInfo.watermartType);
             Assert.Equal("Hello", a.WaterMarkInfo.waterText);
             Assert.Equal(2, ParamLists.ListFileInfo[first].WatermarkSelect);
@@ -59,9 +70,9 @@ namespace DVDCreater.Tests
             object[] shown = Ui.On(edit, () => new object[]
             {
                 Ui.Field<NumericUpDown>(edit, "LeftNum").Value, Ui.Field<PlayProgressBar>(edit, "Volume_Track").Value,
-                Ui.Field<RadioButton>(edit, "rbTextType").Checked, Ui.Field<TextBox>(edit, "WaterText").Text
+                Ui.Field<RadioButton>(edit, "rbTextType").Checked, Ui.Field<TextBox>(edit, "WaterText").Text, Ui.Field<PlayProgressBar>(edit, "EffectDepth_Track").Value
             });
-            Assert.Equal(new object[] { 40m, 110L, true, "Hello" }, shown);
+            Assert.Equal(new object[] { 40m, 110L, true, "Hello", 250L }, shown);
             Ui.Click(edit, "ExitBtn_Click");
             Ui.WaitUntil(() => !edit.Visible);
             Ui.Quit(main, program);

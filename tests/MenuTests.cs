@@ -197,9 +197,15 @@ namespace DVDCreater.Tests
             Thread program;
             MainForm main = Ui.StartTrial(out program);
             string[] videos = ThreeVideos();
-            Ui.Import(main, videos);
+            // The first comes through the + button's file dialog (on the videos' folder); Preview >
+            // DVD Project is usable as soon as that import is over.
+            typeof(MainForm).GetField("SelectFilePath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, Media.Folder);
+            Ui.Post(main, () => Ui.Call(main, "customMenu1_AddFile"));
+            ChooseFile(videos[0]);
+            Ui.WaitUntil(() => Ui.On(main, () => Ui.Field<ToolStripMenuItem>(main, "dVDProjectToolStripMenuItem").Enabled), 30);
+            Ui.Import(main, videos[1], videos[2]);
             ClickTemplate(main, Template(main, 0, 1), false);
-            Ui.Click(main, "Preview_IB_Click");
+            Ui.Click(main, "dVDProjectToolStripMenuItem_Click");
             Preview preview = Ui.WaitFor<Preview>();
             Ui.WaitUntil(() => Thumbnails(preview).Length == 2, 10);
             Ui.Click(preview, "Next_IB_Click");
@@ -224,9 +230,9 @@ namespace DVDCreater.Tests
             Assert.Equal(255, middle.A);
 
             Ui.Post(preview, () => Ui.Call(preview, "picFrame_MouseClick", second, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
-            Ui.WaitUntil(() => NativeMethods.DvdMark_GetCurrentTime() > 0, 10);
+            // The click is over once the window answers; the play clock may still run from a test before.
+            Ui.WaitUntil(() => Ui.On(preview, () => Ui.Field<string>(preview, "NowFilePath")) == videos[1] && NativeMethods.DvdMark_GetCurrentTime() > 0, 10);
             Assert.Equal(ParamLists.PlayerStatus.Runing, ParamLists.Playerstatus);
-            Assert.Equal(videos[1], Ui.Field<string>(preview, "NowFilePath"));
             Ui.Click(preview, "Pause_IB_Click");
             Ui.WaitUntil(() => ParamLists.Playerstatus == ParamLists.PlayerStatus.Paused);
             long paused = NativeMethods.DvdMark_GetCurrentTime();

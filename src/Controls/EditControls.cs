@@ -8,7 +8,8 @@ namespace daltavik.Controls.EditControls
     /// Slider of the Edit window. The track starts at ElementOffset_X and is ProgressWidth wide;
     /// the knob ValueBtnRectangle sits at
     /// ElementOffset_X + Value * (ProgressWidth - knob width) / MaxValue. Value is kept within
-    /// 0..MaxValue and every change raises ValueChanged. With CanChangeProgressByMouse the knob
+    /// 0..MaxValue and every change raises ValueChanged, as does every value set by code, even an
+    /// unchanged one (Edit's fill relies on it to write the fade labels). With CanChangeProgressByMouse the knob
     /// follows a press and drag; with AlwayChangeValue ValueChanged is raised all along the drag,
     /// otherwise once, on release, and values set by code during the drag are ignored (the
     /// player's position updates do not pull the knob from under the mouse).
@@ -37,6 +38,10 @@ namespace daltavik.Controls.EditControls
             {
                 if (!isDragging || AlwayChangeValue)
                 {
+                    if (Math.Max(0, Math.Min(maxValue, value)) == currentValue && ValueChanged != null)
+                    {
+                        ValueChanged(this, EventArgs.Empty);
+                    }
                     SetValue(value, true);
                 }
             }

@@ -26,8 +26,6 @@ namespace daltavik.Controls
 
     public enum ViewTypes
     {
-        VIEW_TYPE_NORMAL = 0,
-        ViewType_Normal = 0,
         Original = 0,
         _4__3 = 1,
         _16__9 = 2,
@@ -35,9 +33,7 @@ namespace daltavik.Controls
 
     public enum Effects
     {
-        NONE = 0,
         None = 0,
-        none = 0,
         Gray = 1,
         Sepia = 2,
         Negative = 3,
@@ -158,11 +154,12 @@ namespace daltavik.Controls
             item.CropW = info.m_Width;
             item.CropH = info.m_Height;
             item.RotateAngle = RotateAngles.ROTATE_ANGLE_0;
-            item.ViewType = ViewTypes.VIEW_TYPE_NORMAL;
+            item.ViewType = ViewTypes.Original;
             item.AudioDisable = info.m_AudioStreamCount > 0 ? 0 : 1;
             item.AudioStreamIndex = info.m_defaultAudioStream;
             item.Volume = 1.0f;
             item.EffectID = Effects.None;
+            item.PEffectArgs_3D = new EffectsArgs() { arg1 = ffPlayer.NoneValue };
             // The Edit form's font dialog starts from this font (a size of 0 would not make one).
             ffPlayer.WatermarkInfo mark = new ffPlayer.WatermarkInfo();
             mark.fontInfo.fontName = "Arial";

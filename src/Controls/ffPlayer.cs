@@ -91,7 +91,8 @@ namespace daltavik.Controls
             XDERR_OPEN = 1,
             XDERR_NO_STREAM = 2,
         }
-        public const int NoneValue = 0;
+        // "No 3D depth": one below the depth range -20..20 of Edit's slider, as the menu's items have.
+        public const int NoneValue = -21;
         public const int DefaultDepthValue = 0;
         public static string GetErrorString(ResultCode code)
         {
