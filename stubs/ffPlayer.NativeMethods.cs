@@ -426,10 +426,11 @@ namespace daltavik.Controls
                 // twice the depth (arg1, -20..20) in pixels (right eye).
                 if (item.EffectID_3d != Effects_3D.None)
                 {
-                    int shift = 2 * Math.Abs(item.PEffectArgs_3D.arg1);
+                    int depth = item.PEffectArgs_3D.arg1;
+                    int shift = 2 * Math.Abs(depth);
                     string left = "[left" + input + "]", right = "[right" + input + "]", moved = "[moved" + input + "]";
-                    chain += "split" + left + right + ";" + right + "crop=iw-" + shift + ":ih:" + (item.PEffectArgs_3D.arg1 < 0 ? shift : 0) + ":0,pad=iw+" + shift
-                        + ":ih:" + (item.PEffectArgs_3D.arg1 < 0 ? 0 : shift) + ":0" + moved + ";" + left + moved + "hstack,stereo3d=sbsl:"
+                    chain += "split" + left + right + ";" + right + "crop=iw-" + shift + ":ih:" + (depth < 0 ? shift : 0) + ":0,pad=iw+" + shift
+                        + ":ih:" + (depth < 0 ? 0 : shift) + ":0" + moved + ";" + left + moved + "hstack,stereo3d=sbsl:"
                         + (item.EffectID_3d == Effects_3D.Redblue ? "arcc" : item.EffectID_3d == Effects_3D.Greenred ? "agmc" : "aybc") + ",";
                 }
 

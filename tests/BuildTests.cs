@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -36,8 +35,8 @@ namespace DVDCreater.Tests
             DateTime written = File.GetLastWriteTimeUtc(iso);
             string vob = ParamLists.ConvertPath.Replace('\\', '/') + "title_01_00.vob";
             Assert.InRange(Media.Duration(vob), 1.8, 2.3);
-            Assert.InRange(Media.Signal(vob, 25, "SATAVG"), 10, 255);
-            Assert.Equal("0", Saturation(ParamLists.ConvertPath.Replace('\\', '/') + "title_02_00.vob"));
+            Assert.InRange(Saturation(vob), 10, 255);
+            Assert.Equal(0, Saturation(ParamLists.ConvertPath.Replace('\\', '/') + "title_02_00.vob"), 0);
             Assert.Contains("Burn Successfully!", Build.Run(main, "label", setting => Build.Iso(setting, true)));
             Assert.True(File.Exists(Path.Combine(ParamLists.BurnPath, "label(1).iso")));
             Assert.Equal(written, File.GetLastWriteTimeUtc(iso));
@@ -95,10 +94,10 @@ namespace DVDCreater.Tests
             ParamLists.ListFileInfo.calcFileSize();
         }
 
-        // The mean saturation of the middle frame, rounded.
-        private static string Saturation(string file)
+        // The mean saturation of the middle frame.
+        private static double Saturation(string file)
         {
-            return Math.Round(Media.Signal(file, 25, "SATAVG")).ToString(CultureInfo.InvariantCulture);
+            return Media.Signal(file, 25, "SATAVG");
         }
     }
 

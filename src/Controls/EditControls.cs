@@ -9,8 +9,8 @@ namespace daltavik.Controls.EditControls
     /// the knob ValueBtnRectangle sits at
     /// ElementOffset_X + Value * (ProgressWidth - knob width) / MaxValue. Value is kept within
     /// 0..MaxValue and every change raises ValueChanged, as does every value set by code, even an
-    /// unchanged one (Edit's fill relies on it to write the fade labels). With CanChangeProgressByMouse the knob
-    /// follows a press and drag; with AlwayChangeValue ValueChanged is raised all along the drag,
+    /// unchanged one (Edit's fill relies on it to write the fade labels). With
+    /// CanChangeProgressByMouse the knob follows a press and drag; with AlwayChangeValue ValueChanged is raised all along the drag,
     /// otherwise once, on release, and values set by code during the drag are ignored (the
     /// player's position updates do not pull the knob from under the mouse).
     /// </summary>
@@ -38,11 +38,12 @@ namespace daltavik.Controls.EditControls
             {
                 if (!isDragging || AlwayChangeValue)
                 {
-                    if (Math.Max(0, Math.Min(maxValue, value)) == currentValue && ValueChanged != null)
+                    long old = currentValue;
+                    SetValue(value, true);
+                    if (currentValue == old && ValueChanged != null)
                     {
                         ValueChanged(this, EventArgs.Empty);
                     }
-                    SetValue(value, true);
                 }
             }
         }
