@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -19,12 +20,14 @@ namespace DVDCreater.Tests
             CustomMenu list = Ui.Field<CustomMenu>(main, "customMenu1");
             Ui.Import(main, a, b, c);
 
-            Ui.On(main, () => list.GetSelectMenuItem(b).Panelstate = 2);
-            Ui.Click(main, "moveUpToolStripMenuItem_Click");
-            Ui.WaitUntil(() => ParamLists.ListFileInfo.IndexOf(b) == 0);
+            // The first row's name is clicked: the Edit menu's Move Up / Move Down follow it.
+            Ui.On(main, () => Ui.Call(Ui.Field<Label>(list.GetSelectMenuItem(a), "_name"), "OnClick", EventArgs.Empty));
+            ToolStripItem up = Ui.Field<ToolStripItem>(main, "moveUpToolStripMenuItem"), down = Ui.Field<ToolStripItem>(main, "moveDownToolStripMenuItem");
+            Assert.False(Ui.On(main, () => up.Enabled));
+            Assert.True(Ui.On(main, () => down.Enabled));
+            Ui.Click(main, "moveDownToolStripMenuItem_Click");
+            Ui.WaitUntil(() => ParamLists.ListFileInfo.IndexOf(a) == 1);
             Assert.Equal(new[] { b, a, c }, Ui.On(main, () => list.ListFile));
-            Assert.False(Ui.On(main, () => list.isMoveUpEnble));
-            Assert.True(Ui.On(main, () => list.isMoveDownEnble));
 
             Ui.On(main, () => list.GetSelectMenuItem(a).Panelstate = 2);
             Ui.Click(main, "removeToolStripMenuItem_Click");

@@ -201,6 +201,11 @@ namespace daltavik.Controls
                 item.SetSelected(item == selected);
             }
             setEnble();
+            // The owner refreshes its move commands on MoveUp, as after a move.
+            if (MoveUp != null)
+            {
+                MoveUp();
+            }
         }
 
         internal void RemoveItem(CustomMenuItem item)
