@@ -90,8 +90,7 @@ namespace daltavik.client.DVDCreater
                 return false;
             }
             BurnDVDOrISO burn = new BurnDVDOrISO(!isIso);
-            // For an ISO the stage reports success whatever the writer returned, so a new image
-            // in BurnPath is the proof.
+            // For an ISO a new image in BurnPath is checked as well.
             int isoCount = isIso ? Directory.GetFiles(ParamLists.BurnPath, "*.iso").Length : 0;
             bool isBurned = false;
             if (!RunStage(burn, 100, delegate { isBurned = burn.StartBurn(); }) || !isBurned)

@@ -57,8 +57,8 @@ namespace daltavik.client.DVDCreater
                 {
                     IntPtr ptr1 = new IntPtr(Marshal.SizeOf(typeof(Char)));
 
-                    // The native ISO writer takes ANSI strings. Both HGlobal buffers are allocated
-                    // here and are not released in this method.
+                    // The native ISO writer takes ANSI strings; it reads them during the call, so
+                    // both HGlobal buffers are released once it returns.
                     ptr1 = Marshal.StringToHGlobalAnsi(root);
 
                     string outFile = ParamLists.BurnPath + "\\" + ParamLists.objDVDUIOption.dvdLabel + ".iso";
@@ -93,15 +93,20 @@ namespace daltavik.client.DVDCreater
                     });
                     thread.Start();
                     /////进度条计算线程/////
-                    if (_isStop)
-                        return false;
                     _isBurning = true;
-                    // The return code is only logged. The method reports success regardless of its
-                    // value.
+                    if (_isStop)
+                    {
+                        Marshal.FreeHGlobal(ptr1);
+                        Marshal.FreeHGlobal(ptr2);
+                        return false;
+                    }
+                    // The writer returns 0 on success; any other code is a failure.
                     int ret = NativeMethods.makeISOProc(ptr1, ptr2);
                     _isBurning = false;
+                    Marshal.FreeHGlobal(ptr1);
+                    Marshal.FreeHGlobal(ptr2);
                     Trace.WriteLine("[Info] Created .iso file, ret = " + ret + ".");
-                    return true;
+                    return ret == 0;
                 }
             }
             catch (Exception e)
@@ -139,6 +144,7 @@ namespace daltavik.client.DVDCreater
             // progress-estimate thread. Progress then stays at whatever value it had reached.
             if (!ret)
             {
+                _isCompleted = false;
                 try
                 {
                     ret = burnType_imapi2(inPath);
@@ -234,9 +240,9 @@ namespace daltavik.client.DVDCreater
             });
             thread.Start();
             /////进度条计算线程/////
+            _isBurning = true;
             if (_isStop)
                 return false;
-            _isBurning = true;
             ret = IMAPI2_burner.Burn(inPath, Path.GetPathRoot(ParamLists.CurrentDriver), ParamLists.objDVDUIOption.dvdLabel, UpdateBurn_Imapi2);
             _isBurning = false;
             return ret;
@@ -266,9 +272,9 @@ namespace daltavik.client.DVDCreater
             if (Interface.JudgeDisc())//可写
             {
                 Trace.WriteLine("[Info] Write Disc.");
+                _isBurning = true;
                 if (_isStop)
                     return false;
-                _isBurning = true;
                 reCode = Interface.Rec_WriteDataCDEx(ParamLists.objDVDUIOption.dvdLabel, false, false, true, false);
                 ret = (reCode == 1);
                 _isBurning = false;

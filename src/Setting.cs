@@ -718,7 +718,7 @@ namespace daltavik.client.DVDCreater
                 for (int i = 0; i < objInputFiles.Length; i++)
                 {
                     IntPtr ptr = new IntPtr(objPoint.ToInt64() + length * i);
-                    Marshal.StructureToPtr(objInputFiles[i], ptr, true);
+                    Marshal.StructureToPtr(objInputFiles[i], ptr, false);
                 }
 
                 // The engine reads menuNumber records from this pointer, so menuNumber must stay
@@ -784,10 +784,11 @@ namespace daltavik.client.DVDCreater
             {
                 MessageBox.Show(ec.Message, "Info");
                 Trace.WriteLine("[Error] Failed to setting, error:" + ec.Message);
+                return;
             }
             
-           // Both a normal finish and a caught exception reach this point, so the dialog reports
-           // OK in either case. Only the early returns above skip it.
+           // Only a normal finish reaches this point; the early returns above and a caught
+           // exception leave the dialog open.
            this.DialogResult = DialogResult.OK;
            this.Close();
             

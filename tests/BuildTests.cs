@@ -40,6 +40,11 @@ namespace DVDCreater.Tests
             Assert.Contains("Burn Successfully!", Build.Run(main, "label", setting => Build.Iso(setting, true)));
             Assert.True(File.Exists(Path.Combine(ParamLists.BurnPath, "label(1).iso")));
             Assert.Equal(written, File.GetLastWriteTimeUtc(iso));
+            // An output folder that has gone: the image cannot be written and the stage says so.
+            string output = ParamLists.BurnPath;
+            ParamLists.BurnPath = Path.Combine(output, "gone");
+            Assert.False(new BurnDVDOrISO(false).StartBurn());
+            ParamLists.BurnPath = output;
             // Cancel after an OK starts no build.
             Setting again = Build.Open(main);
             Ui.Click(again, "Cancel_IB_Click");
@@ -54,7 +59,8 @@ namespace DVDCreater.Tests
         {
             Thread program;
             MainForm main = Build.Start(out program);
-            Ui.Import(main, Media.Video("menu-a.mp4", 2), Media.Video("menu-b.mp4", 2), Media.Video("menu-c.mp4", 2));
+            string third = Media.Video("menu-c.mp4", 2);
+            Ui.Import(main, Media.Video("menu-a.mp4", 2), Media.Video("menu-b.mp4", 2), third);
             // The side bar's template of two slots a page: three videos take two pages.
             string template = ParamLists.dicDVDMenuInfo.Keys.First(key => key.Replace('\\', '/').Contains("LifeSeries/Menu2/"));
             Ui.On(main, () => Ui.Call(main, "subItem_ItemClick", template));
@@ -68,6 +74,20 @@ namespace DVDCreater.Tests
                 Assert.Equal(new[] { "v1 v2 next play", "v1 pre play" }, authored.Descendants("menus").Elements("pgc")
                     .Select(pgc => string.Join(" ", pgc.Elements("button").Select(b => (string)b.Attribute("name")))));
                 Assert.InRange(Media.Duration(cache + "menu_01_01_bg.mpg"), 29.5, 30.5);
+
+                // As a project opens when its third video has gone: the saved menus still list it.
+                // OK shows the error and keeps the settings open; no build starts.
+                ParamLists.ListFileInfo.DeleteByFileName(third);
+                Setting settings = Build.Open(main);
+                Ui.On(settings, () => { Ui.Field<TextBox>(settings, "txtDiscLabel").Text = "menu"; Build.Iso(settings, false); return 0; });
+                Ui.Click(settings, "OK_IB_Click");
+                Form error = Ui.WaitFor<Form>(f => f.GetType().Name == "MessageBoxForm" && Ui.Field<string>(f, "msgbox_text").Contains("ndex"));
+                Ui.Post(error, error.Close);
+                Thread.Sleep(2000);
+                Assert.True(settings.Visible);
+                Assert.DoesNotContain(Ui.OpenForms(), f => f.Visible && (f is Regist || f is Burn));
+                Ui.Click(settings, "Cancel_IB_Click");
+                Ui.WaitUntil(() => !settings.Visible);
             }
             finally
             {
