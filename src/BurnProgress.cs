@@ -39,11 +39,11 @@ namespace daltavik.client.DVDCreater
                     value = 1;
                 }
                 // The percent becomes a share of 10000, e.g. 25 gives 2500, capped so the used
-                // part plus the new share stays within 10000.
+                // part (with the outgoing stage's share) plus the new share stays within 10000.
                 int newScale = value * _DEFAULT_PROCESS_SCALE / 100;
-                if (_useScale + newScale > _DEFAULT_PROCESS_SCALE)
+                if (_useScale + _currentScale + newScale > _DEFAULT_PROCESS_SCALE)
                 {
-                    newScale = _DEFAULT_PROCESS_SCALE - _useScale;
+                    newScale = _DEFAULT_PROCESS_SCALE - _useScale - _currentScale;
                 }
                 // The outgoing stage's share is added to UseScale before being replaced, so
                 // setting this closes the previous stage.

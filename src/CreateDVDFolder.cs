@@ -15,8 +15,8 @@ namespace daltavik.client.DVDCreater
         const int _PROCESS_SCALE = 100;
         const int _PROCESS_SCALE_STEP = 1;
         int _currentValue;
-        bool _isStop;
-        bool _isCreating;
+        volatile bool _isStop;
+        volatile bool _isCreating;
 
         #region IProcessor 成员
 
@@ -52,11 +52,12 @@ namespace daltavik.client.DVDCreater
         public void StartCreate()
         {
             bool iscomp = false;
+            IntPtr opData = IntPtr.Zero;
             try
             {
                 // The option struct is marshalled to unmanaged memory because the native creator
                 // takes it by pointer.
-                IntPtr opData = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(ConverteGroup2DVDUIOption)));
+                opData = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(ConverteGroup2DVDUIOption)));
                 Marshal.StructureToPtr(PublicUntility.ParamLists.objDVDUIOption, opData, false);
                 bool pro = true;
                 Trace.WriteLine("[Info] Waiting the ffenc.exe.");
@@ -89,22 +90,21 @@ namespace daltavik.client.DVDCreater
                 tt.Start();
 
                 Trace.WriteLine("[Info] Start create dvd folder.");
+                // Stop only forwards to the native stop function while this flag is set. It is set
+                // before the stop check, so a Stop at any point either is seen here or is forwarded.
+                _isCreating = true;
                 // Checked after the wait so a Stop during the encoder poll skips the native call
                 // entirely.
                 if (_isStop)
                 {
                     return;
                 }
-                // Stop only forwards to the native stop function while this flag is set.
-                _isCreating = true;
                 // Blocks until the native library finishes or is stopped.
                 int result = NativeMethods.startCreateDVD(opData);       
                 
              
                 _isCreating = false;
                 Trace.WriteLine("[Info] The result for create dvd folder is " + result + " .");
-                
-                Marshal.DestroyStructure(opData, typeof(ConverteGroup2DVDUIOption));
             }
             catch (Exception ex)
             {
@@ -113,6 +113,13 @@ namespace daltavik.client.DVDCreater
             finally
             {
                 iscomp = true;
+                // The native creator reads the block during the call only; it is released on every
+                // path once it has been filled.
+                if (opData != IntPtr.Zero)
+                {
+                    Marshal.DestroyStructure(opData, typeof(ConverteGroup2DVDUIOption));
+                    Marshal.FreeHGlobal(opData);
+                }
             }
         }
     }

@@ -46,9 +46,12 @@ namespace daltavik.client.DVDCreater
         {
             Trace.WriteLine("[Info] Stop!!");
             _isStop = true;
-            if (_isConverting && _timeLineConverter != IntPtr.Zero)
+            lock (this)
             {
-                daltavik.Controls.ffPlayer.NativeMethods.VideoConverter_AbortObj(_timeLineConverter);
+                if (_isConverting && _timeLineConverter != IntPtr.Zero)
+                {
+                    daltavik.Controls.ffPlayer.NativeMethods.VideoConverter_AbortObj(_timeLineConverter);
+                }
             }
         }
 
@@ -70,13 +73,16 @@ namespace daltavik.client.DVDCreater
             processed += eachMenu * _currentImageNum /MAX_IMAGES_COUNT_FOR_ONE_VIDEO;
 
             // 当前菜单部分（使用已处理帧数 / 菜单总帧数)
-            if (_isConverting && _timeLineConverter != IntPtr.Zero)
+            lock (this)
             {
-                long st = daltavik.Controls.ffPlayer.NativeMethods.DvdMark_GetCurrentTime(_timeLineConverter);
-                // Conversion half scales the converter time against 30,000,000 units, so a
-                // position of 15,000,000 adds half of eachMenu.
-                int currentMenu = (int)(eachMenu * st / 30000000L);
-                processed += currentMenu;
+                if (_isConverting && _timeLineConverter != IntPtr.Zero)
+                {
+                    long st = daltavik.Controls.ffPlayer.NativeMethods.DvdMark_GetCurrentTime(_timeLineConverter);
+                    // Conversion half scales the converter time against 30,000,000 units, so a
+                    // position of 15,000,000 adds half of eachMenu.
+                    int currentMenu = (int)(eachMenu * st / 30000000L);
+                    processed += currentMenu;
+                }
             }
             return processed;
         }
@@ -198,6 +204,8 @@ namespace daltavik.client.DVDCreater
                 IntPtr x2 = Marshal.StringToHGlobalUni(oripath);
                 // Probes the music file; on failure the timeline simply has no audio item.
                 result = daltavik.Controls.ffPlayer.NativeMethods.GetMediaInfo(x1, x2, out pDecoderInfo, 0);
+                Marshal.FreeHGlobal(x1);
+                Marshal.FreeHGlobal(x2);
                 if (result == 0)
                 {
                     DECODER_INFO _mediaInfo = (DECODER_INFO)Marshal.PtrToStructure(pDecoderInfo, typeof(DECODER_INFO));
@@ -234,9 +242,6 @@ namespace daltavik.client.DVDCreater
             // 12 gives menu_01_12_bg.mpg.
             _option.outfile = PublicUntility.ParamLists.ConvertPath + (_currentCreatedMenu + 1 > 9 ? "menu_01_" : "menu_01_0") + (_currentCreatedMenu + 1).ToString() + "_bg.mpg";
 
-            int sizeConvertionOption = Marshal.SizeOf(_option);
-            IntPtr opConvertedOption = Marshal.AllocHGlobal(sizeConvertionOption);
-            Marshal.StructureToPtr(_option, opConvertedOption, false);
             // Uses _currentMenu, which advances only on success, not the index passed in; the two
             // stay equal while menus succeed in order.
             _objMenu = PublicUntility.ParamLists.MenuInfo[_currentMenu];
@@ -277,12 +282,24 @@ namespace daltavik.client.DVDCreater
                 return false;
             }
             // 由图片生成视频
+            int sizeConvertionOption = Marshal.SizeOf(_option);
+            IntPtr opConvertedOption = Marshal.AllocHGlobal(sizeConvertionOption);
+            Marshal.StructureToPtr(_option, opConvertedOption, false);
             _timeLineConverter = daltavik.Controls.ffPlayer.NativeMethods.VideoConverter_CreateConverterObj(); // 创建ffconvert结构
             _isConverting = true;
             // Runs on the calling thread; Stop can abort it through the converter object while the
             // flags say it is converting.
             result = daltavik.Controls.ffPlayer.NativeMethods.Dvdmark_ConvertFromImageOnCurThread(_timeLineConverter, objTimeLine, opConvertedOption, IntPtr.Zero, 0, 0, IntPtr.Zero);
             _isConverting = false;
+            // The option block and the converter are used during the call only; the converter is
+            // destroyed under the lock that Stop and GetCurrentValue hold.
+            Marshal.DestroyStructure(opConvertedOption, typeof(ConvertOption));
+            Marshal.FreeHGlobal(opConvertedOption);
+            lock (this)
+            {
+                daltavik.Controls.ffPlayer.NativeMethods.VideoConverter_DestoryObj(_timeLineConverter);
+                _timeLineConverter = IntPtr.Zero;
+            }
             if (result != 0)
             {
                 System.Diagnostics.Trace.WriteLine("[Error] Failed to converted video from images, return code = " + result + ".");
@@ -427,8 +444,10 @@ namespace daltavik.client.DVDCreater
                         return 0;
                     }
                     // Thumbnail is resized to the mask size so the mask and overlay line up pixel
-                    // for pixel.
+                    // for pixel; the loaded frame is released once resized.
+                    Bitmap loaded = o1;
                     o1 = o1.GetThumbnailImage(_bmMask[thumbnal].Width,_bmMask[thumbnal].Height,delegate{return false;},IntPtr.Zero) as Bitmap;
+                    loaded.Dispose();
                     if (o1 != null)
                     {
                         o2 = ImageUtility.PrepareMaskedImage(o1, _bmMask[thumbnal]);
@@ -505,6 +524,13 @@ namespace daltavik.client.DVDCreater
         {
             ButtonInfo[] btItemImage = _objMenu.videoBTItem;
 			ButtonInfo[] btItemText = _objMenu.navBTItem;
+            // The previous menu's images are released before they are replaced.
+            if (_bgImage != null)
+            {
+                _bgImage.Dispose();
+                for (int i = 0; i < _bmMask.Length; i++) { _bmMask[i].Dispose(); _gImage[i].Dispose(); }
+                for (int i = 0; i < _gImageBtn.Length; i++) { _gImageBtn[i].Dispose(); }
+            }
             _bmMask = new Bitmap[btItemImage.Length];
             _gImage = new Bitmap[btItemImage.Length];
             _gImageBtn = new Bitmap[btItemText.Length];
@@ -612,6 +638,12 @@ namespace daltavik.client.DVDCreater
             catch (Exception ee)
             {
                 Trace.WriteLine("[Error] Failed to create the menu background image, error:" + ee.Message);
+                // A half-drawn background is not returned; the caller treats null as failure.
+                if (returnBmp != null)
+                {
+                    returnBmp.Dispose();
+                    returnBmp = null;
+                }
             }
             return returnBmp;
         }

@@ -76,6 +76,7 @@ namespace daltavik.client.DVDCreater
                         Bitmap trBitmap = new Bitmap(navButtons[j].w, navButtons[j].h, PixelFormat.Format32bppArgb);
                         Graphics trG = Graphics.FromImage(trBitmap);
                         trG.Clear(Color.FromArgb(5, Color.White));
+                        trG.Dispose();
                         g.DrawImage(trBitmap, navButtons[j].x * objBitmap.Width / 720, navButtons[j].y * objBitmap.Height / 540, navButtons[j].w * objBitmap.Width / 720, navButtons[j].h * objBitmap.Height / 540);
                         trBitmap.Dispose();
                     }
@@ -84,6 +85,7 @@ namespace daltavik.client.DVDCreater
                     // The highlight and selection images are identical copies of the same overlay.
                     objBitmap.Save((ParamLists.ConvertPath + "\\menu_01_0" + (i + 1) + "_hight.png").Replace('\\', '/'), ImageFormat.Png);
                     objBitmap.Save((ParamLists.ConvertPath + "\\menu_01_0" + (i + 1) + "_selete.png").Replace('\\', '/'), ImageFormat.Png);
+                    objBitmap.Dispose();
                     _currentCreatedMenu++;
                 }
             }

@@ -69,6 +69,11 @@ namespace daltavik.client.DVDCreater
                 _isConverting = true;
                 int ret = daltavik.Controls.ffPlayer.NativeMethods.VideoConverter_ConvertOnCurThread(_timeLineConverter, pm2, 1, pm1, (IntPtr)0, 0, 0, (IntPtr)0);
                 _isConverting = false;
+                // The converter reads both blocks during the call, so they are released here.
+                Marshal.DestroyStructure(pm1, typeof(ConvertOption));
+                Marshal.FreeHGlobal(pm1);
+                Marshal.DestroyStructure(pm2, typeof(MediaItem));
+                Marshal.FreeHGlobal(pm2);
                 _convertedTime += mediaItem.MediaEndPos - mediaItem.MediaStartPos;
                 System.Diagnostics.Trace.WriteLine("[Info] End convert video. The result code is " + ret + ".");
             }
@@ -77,23 +82,30 @@ namespace daltavik.client.DVDCreater
                 System.Diagnostics.Trace.WriteLine("[Error] Failed to convert video, error:" + err.Message);
                 System.Windows.Forms.MessageBox.Show(err.ToString());
             }
-            // Outside the try so the converter is destroyed even after an exception.
-            if (_timeLineConverter != IntPtr.Zero)
+            // Outside the try so the converter is destroyed even after an exception; under the lock
+            // that Stop and GetCurrentValue hold, so they never reach a destroyed converter.
+            lock (this)
             {
-                daltavik.Controls.ffPlayer.NativeMethods.VideoConverter_DestoryObj(_timeLineConverter);
-                _timeLineConverter = IntPtr.Zero;
+                if (_timeLineConverter != IntPtr.Zero)
+                {
+                    daltavik.Controls.ffPlayer.NativeMethods.VideoConverter_DestoryObj(_timeLineConverter);
+                    _timeLineConverter = IntPtr.Zero;
+                }
             }
         }
 
         public int GetCurrentValue()
         {
-            if (_isConverting && _timeLineConverter != IntPtr.Zero)
+            lock (this)
             {
-                long nCurTime = daltavik.Controls.ffPlayer.NativeMethods.DvdMark_GetCurrentTime(_timeLineConverter);
-                // Times are measured against seconds times 1,000,000, so they are taken as
-                // microseconds. E.g. 30 s done of 120 s in total gives 2500. AllDurationSeconds
-                // must be nonzero.
-                _now = (int)(((nCurTime + _convertedTime) * _PROCESS_SCALE) / (ParamLists.ListFileInfo.AllDurationSeconds * 1000000L));
+                if (_isConverting && _timeLineConverter != IntPtr.Zero)
+                {
+                    long nCurTime = daltavik.Controls.ffPlayer.NativeMethods.DvdMark_GetCurrentTime(_timeLineConverter);
+                    // Times are measured against seconds times 1,000,000, so they are taken as
+                    // microseconds. E.g. 30 s done of 120 s in total gives 2500. AllDurationSeconds
+                    // must be nonzero.
+                    _now = (int)(((nCurTime + _convertedTime) * _PROCESS_SCALE) / (ParamLists.ListFileInfo.AllDurationSeconds * 1000000L));
+                }
             }
             // Between conversions the last computed value is returned.
             return _now;
@@ -112,9 +124,12 @@ namespace daltavik.client.DVDCreater
         public void Stop()
         {
             _isStop = true;
-            if (_isConverting && _timeLineConverter != IntPtr.Zero)
+            lock (this)
             {
-                daltavik.Controls.ffPlayer.NativeMethods.VideoConverter_AbortObj(_timeLineConverter);
+                if (_isConverting && _timeLineConverter != IntPtr.Zero)
+                {
+                    daltavik.Controls.ffPlayer.NativeMethods.VideoConverter_AbortObj(_timeLineConverter);
+                }
             }
         }
     }
