@@ -384,8 +384,7 @@ namespace PublicUntility.SDvdCreator
         }
     }
 
-    // The strings are stored inline: CreateDVDFolder.cs:60 marshals into fresh memory with
-    // fDeleteOld = true, which under Mono frees whatever string pointers that memory seems to hold.
+    // The strings are stored inline in the block that CreateDVDFolder marshals.
     [Serializable]
     [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
     public partial struct ConverteGroup2DVDUIOption
