@@ -572,11 +572,13 @@ namespace daltavik.client.DVDCreater
                     }
                     string StrPath = f.FileName;
                     // The MediaItem struct is marshalled into unmanaged memory because the native
-                    // renderer takes a pointer; the block from AllocHGlobal is not freed here.
+                    // renderer takes a pointer; it copies the item, so the block is freed after the call.
                     int sizeOfMediaMsg = Marshal.SizeOf(f.MediaItem);
                     IntPtr ptrMediaMsg = Marshal.AllocHGlobal(sizeOfMediaMsg);
                     Marshal.StructureToPtr(f.MediaItem, ptrMediaMsg, false);
                     D3DRESULT = NativeMethods.VideoConverter_Render(ptrMediaMsg, Player_Panel.Handle, Player_Panel.Width, Player_Panel.Height, 1, IntPtr.Zero, Player_Panel.Width, Player_Panel.Height);
+                    Marshal.DestroyStructure(ptrMediaMsg, typeof(MediaItem));
+                    Marshal.FreeHGlobal(ptrMediaMsg);
                     if (D3DRESULT == 0)
                     {
                         daltavik.Controls.ffPlayer.NativeMethods.Dvdmark_SetMessageHwind(this.Handle);
@@ -894,9 +896,7 @@ namespace daltavik.client.DVDCreater
                     if (f == null)
                     {
                         MsgBox.Show("Information", "\r\n\r\n\r\nFile info not found.", 1);
-                        // The index is joined as text here, so it logs i followed by NowFrameCount
-                        // rather than their sum.
-                        Trace.WriteLine("[Error] File info not found in getSelectVideoStyle, index=" + i + NowFrameCount + ".");
+                        Trace.WriteLine("[Error] File info not found in getSelectVideoStyle, index=" + (i + NowFrameCount) + ".");
                         ParamLists.ListFileInfo.WriteAllFileToLog();
                     }
                     else
@@ -909,8 +909,11 @@ namespace daltavik.client.DVDCreater
                 objMenu = ParamLists.MenuInfo[TempleTag];
                 UtilityHelper.ButtonInfo[] videoButton = objMenu.videoBTItem;//视频播放项
                 UtilityHelper.ButtonInfo[] navButton = objMenu.navBTItem;//导航按钮
-                // Removing the previous page's controls leaves their entries in maskImages and
-                // frameImages, which are keyed by PictureBox.
+                // The previous page's picture boxes and their images in maskImages and
+                // frameImages are disposed before the page is cleared.
+                foreach (PictureBox old in picture_BackGround.Controls.OfType<PictureBox>().ToArray()) { old.Dispose(); }
+                foreach (Bitmap old in maskImages.Values.Concat(frameImages.Values)) { old.Dispose(); }
+                maskImages.Clear(); frameImages.Clear();
                 picture_BackGround.Controls.Clear();
                 // A rooted path is taken as absolute; otherwise it is relative to the
                 // template folder, with forward slashes changed to backslashes.
@@ -958,9 +961,9 @@ namespace daltavik.client.DVDCreater
                         {
                             PictureBox btn = new PictureBox();
                             // The image is loaded only to test that it exists and opens; the
-                            // result is not kept, and painting loads it again.
-                            if (Path.IsPathRooted(navButton[i].imageName.Trim())) { btn.AccessibleDescription = navButton[i].imageName.Trim().ToString(); Image.FromFile((navButton[i].imageName.Trim().ToString()).Replace('\\', '/')); }
-                            else { btn.AccessibleDescription = ParamLists.templetePath + "\\" + navButton[i].imageName.Trim().Replace("/", "\\"); Image.FromFile((ParamLists.templetePath + "\\" + navButton[i].imageName.Trim().Replace("/", "\\")).Replace('\\', '/')); }
+                            // result is disposed at once, and painting loads it again.
+                            if (Path.IsPathRooted(navButton[i].imageName.Trim())) { btn.AccessibleDescription = navButton[i].imageName.Trim().ToString(); Image.FromFile((navButton[i].imageName.Trim().ToString()).Replace('\\', '/')).Dispose(); }
+                            else { btn.AccessibleDescription = ParamLists.templetePath + "\\" + navButton[i].imageName.Trim().Replace("/", "\\"); Image.FromFile((ParamLists.templetePath + "\\" + navButton[i].imageName.Trim().Replace("/", "\\")).Replace('\\', '/')).Dispose(); }
                             // The "Btn" prefix is how CreatePicTimer tells navigation buttons from
                             // video frames.
                             btn.Name = "Btn" + i;
@@ -1073,7 +1076,10 @@ namespace daltavik.client.DVDCreater
             }
 
             //缩放遮罩图片
-            Bitmap bgResized = ImageUtility.PrepareMaskedImage(ImageUtility.Create32bppImageAndClearAlpha(ImageUtility.ThumbnailAsBitmap(effectImage, mask.Width, mask.Height)), ImageUtility.Create32bppImageAndClearAlpha(mask));
+            Bitmap thumbnail = ImageUtility.ThumbnailAsBitmap(effectImage, mask.Width, mask.Height);
+            Bitmap image32 = ImageUtility.Create32bppImageAndClearAlpha(thumbnail);
+            Bitmap mask32 = ImageUtility.Create32bppImageAndClearAlpha(mask);
+            Bitmap bgResized = ImageUtility.PrepareMaskedImage(image32, mask32);
             //创建画布
             Graphics g = Graphics.FromImage(bgResized);
             //画上框框
@@ -1081,6 +1087,9 @@ namespace daltavik.client.DVDCreater
             //显示
             cashPmg.DrawImage(bgResized, 0, 0, ((PictureBox)sender).Width - 2, ((PictureBox)sender).Height - 2);
             effectImage.Dispose();
+            thumbnail.Dispose();
+            image32.Dispose();
+            mask32.Dispose();
             bgResized.Dispose();
             g.Dispose();
         }
@@ -1110,13 +1119,14 @@ namespace daltavik.client.DVDCreater
                 e.Graphics.DrawRectangle(p, 0, 0, pic.Width - 1, pic.Height - 1);
             }
 
-            // The button image is read from disk on every paint and is not disposed here.
+            // The button image is read from disk on every paint and disposed once drawn.
             Image img = Image.FromFile((((PictureBox)sender).AccessibleDescription).Replace('\\', '/'));
             Graphics e2 = e.Graphics;
             e2.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
             e2.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
             e2.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
             e2.DrawImage(img, 0, 0, ((PictureBox)sender).Width, ((PictureBox)sender).Height);
+            img.Dispose();
         }
 
         private void picBtn_MouseUp(object sender, MouseEventArgs e)
@@ -1170,7 +1180,7 @@ namespace daltavik.client.DVDCreater
 
                 string StrPath = f.FileName;
                 // The managed string is copied to unmanaged memory; this pointer and strPathptr
-                // are not used afterwards.
+                // are not used afterwards, and the copy is freed after the render call.
                 System.IntPtr strPathptr = new System.IntPtr(Marshal.SizeOf(typeof(char)));
                 System.IntPtr strptr = Marshal.StringToHGlobalUni(StrPath);
                 MediaItem item1 = f.MediaItem;
@@ -1180,6 +1190,9 @@ namespace daltavik.client.DVDCreater
                 Marshal.StructureToPtr(item1, ptrMediaMsg, false);
 
                 D3DRESULT = NativeMethods.VideoConverter_Render(ptrMediaMsg, Player_Panel.Handle, Player_Panel.Width, Player_Panel.Height, 1, IntPtr.Zero, Player_Panel.Width, Player_Panel.Height);
+                Marshal.DestroyStructure(ptrMediaMsg, typeof(MediaItem));
+                Marshal.FreeHGlobal(ptrMediaMsg);
+                Marshal.FreeHGlobal(strptr);
                 if (D3DRESULT == 0)
                 {
                     daltavik.Controls.ffPlayer.NativeMethods.Dvdmark_SetMessageHwind(this.Handle);
@@ -1249,16 +1262,16 @@ namespace daltavik.client.DVDCreater
                 else
                 {
                     strR = "+";
-                    // NowFrame is compared with the page count, not count minus one; the last page
-                    // is instead stopped by disabling Next below.
-                    if (NowFrame != ParamLists.MenuInfo.Count)
+                    // The template's own next button calls this even when Next_IB is off, so the
+                    // last page is kept here as well.
+                    if (NowFrame != ParamLists.MenuInfo.Count - 1)
                     {
                         NowFrame++;
                         Pre_IB.Enabled = true;
                         this.BeginInvoke(new getSelectDele(this.getSelectVideoStyle), NowFrame);
                     }
                 }
-                if (NowFrame + 1 == ParamLists.MenuInfo.Count)
+                if (!Player_Panel.Visible && NowFrame + 1 == ParamLists.MenuInfo.Count)
                 {
                     Next_IB.Enabled = false;
                 }
@@ -1301,6 +1314,8 @@ namespace daltavik.client.DVDCreater
                 // GetMediaInfo fills a native DECODER_INFO; it is copied into the managed struct
                 // only on success.
                 int mediaInfoeffect = NativeMethods.GetMediaInfo(pStr, getSetPath, out imgPointer, 1);
+                Marshal.FreeHGlobal(pStr);
+                Marshal.FreeHGlobal(getSetPath);
                 if (mediaInfoeffect == (int)DecoderError.XDERR_NONE)
                 {
                     DECODER_INFO m_DecoderInfo = (DECODER_INFO)Marshal.PtrToStructure(imgPointer, typeof(DECODER_INFO));
@@ -1337,6 +1352,8 @@ namespace daltavik.client.DVDCreater
                     {
 
                         D3DRESULT = NativeMethods.VideoConverter_Render(ptrMediaMsg, Player_Panel.Handle, Player_Panel.Width, Player_Panel.Height, 1, IntPtr.Zero, Player_Panel.Width, Player_Panel.Height);
+                        Marshal.DestroyStructure(ptrMediaMsg, typeof(MediaItem));
+                        Marshal.FreeHGlobal(ptrMediaMsg);
                         if (D3DRESULT == 0)
                         {
                             daltavik.Controls.ffPlayer.NativeMethods.Dvdmark_SetMessageHwind(this.Handle);
@@ -1391,6 +1408,8 @@ namespace daltavik.client.DVDCreater
             Marshal.StructureToPtr(item1, ptrMediaMsg, false);
 
             D3DRESULT = NativeMethods.VideoConverter_Render(ptrMediaMsg, Player_Panel.Handle, Player_Panel.Width, Player_Panel.Height, 1, IntPtr.Zero, Player_Panel.Width, Player_Panel.Height);
+            Marshal.DestroyStructure(ptrMediaMsg, typeof(MediaItem));
+            Marshal.FreeHGlobal(ptrMediaMsg);
             if (D3DRESULT == 0)
             {
                 daltavik.Controls.ffPlayer.NativeMethods.Dvdmark_SetMessageHwind(this.Handle);
@@ -1518,10 +1537,11 @@ namespace daltavik.client.DVDCreater
         private void UpdateImageForBackGround()
         {
             this.picture_BackGround.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            Image old = picture_BackGround.Image;
             if (File.Exists(picture_BackGround.AccessibleDescription))
             {
                 // Image.FromFile keeps the file locked while the image is in use; the previous
-                // background image is not disposed.
+                // background image is disposed once replaced.
                 Image img = Image.FromFile(this.picture_BackGround.AccessibleDescription.Replace('\\', '/'));
                 picture_BackGround.Image = img;
             }
@@ -1529,6 +1549,7 @@ namespace daltavik.client.DVDCreater
             {
                 picture_BackGround.Image = null;
             }
+            if (old != null) { old.Dispose(); }
         }
 
         /// <summary>

@@ -213,6 +213,16 @@ namespace DVDCreater.Tests
             Assert.EndsWith(videos[2], (string)Thumbnails(preview)[0].Tag);
             Ui.Click(preview, "Pre_IB_Click");
             Ui.WaitUntil(() => Thumbnails(preview).Length == 2, 10);
+            // The template's own next button pressed twice before the page is rebuilt (a quick
+            // double click) stops on the last page.
+            PictureBox next = Ui.On(preview, () => Ui.Field<PictureBox>(preview, "picture_BackGround").Controls.OfType<PictureBox>().Single(p => p.AccessibleDescription.Contains("nextBtn")));
+            MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+            Ui.Post(preview, () => { Ui.Call(preview, "picBtn_MouseDown", next, press); Ui.Call(preview, "picBtn_MouseDown", next, press); });
+            Ui.WaitUntil(() => Thumbnails(preview).Length == 1, 10);
+            Assert.Equal(1, Ui.On(preview, () => Ui.Field<int>(preview, "NowFrame")));
+            Assert.DoesNotContain(Ui.OpenForms(), f => f is ShowMessage && f.Visible);
+            Ui.Click(preview, "Pre_IB_Click");
+            Ui.WaitUntil(() => Thumbnails(preview).Length == 2, 10);
             PictureBox second = Thumbnails(preview).Single(p => ((string)p.Tag).EndsWith(videos[1]));
 
             // The frames cycle through their items' screenshots, painted through the mask (solid
@@ -244,6 +254,24 @@ namespace DVDCreater.Tests
             Ui.WaitUntil(() => ParamLists.Playerstatus == ParamLists.PlayerStatus.End);
             Assert.False(Ui.On(preview, () => Ui.Field<Panel>(preview, "Player_Panel").Visible));
             Assert.Equal(2, Thumbnails(preview).Length);
+            Ui.Click(preview, "btn_cancel_Click");
+            Ui.WaitUntil(() => !preview.Visible);
+
+            // On a single page of four slots, Next plays on while titles are left.
+            CustomSideBarSubItem four = Template(main, 0, 0);
+            ClickTemplate(main, four, false);
+            Ui.WaitUntil(() => Ui.On(main, () => ParamLists.MenuInfo.Count > 0 && ParamLists.MenuInfo[0].thumImage == four.ThumbnailName), 10);
+            Ui.Click(main, "dVDProjectToolStripMenuItem_Click");
+            preview = Ui.WaitFor<Preview>();
+            Ui.WaitUntil(() => Thumbnails(preview).Length == 3, 10);
+            PictureBox first = Thumbnails(preview).Single(p => ((string)p.Tag).EndsWith(videos[0]));
+            Ui.Post(preview, () => Ui.Call(preview, "picFrame_MouseClick", first, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
+            Ui.WaitUntil(() => Ui.On(preview, () => Ui.Field<string>(preview, "NowFilePath")) == videos[0], 10);
+            Assert.True(Ui.On(preview, () =>
+            {
+                Ui.Call(preview, "Next_IB_Click", null, EventArgs.Empty);
+                return Ui.Field<Control>(preview, "Next_IB").Enabled;
+            }));
             Ui.Click(preview, "btn_cancel_Click");
             Ui.WaitUntil(() => !preview.Visible);
             Ui.Quit(main, program);
