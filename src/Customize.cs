@@ -476,6 +476,8 @@ namespace daltavik.client.DVDCreater
                 SelectBackPath = "";
                 BackFiels_Text.Text = "";
                 ParamLists.CustomizeBgPath = "";
+                // The page goes back to the template's own background, as a sample click sets it.
+                picItemBackGroup_ItemClick("BackGround", ParamLists.templetePath + "\\" + cusDvdMenuInfo.bgImage.Replace('/', '\\'), "");
                             
             }
         }
@@ -1173,11 +1175,15 @@ namespace daltavik.client.DVDCreater
                 UtilityHelper.ButtonInfo[] navItem = objMenu.navBTItem;
 
                 // Removes the previous page's controls, including lmenu, which is added back
-                // below.
+                // below; the others are disposed with their images.
+                Control[] oldControls = new Control[picture_BackGround.Controls.Count];
+                picture_BackGround.Controls.CopyTo(oldControls, 0);
                 picture_BackGround.Controls.Clear();
+                foreach (Control old in oldControls) { if (old is PictureBox && ((PictureBox)old).Image != null) { ((PictureBox)old).Image.Dispose(); } if (old != lmenu) { old.Dispose(); } }
 
                 // A rooted path is treated as absolute, such as a user's local file. Other
                 // paths are relative to the template folder and use '/'.
+                if (bg != null) { bg.Dispose(); }
                 if (Path.IsPathRooted(objMenu.bgImage.Trim()))
                 {
                     picture_BackGround.AccessibleDescription = objMenu.bgImage.Trim().ToString();
@@ -1236,19 +1242,22 @@ namespace daltavik.client.DVDCreater
                     {
                         if (!string.IsNullOrEmpty(videoItem[i].imageName))
                         {
-                            // The loaded Image objects are not used. AccessibleDescription carries
-                            // the path, and the picture is drawn later by PicPaint from Name (the
-                            // mask), AccessibleDescription (the frame) and the Tag thumbnail.
+                            // The loaded Image objects are not used and are disposed at once.
+                            // AccessibleDescription carries the path, and the picture is drawn
+                            // later by PicPaint from Name (the mask), AccessibleDescription (the
+                            // frame) and the Tag thumbnail.
                             PictureBox screenShotPic = new PictureBox();
                             if (Path.IsPathRooted(videoItem[i].imageName.Trim()))
                             {
                                 screenShotPic.AccessibleDescription = videoItem[i].imageName.Trim().ToString();
                                 Image imageFile = Image.FromFile((videoItem[i].imageName.Trim().ToString()).Replace('\\', '/'));
+                                imageFile.Dispose();
                             }
                             else
                             {
                                 screenShotPic.AccessibleDescription = PublicUntility.ParamLists.templetePath + "\\" + videoItem[i].imageName.Trim().Replace("/", "\\");
                                 Image imageFile = Image.FromFile((PublicUntility.ParamLists.templetePath + "\\" + videoItem[i].imageName.Trim().Replace("/", "\\")).Replace('\\', '/'));
+                                imageFile.Dispose();
                             }
                             UpdateImageForControl(screenShotPic, true);
                             if (Path.IsPathRooted(videoItem[i].seleteImage.Trim()))
@@ -1296,11 +1305,13 @@ namespace daltavik.client.DVDCreater
                             {
                                 screenShotPic.AccessibleDescription = navItem[j].imageName.Trim().ToString();
                                 Image imageFile = Image.FromFile((navItem[j].imageName.Trim().ToString()).Replace('\\', '/'));
+                                imageFile.Dispose();
                             }
                             else
                             {
                                 screenShotPic.AccessibleDescription = PublicUntility.ParamLists.templetePath + "\\" + navItem[j].imageName.Trim().Replace("/", "\\");
                                 Image imageFile = Image.FromFile((PublicUntility.ParamLists.templetePath + "\\" + navItem[j].imageName.Trim().Replace("/", "\\")).Replace('\\', '/'));
+                                imageFile.Dispose();
                             }
                             UpdateImageForControl(screenShotPic);
 
@@ -1326,14 +1337,21 @@ namespace daltavik.client.DVDCreater
                     }
                 }
 
-                // lmenu's handlers are subscribed each time a page is built.
+                // lmenu's handlers are subscribed each time a page is built, after taking off
+                // those of the page before, so that each runs once.
                 lmenu.AutoSize = true;
                 lmenu.BackColor = Color.Transparent;
+                lmenu.MouseMove -= new MouseEventHandler(lmenu_MouseMove);
                 lmenu.MouseMove += new MouseEventHandler(lmenu_MouseMove);
+                lmenu.MouseUp -= new MouseEventHandler(lmenu_MouseUp);
                 lmenu.MouseUp += new MouseEventHandler(lmenu_MouseUp);
+                lmenu.MouseDown -= new MouseEventHandler(lmenu_MouseDown);
                 lmenu.MouseDown += new MouseEventHandler(lmenu_MouseDown);
+                lmenu.MouseEnter -= new EventHandler(lmenu_MouseEnter);
                 lmenu.MouseEnter += new EventHandler(lmenu_MouseEnter);
+                lmenu.MouseLeave -= new EventHandler(lmenu_MouseLeave);
                 lmenu.MouseLeave += new EventHandler(lmenu_MouseLeave);
+                lmenu.Paint -= new PaintEventHandler(lmenu_Paint);
                 lmenu.Paint += new PaintEventHandler(lmenu_Paint);
                 picture_BackGround.Controls.Add(lmenu);
 
@@ -1630,19 +1648,19 @@ namespace daltavik.client.DVDCreater
                         if (objectInfo.navBTItem[i].imageName.Contains("preBtn") && (((PictureBox)sender).AccessibleDescription).Contains("preBtn"))
                         {
                             objectInfo.navBTItem[i].x = (int)(rect.X * controlScaleX + 0.5);
-                            objectInfo.navBTItem[i].y = (int)(rect.Y * controlScaleY + 0.5) - _offset_top_btn;
+                            objectInfo.navBTItem[i].y = (int)((rect.Y - _offset_top_btn) * controlScaleY + 0.5);
                         }
                         if (objectInfo.navBTItem[i].imageName.Contains("nextBtn") && (((PictureBox)sender).AccessibleDescription).Contains("nextBtn"))
                         {
                             objectInfo.navBTItem[i].x = (int)(rect.X * controlScaleX + 0.5);
-                            objectInfo.navBTItem[i].y = (int)(rect.Y * controlScaleY + 0.5) - _offset_top_btn;
+                            objectInfo.navBTItem[i].y = (int)((rect.Y - _offset_top_btn) * controlScaleY + 0.5);
 
                         }
 
                         if (objectInfo.navBTItem[i].imageName.Contains("playBtn") && (((PictureBox)sender).AccessibleDescription).Contains("playBtn"))
                         {
                             objectInfo.navBTItem[i].x = (int)(rect.X * controlScaleX + 0.5);
-                            objectInfo.navBTItem[i].y = (int)(rect.Y * controlScaleY + 0.5) - _offset_top_btn;
+                            objectInfo.navBTItem[i].y = (int)((rect.Y - _offset_top_btn) * controlScaleY + 0.5);
 
                         }
                     }
@@ -1768,12 +1786,14 @@ namespace daltavik.client.DVDCreater
             {
                 SolidBrush newBrush = new SolidBrush(Color.Transparent);
                 e.Graphics.FillRectangle(newBrush, 0, 0, pic.Width, pic.Height);
+                newBrush.Dispose();
             }
             if (Convert.ToBoolean(pic.IsAccessible))
             {
                 Pen blackPen = new Pen(Color.Red, 3);
                 blackPen.DashStyle = DashStyle.Dot;
                 e.Graphics.DrawRectangle(blackPen, 0, 0, pic.Width - 1, pic.Height - 1);
+                blackPen.Dispose();
             }
         }
 
@@ -2034,9 +2054,9 @@ namespace daltavik.client.DVDCreater
         /// <param name="e"></param>
         private void radio_Samples_CheckedChanged(object sender, EventArgs e)
         {
-            ParamLists.isLocalFilePath = false;
             if (radio_Samples.Checked)
             {
+                ParamLists.isLocalFilePath = false;
                 BackGround_Pic.Visible = true;
                 Panel_LocalFiles.Visible = false;
             }
@@ -2193,7 +2213,7 @@ namespace daltavik.client.DVDCreater
                 return;
             }
             pic.SizeMode = PictureBoxSizeMode.StretchImage;
-            
+            Image old = pic.Image;
             if (File.Exists(pic.AccessibleDescription))
             {
                 Image source = Image.FromFile(pic.AccessibleDescription.Replace('\\', '/'));
@@ -2206,6 +2226,8 @@ namespace daltavik.client.DVDCreater
                     g.SmoothingMode = SmoothingMode.HighQuality;
                     g.InterpolationMode = InterpolationMode.HighQualityBicubic;
                     g.DrawImage(source, 0, 0, resized.Width - 2, resized.Height - 2);
+                    g.Dispose();
+                    source.Dispose();
                     source = resized;
                 }
                 pic.Image = source;
@@ -2215,6 +2237,7 @@ namespace daltavik.client.DVDCreater
             {
                 pic.Image = null;
             }
+            if (old != null) { old.Dispose(); }
         }
     }
 }
