@@ -145,26 +145,26 @@ namespace daltavik.client.DVDCreater
             this.EndMsg_Label.Text = totalDuration;
 
 
-            // Starting playback here calls Play_IB_Click before the bounds below are read, so the
-            // render seek uses _mediaStart as it is at that moment, not the item's stored start.
-            this.Play_IB_Click(this.Play_IB, EventArgs.Empty);
-            ParamLists.Playerstatus = ParamLists.PlayerStatus.INIT;
-            ProgressBar_Scoll.Start();
-
             // Both bounds come from the stored item in microseconds; the marker formulas below
             // read them as whole seconds through the _Second properties, so any sub-second part is
             // dropped for placement.
             this._mediaStart = this.FileInfo.MediaItem.MediaStartPos;
             this._mediaEnd = this.FileInfo.MediaItem.MediaEndPos;
+
+            // Starting playback here calls Play_IB_Click after the bounds above are read, so the
+            // render seek starts at the item's stored start.
+            this.Play_IB_Click(this.Play_IB, EventArgs.Empty);
+            ParamLists.Playerstatus = ParamLists.PlayerStatus.INIT;
+            ProgressBar_Scoll.Start();
  
             // Marker pixel = second * (track width - thumb width) / VideoSeconds. Example: 403-px
-            // bar, 15-px thumb, 60 s video, start at 30 s gives 30*388/60 = 194. VideoSeconds of 0
-            // (a clip under one second) throws DivideByZeroException here.
-            this.LeftButtom_IB.Left = Convert.ToInt32(_mediaStartSecond * (this.progressBar.Width - this.progressBar.BtnRect.Width) / VideoSeconds);
+            // bar, 15-px thumb, 60 s video, start at 30 s gives 30*388/60 = 194. A clip under one
+            // second (VideoSeconds 0) divides by 1 and puts both markers at the start.
+            this.LeftButtom_IB.Left = Convert.ToInt32(_mediaStartSecond * (this.progressBar.Width - this.progressBar.BtnRect.Width) / Math.Max(VideoSeconds, 1));
             // The right marker sits one marker width plus one thumb width further right than the
             // same formula, matching the offset that RightButtom_IB_MouseMove subtracts when
             // turning its position back into seconds.
-            this.RightButtom_IB.Left = Convert.ToInt32(_mediaEndSecond * (this.progressBar.Width - this.progressBar.BtnRect.Width) / VideoSeconds + this.RightButtom_IB.Width + this.progressBar.BtnRect.Width);
+            this.RightButtom_IB.Left = Convert.ToInt32(_mediaEndSecond * (this.progressBar.Width - this.progressBar.BtnRect.Width) / Math.Max(VideoSeconds, 1) + this.RightButtom_IB.Width + this.progressBar.BtnRect.Width);
 
             if (this.LeftButtom_IB.Left <= 0)
             {
@@ -193,6 +193,7 @@ namespace daltavik.client.DVDCreater
             Graphics g = this.CreateGraphics();
             int count = 0;
             while (g.MeasureString(str.Substring(0, str.Length - count), this.Profile_Lab.Font).Width > 200) count++;
+            g.Dispose();
             this.Profile_Lab.Text = str.Substring(0, str.Length - count) + (count > 0 ? ".." : "");
         }
 
@@ -697,11 +698,13 @@ namespace daltavik.client.DVDCreater
                     tagItem.FadeIn_length = 0;
                     tagItem.EffectID = Effects.None;//no transition effect
                     int size = Marshal.SizeOf(tagItem);
-                    // The item is marshalled into unmanaged memory for the native render call;
-                    // this method never frees the block.
+                    // The item is marshalled into unmanaged memory for the native render call,
+                    // which reads it during the call; the block is freed after it.
                     IntPtr ip = Marshal.AllocHGlobal(size);
                     Marshal.StructureToPtr(tagItem, ip, false);
                     NativeMethods.VideoConverter_Render(ip, Player_Panel.Handle, Player_Panel.Width, Player_Panel.Height, 1, IntPtr.Zero, Player_Panel.Width, Player_Panel.Height);
+                    Marshal.DestroyStructure(ip, typeof(MediaItem));
+                    Marshal.FreeHGlobal(ip);
                     // The new render starts at the current clip start, not at zero.
                     NativeMethods.Dvdmark_RenderSeek(_mediaStart);
 

@@ -390,8 +390,11 @@ namespace daltavik.client.DVDCreater
 
         private void AdjustmentForm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // When the dialog closes, VideoPlay.Display is called again.
+            // When the dialog closes, VideoPlay.Display is called again, and the shared player
+            // lets go of the handlers that Load attaches (each Load attaches them again).
             VideoPlay.Display();
+            VideoPlay.VideoPlayer.PlayStateChanged -= new EventHandler(VideoPlayer_PlayStateChanged);
+            VideoPlay.VideoPlayer.PlayProgress.ValueChanged -= new EventHandler(PlayProgress_ValueChanged);
         }
 
         private void StartTimer_Tick(object sender, EventArgs e)
@@ -554,6 +557,7 @@ namespace daltavik.client.DVDCreater
                 lenCut++;
             }
             TitleLab.Text = TitleLab.Text.Substring(0, TitleLab.Text.Length - lenCut) + (lenCut > 0 ? ".." : "");
+            g.Dispose();
         }
         private void SetEditData()
         {

@@ -142,6 +142,7 @@ namespace daltavik.client.DVDCreater
             p.AddPolygon(pToRound);
 
             sender.Region = new Region(p);
+            p.Dispose();
         }
     }
 }

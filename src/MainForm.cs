@@ -212,7 +212,7 @@ namespace daltavik.client.DVDCreater
                 if (DiscRemainCapability / 1024 / 1024 / 1024 > 5)
                 {
                     this.DvdType_Lable.Text = "D9 " + GetFileSize(DVD_CAPACITY_D9);
-                    _discSize = DVD_CAPACITY_D9;
+                    DiscSize = DVD_CAPACITY_D9;
                 }
                 else
                 {
@@ -346,6 +346,7 @@ namespace daltavik.client.DVDCreater
             this.customMenu1.ItemMoveDown_Btn_Click(null, null);
             this.customMenu1.setEnble();
             this.setMenuEnble();
+            ParamLists.CheckSaveProject = true;
         }
 
         private void customMenu1_MoveDown()
@@ -358,7 +359,7 @@ namespace daltavik.client.DVDCreater
             this.customMenu1.setEnble();
             this.customMenu1.ClearFile_Btn_Click(null, null);
             this.setMenuEnble();
-            ParamLists.CheckSaveProject = false;
+            ParamLists.CheckSaveProject = true;
         }
 
         private void clearAllToolStripMenuItem_Click(object sender, EventArgs e)
@@ -372,7 +373,7 @@ namespace daltavik.client.DVDCreater
             objC.setMenuToDic();
             this.customMenu1.Select();
 
-            if (ParamLists.ListFileInfo.AllSize > DiscSize)
+            if (ParamLists.ListFileInfo.AllSize <= DiscSize)
             {
                 this.customMenu1.IsError = false;
             }
@@ -463,6 +464,7 @@ namespace daltavik.client.DVDCreater
                     if (p.ProcessName == Process.GetCurrentProcess().ProcessName)
                     {
                         CallUpdateExe();
+                        break;
                     }
                 }
             }
@@ -544,7 +546,7 @@ namespace daltavik.client.DVDCreater
 
             ParameterizedThreadStart threadStart = new ParameterizedThreadStart(clipProcess);
             Thread thd = new Thread(threadStart);
-            thd.Start(fileInfo);
+            this.BeginInvoke(new Action<object>(thd.Start), fileInfo);
             this._frmProcess = new FrmProcess();
             _frmProcess.ShowDialog();
 
@@ -655,7 +657,7 @@ namespace daltavik.client.DVDCreater
 
             ParameterizedThreadStart threadStart = new ParameterizedThreadStart(editProcess);
             Thread thd = new Thread(threadStart);
-            thd.Start(fileInfo);
+            this.BeginInvoke(new Action<object>(thd.Start), fileInfo);
             this._frmProcess = new FrmProcess();
             _frmProcess.ShowDialog();
         }
@@ -840,7 +842,10 @@ namespace daltavik.client.DVDCreater
             customSideBar1.AddSideBarItem(lst);
 
             //Load subitem.
-            lst[0].AddSubItem();
+            if (lst[0] != null)
+            {
+                lst[0].AddSubItem();
+            }
             base.Select();
         }
 
@@ -1203,6 +1208,8 @@ namespace daltavik.client.DVDCreater
 
                         bool isError = true;
                         int flag = NativeMethods.GetMediaInfo(pPath, pThumb, out ptr, 0);
+                        Marshal.FreeHGlobal(pPath);
+                        Marshal.FreeHGlobal(pThumb);
                         if (0 == flag)
                         {
                             DECODER_INFO objPayer = (DECODER_INFO)Marshal.PtrToStructure(ptr, typeof(DECODER_INFO));
@@ -1368,16 +1375,26 @@ namespace daltavik.client.DVDCreater
                 int i1 = this.getCaption();
                 if (i1 == 0)
                 {
-                    e.Graphics.DrawImage(KiCut(image, 0, 0, 73, 47), rect);
+                    using (Bitmap cut = KiCut(image, 0, 0, 73, 47))
+                    {
+                        e.Graphics.DrawImage(cut, rect);
+                    }
                 }
                 else if (i1 < 13)
                 {
-                    e.Graphics.DrawImage(KiCut(image, 73 * i1, 0, 73, 47), rect);
+                    using (Bitmap cut = KiCut(image, 73 * i1, 0, 73, 47))
+                    {
+                        e.Graphics.DrawImage(cut, rect);
+                    }
                 }
                 else
                 {
-                    e.Graphics.DrawImage(KiCut(image, 73 * (26 - i1), 54, 73, 47), rect);
+                    using (Bitmap cut = KiCut(image, 73 * (26 - i1), 54, 73, 47))
+                    {
+                        e.Graphics.DrawImage(cut, rect);
+                    }
                 }
+                image.Dispose();
             }
         }
 
@@ -1604,6 +1621,8 @@ namespace daltavik.client.DVDCreater
                                                             IntPtr.Zero,
                                                             this.Player_Panel.Width,
                                                             this.Player_Panel.Height);
+                Marshal.DestroyStructure(ptrPlayerConverter, typeof(MediaItem));
+                Marshal.FreeHGlobal(ptrPlayerConverter);
 
                 VideoSeconds = Convert.ToInt32(fileInfo.MediaItem.Info.m_Duration / 1000000);
                 this.progressBar.VideoSecond = VideoSeconds;
@@ -1693,6 +1712,8 @@ namespace daltavik.client.DVDCreater
                            
                            NativeMethods.Dvdmark_RenderSeek(nowPlayTime);
                        })); 
+                    Marshal.DestroyStructure(ptrPlayerConverter, typeof(MediaItem));
+                    Marshal.FreeHGlobal(ptrPlayerConverter);
                 }
             }
         }
@@ -1731,6 +1752,8 @@ namespace daltavik.client.DVDCreater
                                                                 IntPtr.Zero,
                                                                 this.Player_Panel.Width,
                                                                 this.Player_Panel.Height);
+                Marshal.DestroyStructure(intptr, typeof(MediaItem));
+                Marshal.FreeHGlobal(intptr);
                 VideoSeconds = Convert.ToInt32(fileInfo.MediaItem.Info.m_Duration / 1000000);
                 this.progressBar.VideoSecond = VideoSeconds;
             }
@@ -2022,9 +2045,10 @@ namespace daltavik.client.DVDCreater
             try
             {
                 fs = new FileStream(fileName,
-                                    FileMode.OpenOrCreate,
-                                    FileAccess.ReadWrite);
+                                    FileMode.Open,
+                                    FileAccess.Read);
                 BinaryFormatter bf = new BinaryFormatter();
+                bf.Binder = new SerializationDataBinder();
                 SerializationDataItem readData = bf.Deserialize(fs) as SerializationDataItem;
                 if (readData == null)
                 {

@@ -29,6 +29,7 @@ namespace daltavik.client.DVDCreater
             msg.MessageButton = sType;
             msg.TopMost = true;
             msg.ShowDialog();
+            msg.Dispose();
             return msg.isYES;
         }
     }
@@ -45,6 +46,7 @@ namespace daltavik.client.DVDCreater
             msg.MessageButton = sType;
             msg.TopMost = true;
             msg.ShowDialog();
+            msg.Dispose();
             return msg.MsgResult;
         }
     }

@@ -30,6 +30,40 @@ namespace daltavik.client.DVDCreater
         public Dictionary<int, UtilityHelper.TextInfo> currUsedTextInfo; //当前工程使用的字幕文件
     }
 
+    /// <summary>
+    /// Lets a project file make only the types a SerializationDataItem holds: this program's own
+    /// records, enums and primitives, and the framework types of their fields and collections.
+    /// </summary>
+    public class SerializationDataBinder : System.Runtime.Serialization.SerializationBinder
+    {
+        private static readonly Type[] FrameworkTypes = { typeof(string), typeof(List<>), typeof(Dictionary<,>), typeof(KeyValuePair<,>),
+            EqualityComparer<int>.Default.GetType().GetGenericTypeDefinition(), typeof(System.Drawing.Color), typeof(System.Drawing.Font),
+            typeof(System.Drawing.Point), typeof(System.Drawing.Bitmap) };
+
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            Type type = Type.GetType(typeName + ", " + assemblyName);
+            if (type == null || !Allowed(type))
+            {
+                throw new System.Runtime.Serialization.SerializationException("A project file holds no " + typeName + ".");
+            }
+            return type;
+        }
+
+        private static bool Allowed(Type type)
+        {
+            if (type.IsArray)
+            {
+                return Allowed(type.GetElementType());
+            }
+            if (type.IsGenericType)
+            {
+                return Array.IndexOf(FrameworkTypes, type.GetGenericTypeDefinition()) >= 0 && Array.TrueForAll(type.GetGenericArguments(), Allowed);
+            }
+            return type.IsPrimitive || type.IsEnum || type.Assembly == typeof(SerializationDataItem).Assembly || Array.IndexOf(FrameworkTypes, type) >= 0;
+        }
+    }
+
     static class Program
     {
         private static string reglibCode = "272172136166";
@@ -133,6 +167,8 @@ namespace daltavik.client.DVDCreater
             {
                 RegistryKey key = Registry.ClassesRoot.OpenSubKey(@"http\shell\open\command\");
                 string sBrowserName = key.GetValue("").ToString();
+                // The command names the browser first, quoted when its path holds spaces.
+                ParamLists.DefaultBrowser = sBrowserName.StartsWith("\"") ? sBrowserName.Split('"')[1] : sBrowserName.Split(' ')[0];
             }
             catch (Exception)
             {

@@ -83,7 +83,11 @@ namespace daltavik.client.DVDCreater
             region.Exclude(new Rectangle(panel3.Location, panel3.ClientRectangle.Size));
             region.Exclude(new Rectangle(panel1.Location, panel1.ClientRectangle.Size));
             region.Exclude(new Rectangle(panel2.Location, panel2.ClientRectangle.Size));
-            e.Graphics.FillRegion(new SolidBrush(this.BackColor), region);
+            using (SolidBrush brush = new SolidBrush(this.BackColor))
+            {
+                e.Graphics.FillRegion(brush, region);
+            }
+            region.Dispose();
           
         }
         /// <summary>
@@ -411,15 +415,14 @@ namespace daltavik.client.DVDCreater
         }
 
         /// <summary>
-        /// Shared by panel1 and panel3. The negated press point is the cursor's offset inside the
-        /// panel, so adding it to the screen position keeps the grabbed point under the cursor.
-        /// This is exact for panel1 at (0,0). For panel3 the window shifts by the panel's offset.
+        /// Shared by panel1 and panel3. The offset is the window's corner from the cursor at the
+        /// press, so adding it to the screen position keeps the grabbed point under the cursor.
         /// </summary>
         private void panel3_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
-                this.mouseOffset = new Point(-e.X, -e.Y);
+                this.mouseOffset = new Point(this.Left - Control.MousePosition.X, this.Top - Control.MousePosition.Y);
                 this.isMouseDown = true;
             }
         }

@@ -54,6 +54,15 @@ namespace DVDCreater.Tests
             Ui.WaitUntil(() => !clip.Visible);
             Assert.Equal(2000000L, ParamLists.ListFileInfo[video].MediaItem.MediaStartPos);
             Assert.Equal(3, ParamLists.ListFileInfo.AllDurationSeconds);
+
+            // A video under one second opens with both markers at the start.
+            string brief = System.IO.Path.Combine(Media.Folder, "clip-brief.mp4");
+            Media.Run("ffmpeg", "-y -v error -f lavfi -i testsrc=duration=0.5:size=320x240:rate=25 -f lavfi -i sine=duration=0.5 -shortest -pix_fmt yuv420p \"" + brief + "\"");
+            Ui.Import(main, brief);
+            clip = Open(main, brief);
+            Assert.Equal(0, Ui.On(clip, () => Ui.Field<Control>(clip, "LeftButtom_IB").Left));
+            Ui.Click(clip, "Cancel_IB_Click");
+            Ui.WaitUntil(() => !clip.Visible);
             Ui.Quit(main, program);
         }
 

@@ -73,8 +73,13 @@ namespace DVDCreater.Tests
                 Ui.Field<RadioButton>(edit, "rbTextType").Checked, Ui.Field<TextBox>(edit, "WaterText").Text, Ui.Field<PlayProgressBar>(edit, "EffectDepth_Track").Value
             });
             Assert.Equal(new object[] { 40m, 110L, true, "Hello", 250L }, shown);
+            // The open dialog restarts the shared player when its playback ends; once closed, it does not.
+            Ui.On(edit, () => VideoPlay.VideoPlayer.PlayState = ParamLists.PlayerStatus.Over);
+            Assert.Equal(ParamLists.PlayerStatus.Start, VideoPlay.VideoPlayer.PlayState);
             Ui.Click(edit, "ExitBtn_Click");
             Ui.WaitUntil(() => !edit.Visible);
+            Ui.On(main, () => VideoPlay.VideoPlayer.PlayState = ParamLists.PlayerStatus.Over);
+            Assert.Equal(ParamLists.PlayerStatus.Over, VideoPlay.VideoPlayer.PlayState);
             Ui.Quit(main, program);
         }
 

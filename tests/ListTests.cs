@@ -25,13 +25,17 @@ namespace DVDCreater.Tests
             ToolStripItem up = Ui.Field<ToolStripItem>(main, "moveUpToolStripMenuItem"), down = Ui.Field<ToolStripItem>(main, "moveDownToolStripMenuItem");
             Assert.False(Ui.On(main, () => up.Enabled));
             Assert.True(Ui.On(main, () => down.Enabled));
+            // After a save, Move Down and Remove each leave a change that Exit offers to save.
+            ParamLists.CheckSaveProject = false;
             Ui.Click(main, "moveDownToolStripMenuItem_Click");
             Ui.WaitUntil(() => ParamLists.ListFileInfo.IndexOf(a) == 1);
+            Assert.True(ParamLists.CheckSaveProject);
             Assert.Equal(new[] { b, a, c }, Ui.On(main, () => list.ListFile));
 
             Ui.On(main, () => list.GetSelectMenuItem(a).Panelstate = 2);
             Ui.Click(main, "removeToolStripMenuItem_Click");
             Ui.WaitUntil(() => ParamLists.ListFileInfo.Count == 2);
+            Assert.True(ParamLists.CheckSaveProject);
             Assert.Equal(new[] { b, c }, ParamLists.ListFileInfo.GetData().Select(f => f.FileName));
             Assert.Equal(new[] { b, c }, Ui.On(main, () => list.ListFile));
             Assert.Equal(4 * FileItemInfoList.BytesPerSecond, ParamLists.ListFileInfo.AllSize);
@@ -52,8 +56,11 @@ namespace DVDCreater.Tests
             Assert.False(Ui.On(main, () => list.IsError));
             Assert.StartsWith("D9 ", Ui.On(main, () => Ui.Field<Control>(main, "DvdType_Lable").Text));
 
+            // A disc too small for the list sets the error (as a Clip's OK does); Clear All lifts it.
+            Ui.On(main, () => { main.DiscSize = FileItemInfoList.BytesPerSecond; list.IsError = true; return Ui.Call(main, "setControlEnble"); });
             Ui.Click(main, "clearAllToolStripMenuItem_Click");
             Ui.WaitUntil(() => ParamLists.ListFileInfo.Count == 0);
+            Assert.True(Ui.On(main, () => !list.IsError && Ui.Field<ToolStripItem>(main, "selectFileToolStripMenuItem").Enabled));
             Assert.Empty(Ui.On(main, () => list.ListFile));
             Assert.False(Ui.On(main, () => Ui.Field<Control>(main, "Burn_IB").Enabled));
             Assert.False(Ui.On(main, () => Ui.Field<Control>(main, "Preview_IB").Enabled));

@@ -128,6 +128,11 @@ namespace DVDCreater.Tests
             {
                 new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(stream, "a string");
             }
+            string list = Path.Combine(Folder, "list.dvdMarkProj");
+            using (FileStream stream = File.Create(list))
+            {
+                new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(stream, new System.Collections.ArrayList { "a string" });
+            }
             string kept = Media.Video("project-kept.mp4", 2);
             string gone = Path.Combine(Folder, "project-gone.mp4");
             File.Copy(Media.Video("project-c.mp4", 2), gone, true);
@@ -141,6 +146,9 @@ namespace DVDCreater.Tests
             Assert.Equal("\n\r\n\r\n\rImport error", Answer("Confirm"));
             Ui.Post(main, () => Ui.Call(main, "OpenProject", other));
             Assert.Contains("The project file is corrupted.", Answer("Confirm"));
+            // A file holding a type no project holds is refused before that type is made.
+            Ui.Post(main, () => Ui.Call(main, "OpenProject", list));
+            Assert.Equal("\n\r\n\r\n\rImport error", Answer("Confirm"));
             Assert.Equal(0, ParamLists.ListFileInfo.Count);
             Ui.Quit(main, program);
 
