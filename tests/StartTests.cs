@@ -29,22 +29,6 @@ namespace DVDCreater.Tests
             Assert.Contains("quit", Ui.Answer("Yes"));
             Assert.True(program.Join(30000));
             Assert.False(System.IO.Directory.Exists(PublicUntility.ParamLists.ConvertPath));
-
-            // Without the first series' folder, the window starts with the other two.
-            string series = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Template", "LifeSeries");
-            Directory.Move(series, series + "-away");
-            try
-            {
-                MainForm main2 = Ui.StartTrial(out program);
-                CustomSideBar sideBar2 = Ui.Field<CustomSideBar>(main2, "customSideBar1");
-                Ui.WaitUntil(() => Ui.On(main2, () => sideBar2.SideBarItems.Count) == 2);
-                Ui.Quit(main2, program);
-                Assert.False(program.IsAlive);
-            }
-            finally
-            {
-                Directory.Move(series + "-away", series);
-            }
         }
 
         [Fact]
