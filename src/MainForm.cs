@@ -346,7 +346,6 @@ namespace daltavik.client.DVDCreater
             this.customMenu1.ItemMoveDown_Btn_Click(null, null);
             this.customMenu1.setEnble();
             this.setMenuEnble();
-            ParamLists.CheckSaveProject = true;
         }
 
         private void customMenu1_MoveDown()
@@ -1510,6 +1509,7 @@ namespace daltavik.client.DVDCreater
             this.setControlEnble();
             this.setMenuEnble();
             ParamLists.fileStr = newFilePath;
+            ParamLists.CheckSaveProject = true;
         }
 
         private void customMenu1_ChangeVideoNum()
@@ -1517,6 +1517,7 @@ namespace daltavik.client.DVDCreater
             // Sort.
             ParamLists.ListFileInfo.Reordering(customMenu1.ListFile.ToArray());
             TotalFilePath = customMenu1.ListFile;
+            ParamLists.CheckSaveProject = true;
             this.objC.isNew = true;
         }
 
