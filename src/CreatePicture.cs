@@ -51,7 +51,7 @@ namespace daltavik.client.DVDCreater
                     }
                     // This is saved before any drawing, so the button image is a fully transparent
                     // canvas of the menu's size.
-                    objBitmap.Save((ParamLists.ConvertPath + "\\menu_01_0" + (i + 1) + "_button.png").Replace('\\', '/'), ImageFormat.Png);
+                    objBitmap.Save((ParamLists.ConvertPath + "\\menu_01_" + (i + 1).ToString("00") + "_button.png").Replace('\\', '/'), ImageFormat.Png);
                     Graphics g = Graphics.FromImage(objBitmap);
                     // Alpha 153 gives a dark layer of about 60% opacity over the whole menu.
                     g.Clear(Color.FromArgb(153, 0, 0, 0));
@@ -83,8 +83,8 @@ namespace daltavik.client.DVDCreater
                     g.Dispose();
 
                     // The highlight and selection images are identical copies of the same overlay.
-                    objBitmap.Save((ParamLists.ConvertPath + "\\menu_01_0" + (i + 1) + "_hight.png").Replace('\\', '/'), ImageFormat.Png);
-                    objBitmap.Save((ParamLists.ConvertPath + "\\menu_01_0" + (i + 1) + "_selete.png").Replace('\\', '/'), ImageFormat.Png);
+                    objBitmap.Save((ParamLists.ConvertPath + "\\menu_01_" + (i + 1).ToString("00") + "_hight.png").Replace('\\', '/'), ImageFormat.Png);
+                    objBitmap.Save((ParamLists.ConvertPath + "\\menu_01_" + (i + 1).ToString("00") + "_selete.png").Replace('\\', '/'), ImageFormat.Png);
                     objBitmap.Dispose();
                     _currentCreatedMenu++;
                 }

@@ -123,8 +123,8 @@ namespace PublicUntility.SDvdCreator
                 bool withMenu = op.disableMenu != 1 && op.menuNumber > 0;
                 for (int i = 0; i < op.menuNumber && withMenu; i++)
                 {
-                    withMenu = File.Exists(MenuFile(temp, i, "_bg.mpg")) && File.Exists(OverlayFile(temp, i, "_button.png"))
-                        && File.Exists(OverlayFile(temp, i, "_hight.png")) && File.Exists(OverlayFile(temp, i, "_selete.png"));
+                    withMenu = File.Exists(MenuFile(temp, i, "_bg.mpg")) && File.Exists(MenuFile(temp, i, "_button.png"))
+                        && File.Exists(MenuFile(temp, i, "_hight.png")) && File.Exists(MenuFile(temp, i, "_selete.png"));
                 }
                 if (op.disableMenu != 1 && !withMenu)
                 {
@@ -165,8 +165,8 @@ namespace PublicUntility.SDvdCreator
                         }
                         string spuXml = MenuFile(temp, i, ".xml");
                         File.WriteAllText(spuXml, "<subpictures format=\"" + format + "\">\n  <stream>\n    <spu force=\"yes\" start=\"00:00:00.00\" image=\""
-                            + Escape(OverlayFile(temp, i, "_button.png")) + "\" highlight=\"" + Escape(OverlayFile(temp, i, "_hight.png"))
-                            + "\" select=\"" + Escape(OverlayFile(temp, i, "_selete.png")) + "\">\n" + spu + "    </spu>\n  </stream>\n</subpictures>\n");
+                            + Escape(MenuFile(temp, i, "_button.png")) + "\" highlight=\"" + Escape(MenuFile(temp, i, "_hight.png"))
+                            + "\" select=\"" + Escape(MenuFile(temp, i, "_selete.png")) + "\">\n" + spu + "    </spu>\n  </stream>\n</subpictures>\n");
                         if (Run("spumux", "-s 0 " + Quote(spuXml), MenuFile(temp, i, "_bg.mpg"), MenuFile(temp, i, ".mpg"), format, null) != 0)
                         {
                             Trace.WriteLine("[Error] spumux failed for menu " + (i + 1) + ".");
@@ -244,11 +244,6 @@ namespace PublicUntility.SDvdCreator
         private static string MenuFile(string temp, int menu, string suffix)
         {
             return temp + "menu_01_" + (menu + 1).ToString("00") + suffix;
-        }
-
-        private static string OverlayFile(string temp, int menu, string suffix)
-        {
-            return temp + "menu_01_0" + (menu + 1) + suffix;
         }
 
         /// <summary>
