@@ -6,6 +6,7 @@ using PublicUntility;
 using System.Drawing;
 using System.IO;
 using System.Drawing.Drawing2D;
+using System.Linq;
 namespace daltavik.client.DVDCreater
 {
     public partial class Customize : CustControls.FormBase
@@ -1175,11 +1176,9 @@ namespace daltavik.client.DVDCreater
                 UtilityHelper.ButtonInfo[] navItem = objMenu.navBTItem;
 
                 // Removes the previous page's controls, including lmenu, which is added back
-                // below; the others are disposed with their images.
-                Control[] oldControls = new Control[picture_BackGround.Controls.Count];
-                picture_BackGround.Controls.CopyTo(oldControls, 0);
+                // below; the picture boxes are disposed with their images.
+                foreach (PictureBox old in picture_BackGround.Controls.OfType<PictureBox>().ToArray()) { if (old.Image != null) { old.Image.Dispose(); } old.Dispose(); }
                 picture_BackGround.Controls.Clear();
-                foreach (Control old in oldControls) { if (old is PictureBox && ((PictureBox)old).Image != null) { ((PictureBox)old).Image.Dispose(); } if (old != lmenu) { old.Dispose(); } }
 
                 // A rooted path is treated as absolute, such as a user's local file. Other
                 // paths are relative to the template folder and use '/'.
