@@ -1272,7 +1272,7 @@ namespace daltavik.client.DVDCreater
             // The flag value starts at 20, which equals SWP_NOZORDER | SWP_NOACTIVATE (0x0004 |
             // 0x0010). SWP_NOMOVE (0x0002) is added when the position is unchanged, and SWP_NOSIZE
             // (0x0001) when the size is unchanged.
-            int param = _minWidthHeight;
+            int param = 20;
             if (Location.X == x)
             {
                 if (Location.Y == y)
