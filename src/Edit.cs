@@ -1083,12 +1083,12 @@ namespace daltavik.client.DVDCreater
 
             // Fade in is capped so that fade in plus fade out never exceeds the clip length. For
             // example, an 8 s clip with a 5 s fade out allows at most 3 s of fade in.
-            int seconds_in = (int)(VolumeFadeOut_Track.Value / 100);
+            int seconds_out = (int)(VolumeFadeOut_Track.Value / 100);
             int seconds = (int)(VolumeFadeIn_Track.Value / 100);
             // The progress range is divided by 1,000,000 to get whole seconds. This treats the
             // range as microseconds, with the remainder dropped.
-            int maxDate = (int)(VideoTrack_TBar.MaxValue / (1000 * 1000));
-            int max = maxDate - seconds_in;
+            int maxSeconds = (int)(VideoTrack_TBar.MaxValue / (1000 * 1000));
+            int max = maxSeconds - seconds_out;
 
             if (seconds > max)
             {
@@ -1112,9 +1112,9 @@ namespace daltavik.client.DVDCreater
 
             int seconds_out = (int)(VolumeFadeOut_Track.Value / 100);
             int seconds = (int)(VolumeFadeIn_Track.Value / 100);
-            int maxDate = (int)(VideoTrack_TBar.MaxValue / (1000 * 1000));
+            int maxSeconds = (int)(VideoTrack_TBar.MaxValue / (1000 * 1000));
             // Fade out gets the same cap, measured against the current fade in.
-            int max = maxDate - seconds;
+            int max = maxSeconds - seconds;
 
             if (seconds_out > max)
             {
