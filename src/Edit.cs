@@ -388,7 +388,7 @@ namespace daltavik.client.DVDCreater
             this.Close();
         }
 
-        private void AdjustmentForm_FormClosed(object sender, FormClosedEventArgs e)
+        private void EditForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             // When the dialog closes, VideoPlay.Display is called again, and the shared player
             // lets go of the handlers that Load attaches (each Load attaches them again).
@@ -889,7 +889,7 @@ namespace daltavik.client.DVDCreater
         #endregion
 
         #region EffectConfig
-        private void ComboBoxConfig_SelectedIndexChanged(object sender, EventArgs e)
+        private void ViewTypesBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (isLoad)
             {
@@ -1103,7 +1103,7 @@ namespace daltavik.client.DVDCreater
             ShowFadeInLab.Text = seconds + "s";
         }
 
-        private void VolumeFadeOut_Track_ValueChanged_1(object sender, EventArgs e)
+        private void VolumeFadeOut_Track_ValueChanged(object sender, EventArgs e)
         {
             if (isLoad)
             {
@@ -2096,7 +2096,7 @@ namespace daltavik.client.DVDCreater
             this.ViewTypesBox.Name = "ViewTypesBox";
             this.ViewTypesBox.Size = new System.Drawing.Size(121, 20);
             this.ViewTypesBox.TabIndex = 172;
-            this.ViewTypesBox.SelectedIndexChanged += new System.EventHandler(this.ComboBoxConfig_SelectedIndexChanged);
+            this.ViewTypesBox.SelectedIndexChanged += new System.EventHandler(this.ViewTypesBox_SelectedIndexChanged);
             // 
             // TabAudioEffectPanel
             // 
@@ -2286,7 +2286,7 @@ namespace daltavik.client.DVDCreater
             this.VolumeFadeOut_Track.ValueImageBtnDisabled = null;
             this.VolumeFadeOut_Track.ValueImageBtnDown = null;
             this.VolumeFadeOut_Track.ValueImageBtnOn = null;
-            this.VolumeFadeOut_Track.ValueChanged += new System.EventHandler(this.VolumeFadeOut_Track_ValueChanged_1);
+            this.VolumeFadeOut_Track.ValueChanged += new System.EventHandler(this.VolumeFadeOut_Track_ValueChanged);
             // 
             // VolumeFadeIn_Track
             // 
@@ -3404,7 +3404,7 @@ namespace daltavik.client.DVDCreater
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "Edit";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.AdjustmentForm_FormClosed);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.EditForm_FormClosed);
             this.Load += new System.EventHandler(this.EditForm_Load);
             this.Controls.SetChildIndex(this.pic_main, 0);
             this.Controls.SetChildIndex(this.OutputPanel, 0);
