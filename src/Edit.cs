@@ -568,11 +568,11 @@ namespace daltavik.client.DVDCreater
             {
                 // Volume is stored as a factor and shown in percent on a 0..300 slider. For
                 // example, 1.0 shows as 100 and 3.0 shows as 300.
-                Volume_Track.Value = (long)(int)(mItem.Volume * 100f);
+                Volume_Track.Value = (int)(mItem.Volume * 100f);
                 // Fade lengths are stored in whole seconds and shown at 100 slider steps per
                 // second. With MaxValue 1000 the slider reaches 10 s.
-                VolumeFadeIn_Track.Value = (long)(mItem.FadeIn_length * 100);
-                VolumeFadeOut_Track.Value = (long)(mItem.FadeOut_length * 100);
+                VolumeFadeIn_Track.Value = mItem.FadeIn_length * 100;
+                VolumeFadeOut_Track.Value = mItem.FadeOut_length * 100;
 
                 SetTab(TabAudioEffectPanel, TabAudioEffectBtn);
                 TabEffectBtn.Enabled = false;
@@ -597,9 +597,9 @@ namespace daltavik.client.DVDCreater
                 }
             }
 
-            Volume_Track.Value = (long)(int)(mItem.Volume * 100f);
-            VolumeFadeIn_Track.Value = (long)(mItem.FadeIn_length * 100);
-            VolumeFadeOut_Track.Value = (long)(mItem.FadeOut_length * 100);
+            Volume_Track.Value = (int)(mItem.Volume * 100f);
+            VolumeFadeIn_Track.Value = mItem.FadeIn_length * 100;
+            VolumeFadeOut_Track.Value = mItem.FadeOut_length * 100;
 
             // _notNumValueChanged stays true while the number boxes are filled, so their handlers
             // and SaveConfigTemp do not send partial crops.
@@ -1163,7 +1163,7 @@ namespace daltavik.client.DVDCreater
             // The value is boxed into an object so that PropertyInfo.SetValue writes into that
             // box. The modified box is then unboxed and handed on. Writing through a property on
             // an unboxed copy would be lost.
-            object item = (object)_itemOptions;
+            object item = _itemOptions;
             // attributeName must match a public property of MediaItem exactly, as the Tag strings
             // and literals in this form do. A name that does not match makes GetProperty return
             // null, and the call then throws.
