@@ -130,8 +130,6 @@ namespace daltavik.client.DVDCreater
 
         private void PlayerTimeLab_VisibleChanged(object sender, EventArgs e)
         {
-            Label lab = (Label)sender;
-            bool Visible = lab.Visible;
         }
 
         private void SetControlParent()
@@ -233,9 +231,7 @@ namespace daltavik.client.DVDCreater
                 // StartTimer is enabled at that point.
                 case WM_SIZE:
                     {
-                        IntPtr type = m.WParam;
-                        int newType = type.ToInt32();
-                        if (newType == 0)
+                        if (m.WParam.ToInt32() == 0)
                         {
                             base.Opacity = 0.0;
                             StartTimer.Enabled = true;
@@ -418,8 +414,7 @@ namespace daltavik.client.DVDCreater
 
             _applyToAllWaterMark = false;
 
-            DialogResult result = base.ShowDialog();
-            return result;
+            return base.ShowDialog();
         }
 
 
@@ -937,7 +932,6 @@ namespace daltavik.client.DVDCreater
                 return;
             }
 
-            int selected_index = EffectBox_3d.SelectedIndex;
             if (EffectBox_3d.SelectedValue == null)
             {
                 return;
@@ -1216,8 +1210,7 @@ namespace daltavik.client.DVDCreater
 
             // Crop reset restores the full frame size from the stored file item, together with the
             // normal view type.
-            MediaItem mediaItemDefault = _fileInfo.MediaItem;
-            mediaitem.CropW = mediaItemDefault.Info.m_Width;
+            mediaitem.CropW = _fileInfo.MediaItem.Info.m_Width;
             mediaitem.CropH = _fileInfo.MediaItem.Info.m_Height;
             mediaitem.ViewType = ViewTypes.Original;
 
@@ -1519,8 +1512,6 @@ namespace daltavik.client.DVDCreater
 
         private void WaterText_TextChanged(object sender, EventArgs e)
         {
-            string strImeMode = this.WaterText.ImeMode.ToString();
-
             MediaItem mItem = _itemOptions;
             ffPlayer.WatermarkInfo watermarkInfo = mItem.WaterMarkInfo;
             watermarkInfo.watermartType = ffPlayer.Water_Type.Text;
