@@ -100,7 +100,7 @@ namespace daltavik.client.DVDCreater
             }
         }
 
-        private bool isWater;
+        private bool isWatermark;
 
         #region 构造函数
         public Edit()
@@ -903,9 +903,9 @@ namespace daltavik.client.DVDCreater
             ffPlayer.WatermarkInfo watermarkInfo = mItem.WaterMarkInfo;
             watermarkInfo.m_changed_flag = ffPlayer.WATERMARK_FLAG.WM_FLAG_POS;
             mItem.WaterMarkInfo = watermarkInfo;
-            isWater = true;
+            isWatermark = true;
             SaveConfigTemp(mItem);
-            isWater = false;
+            isWatermark = false;
 
         }
 
@@ -1177,9 +1177,9 @@ namespace daltavik.client.DVDCreater
             {
                 if (VideoPlay.VideoPlayer.PlayState == ParamLists.PlayerStatus.Start || VideoPlay.VideoPlayer.PlayState == ParamLists.PlayerStatus.Pause)
                 {
-                    // isWater is passed through so the player knows watermark fields changed.
+                    // isWatermark is passed through so the player knows watermark fields changed.
                     // Callers set it to true just around this call and reset it right after.
-                    VideoPlay.VideoPlayer.SetPlayStyle(_itemOptions, isWater, -1);
+                    VideoPlay.VideoPlayer.SetPlayStyle(_itemOptions, isWatermark, -1);
                 }
             }
             this.Invalidate();
@@ -1340,9 +1340,9 @@ namespace daltavik.client.DVDCreater
 
                 mItem.WaterMarkInfo = watermarkInfo;
 
-                isWater = true;
+                isWatermark = true;
                 SaveConfigTemp(mItem);
-                isWater = false;
+                isWatermark = false;
             }
         }
 
@@ -1392,9 +1392,9 @@ namespace daltavik.client.DVDCreater
 
             mItem.WaterMarkInfo = watermarkInfo;
 
-            isWater = true;
+            isWatermark = true;
             SaveConfigTemp(mItem);
-            isWater = false;
+            isWatermark = false;
         }
 
 
@@ -1417,9 +1417,9 @@ namespace daltavik.client.DVDCreater
                 watermarkInfo.m_changed_flag = ffPlayer.WATERMARK_FLAG.WM_FLAG_WATERMARK_TYPE | ffPlayer.WATERMARK_FLAG.WM_FLAG_POS;
                 mItem.WaterMarkInfo = watermarkInfo;
 
-                isWater = true;
+                isWatermark = true;
                 SaveConfigTemp(mItem);
-                isWater = false;
+                isWatermark = false;
 
                 // Transparency is stored as 0..255 and shown as a whole-number percent. For
                 // example, 125 shows as 49%.
@@ -1430,7 +1430,7 @@ namespace daltavik.client.DVDCreater
 
         /// <summary>
         /// This is called when the player reports that the user moved or resized the watermark. It
-        /// stores the new rectangle without setting isWater, so the player is not told the
+        /// stores the new rectangle without setting isWatermark, so the player is not told the
         /// watermark changed again.
         /// </summary>
         private void SetWatermarkInfoByDll(int wParam, int lParam)
@@ -1471,9 +1471,9 @@ namespace daltavik.client.DVDCreater
                 watermarkInfo.m_changed_flag = ffPlayer.WATERMARK_FLAG.WM_FLAG_WATERMARK_TYPE;
                 mItem.WaterMarkInfo = watermarkInfo;
 
-                isWater = true;
+                isWatermark = true;
                 SaveConfigTemp(mItem);
-                isWater = false;
+                isWatermark = false;
             }
         }
 
@@ -1504,9 +1504,9 @@ namespace daltavik.client.DVDCreater
                 watermarkInfo.m_changed_flag = ffPlayer.WATERMARK_FLAG.WM_FLAG_TEXTINFO | ffPlayer.WATERMARK_FLAG.WM_FLAG_TRANS;
                 mItem.WaterMarkInfo = watermarkInfo;
 
-                isWater = true;
+                isWatermark = true;
                 SaveConfigTemp(mItem);
-                isWater = false;
+                isWatermark = false;
             }
         }
 
@@ -1520,9 +1520,9 @@ namespace daltavik.client.DVDCreater
             // Text that is empty after trimming is stored as null rather than as an empty string.
             watermarkInfo.waterText = string.IsNullOrEmpty(text) ? null : text;
             mItem.WaterMarkInfo = watermarkInfo;
-            isWater = true;
+            isWatermark = true;
             SaveConfigTemp(mItem);
-            isWater = false;
+            isWatermark = false;
         }
 
         private void ApplytoallBtn_Click(object sender, EventArgs e)
