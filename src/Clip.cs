@@ -249,7 +249,7 @@ namespace daltavik.client.DVDCreater
                     }
                     break;
 
-                case 0x0400 + 1:
+                case WM_USER + 1:
                     m.Result = new IntPtr(0);
                     break;
                 // Sent when the decoder finishes: the decoder is destroyed and the controls return
