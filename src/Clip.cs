@@ -160,11 +160,11 @@ namespace daltavik.client.DVDCreater
             // Marker pixel = second * (track width - thumb width) / VideoSeconds. Example: 403-px
             // bar, 15-px thumb, 60 s video, start at 30 s gives 30*388/60 = 194. A clip under one
             // second (VideoSeconds 0) divides by 1 and puts both markers at the start.
-            this.LeftButtom_IB.Left = Convert.ToInt32(_mediaStartSecond * (this.progressBar.Width - this.progressBar.BtnRect.Width) / Math.Max(VideoSeconds, 1));
+            this.LeftButtom_IB.Left = _mediaStartSecond * (this.progressBar.Width - this.progressBar.BtnRect.Width) / Math.Max(VideoSeconds, 1);
             // The right marker sits one marker width plus one thumb width further right than the
             // same formula, matching the offset that RightButtom_IB_MouseMove subtracts when
             // turning its position back into seconds.
-            this.RightButtom_IB.Left = Convert.ToInt32(_mediaEndSecond * (this.progressBar.Width - this.progressBar.BtnRect.Width) / Math.Max(VideoSeconds, 1) + this.RightButtom_IB.Width + this.progressBar.BtnRect.Width);
+            this.RightButtom_IB.Left = _mediaEndSecond * (this.progressBar.Width - this.progressBar.BtnRect.Width) / Math.Max(VideoSeconds, 1) + this.RightButtom_IB.Width + this.progressBar.BtnRect.Width;
 
             if (this.LeftButtom_IB.Left <= 0)
             {
@@ -383,7 +383,7 @@ namespace daltavik.client.DVDCreater
 
                 // Pixel offset back to seconds, the inverse of the placement in Clip_Load.
                 // Example: i = 194 on a 388-px track of 60 s gives 60*194/388 = 30.
-                int currentSecond = Convert.ToInt32(this.progressBar.VideoSecond * i / (this.progressBar.Width - this.progressBar.BtnRect.Width));
+                int currentSecond = this.progressBar.VideoSecond * i / (this.progressBar.Width - this.progressBar.BtnRect.Width);
 
                 if (currentSecond < 0 || i < 0)
                 {
@@ -460,7 +460,7 @@ namespace daltavik.client.DVDCreater
 
                 // Takes away the right marker's extra offset (marker width + thumb width) before
                 // scaling to seconds, then adds 1 so the end second stays after the start.
-                int currentSecondRight = Convert.ToInt32(this.progressBar.VideoSecond * (i - this.LeftButtom_IB.Width - this.progressBar.BtnRect.Width) / (this.progressBar.Width - this.progressBar.BtnRect.Width));
+                int currentSecondRight = this.progressBar.VideoSecond * (i - this.LeftButtom_IB.Width - this.progressBar.BtnRect.Width) / (this.progressBar.Width - this.progressBar.BtnRect.Width);
                 currentSecondRight = currentSecondRight + 1;
                 if (currentSecondRight <= _mediaStartSecond)
                 {
@@ -781,9 +781,9 @@ namespace daltavik.client.DVDCreater
             {
                 this._mediaEnd = this._mediaStart;
             }
-            this.DurationMsg_Label.Text = PublicUntility.ParamLists.returnFullTimes(Convert.ToInt32((_mediaEndSecond - _mediaStartSecond)));
-            this.StartMsg_Label.Text = PublicUntility.ParamLists.returnFullTimes(Convert.ToInt32(_mediaStartSecond));
-            this.EndMsg_Label.Text = PublicUntility.ParamLists.returnFullTimes(Convert.ToInt32(_mediaEndSecond));
+            this.DurationMsg_Label.Text = PublicUntility.ParamLists.returnFullTimes(_mediaEndSecond - _mediaStartSecond);
+            this.StartMsg_Label.Text = PublicUntility.ParamLists.returnFullTimes(_mediaStartSecond);
+            this.EndMsg_Label.Text = PublicUntility.ParamLists.returnFullTimes(_mediaEndSecond);
         }
 
         #endregion
