@@ -379,28 +379,28 @@ namespace daltavik.client.DVDCreater
         {
             if (_IsMouseDownLeft)
             {
-                int i = this.LeftButtom_IB.Left + (e.X - _oXClickedLeft);
+                int left = this.LeftButtom_IB.Left + (e.X - _oXClickedLeft);
 
                 // Pixel offset back to seconds, the inverse of the placement in Clip_Load.
-                // Example: i = 194 on a 388-px track of 60 s gives 60*194/388 = 30.
-                int currentSecond = this.progressBar.VideoSecond * i / (this.progressBar.Width - this.progressBar.BtnRect.Width);
+                // Example: left = 194 on a 388-px track of 60 s gives 60*194/388 = 30.
+                int currentSecond = this.progressBar.VideoSecond * left / (this.progressBar.Width - this.progressBar.BtnRect.Width);
 
-                if (currentSecond < 0 || i < 0)
+                if (currentSecond < 0 || left < 0)
                 {
                     currentSecond = 0;
-                    i = 0;
+                    left = 0;
                 }
                 // Keeps start at least one second before end and parks the marker just left of the
                 // right marker, so the two never cross.
                 if (currentSecond >= _mediaEndSecond)
                 {
                     currentSecond = _mediaEndSecond - 1;
-                    i = this.RightButtom_IB.Left - this.progressBar.BtnRect.Width - this.LeftButtom_IB.Width;
+                    left = this.RightButtom_IB.Left - this.progressBar.BtnRect.Width - this.LeftButtom_IB.Width;
                 }
                 if (ParamLists.Playerstatus != ParamLists.PlayerStatus.STOP)
                     this.progressBar.CurrentSecond = currentSecond;
 
-                this.LeftButtom_IB.Left = i;
+                this.LeftButtom_IB.Left = left;
 
                 this._mediaStartSecond = currentSecond;
 
@@ -446,21 +446,21 @@ namespace daltavik.client.DVDCreater
         {
             if (_IsMouseDownRight)
             {
-                int i = this.RightButtom_IB.Left + (e.X - _oXClickedRight);
-                int bw = this.RightButtom_IB.Width;
+                int left = this.RightButtom_IB.Left + (e.X - _oXClickedRight);
+                int markerWidth = this.RightButtom_IB.Width;
 
                 // The right marker may go no closer than one marker width plus one thumb width
                 // past the left marker, and no further than the panel's right edge.
-                if (i < this.LeftButtom_IB.Location.X + this.LeftButtom_IB.Width + this.progressBar.BtnRect.Width)
-                    i = this.LeftButtom_IB.Location.X + this.LeftButtom_IB.Width + this.progressBar.BtnRect.Width;
-                else if (i + bw > this.LeftButtom_IB.Parent.ClientRectangle.Width)
-                    i = this.LeftButtom_IB.Parent.ClientRectangle.Width - bw;
+                if (left < this.LeftButtom_IB.Location.X + this.LeftButtom_IB.Width + this.progressBar.BtnRect.Width)
+                    left = this.LeftButtom_IB.Location.X + this.LeftButtom_IB.Width + this.progressBar.BtnRect.Width;
+                else if (left + markerWidth > this.LeftButtom_IB.Parent.ClientRectangle.Width)
+                    left = this.LeftButtom_IB.Parent.ClientRectangle.Width - markerWidth;
 
-                this.RightButtom_IB.Left = i;
+                this.RightButtom_IB.Left = left;
 
                 // Takes away the right marker's extra offset (marker width + thumb width) before
                 // scaling to seconds, then adds 1 so the end second stays after the start.
-                int currentSecondRight = this.progressBar.VideoSecond * (i - this.LeftButtom_IB.Width - this.progressBar.BtnRect.Width) / (this.progressBar.Width - this.progressBar.BtnRect.Width);
+                int currentSecondRight = this.progressBar.VideoSecond * (left - this.LeftButtom_IB.Width - this.progressBar.BtnRect.Width) / (this.progressBar.Width - this.progressBar.BtnRect.Width);
                 currentSecondRight = currentSecondRight + 1;
                 if (currentSecondRight <= _mediaStartSecond)
                 {
@@ -566,8 +566,8 @@ namespace daltavik.client.DVDCreater
 
                 // Seconds to microseconds plus half a second, seeking into the middle of the
                 // chosen second. Example: 12 gives 12500000.
-                long timems = currentValue * 1000000L + 500000L;
-                NativeMethods.Dvdmark_RenderSeek(timems < 0 ? 0 : timems);
+                long seekTimeUs = currentValue * 1000000L + 500000L;
+                NativeMethods.Dvdmark_RenderSeek(seekTimeUs < 0 ? 0 : seekTimeUs);
                 NativeMethods.DvdMark_Resume();
 
                 ProgressBar_Scoll.Start();
@@ -630,10 +630,10 @@ namespace daltavik.client.DVDCreater
                 {
                     // Compares whether the clip was longer than 30 s before and after; a change
                     // across that mark, or any new start, clears ScreenshotCreated.
-                    bool b1 = this.FileInfo.MediaItem.MediaEndPos - this.FileInfo.MediaItem.MediaStartPos > 30 * 1000000;
-                    bool b2 = this._mediaEnd - this._mediaStart > 30 * 1000000;
+                    bool wasOver30s = this.FileInfo.MediaItem.MediaEndPos - this.FileInfo.MediaItem.MediaStartPos > 30 * 1000000;
+                    bool isOver30s = this._mediaEnd - this._mediaStart > 30 * 1000000;
 
-                    if (this.FileInfo.MediaItem.MediaStartPos != this._mediaStart || b1 != b2)
+                    if (this.FileInfo.MediaItem.MediaStartPos != this._mediaStart || wasOver30s != isOver30s)
                         this.FileInfo.ScreenshotCreated = false;
                     //changed
                     MediaItem tempMedia = this.FileInfo.MediaItem;
