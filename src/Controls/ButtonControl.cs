@@ -5,8 +5,8 @@ using System.Windows.Forms;
 namespace daltavik.Controls
 {
     /// <summary>
-    /// Skinned button with one image per mouse state. ButtonState "Normal" uses the Mou* set,
-    /// any other state the Mou*Change set. Caption is drawn centred over the image.
+    /// Skinned button with one image per mouse state. ButtonState "Normal" uses the plain set,
+    /// any other state the Changed* set. Caption is drawn centred over the image.
     /// </summary>
     public partial class ButtonControl : System.Windows.Forms.UserControl
     {
@@ -31,31 +31,31 @@ namespace daltavik.Controls
             set { caption = value; Invalidate(); }
         }
         public bool LabHint { get; set; }
-        public Image MouDisabled { get; set; }
-        public Image MouDisabledChange { get; set; }
-        public Image MouMouseDown { get; set; }
-        public Image MouMouseDownChange { get; set; }
-        public Image MouMouseOn { get; set; }
-        public Image MouMouseOnChange { get; set; }
-        public Image MouNormal { get; set; }
-        public Image MouNormalChange { get; set; }
+        public Image DisabledImage { get; set; }
+        public Image ChangedDisabledImage { get; set; }
+        public Image DownImage { get; set; }
+        public Image ChangedDownImage { get; set; }
+        public Image HoverImage { get; set; }
+        public Image ChangedHoverImage { get; set; }
+        public Image NormalImage { get; set; }
+        public Image ChangedNormalImage { get; set; }
 
         private Image StateImage()
         {
             bool normalSet = buttonState == "Normal";
             if (!Enabled)
             {
-                return normalSet ? MouDisabled : MouDisabledChange;
+                return normalSet ? DisabledImage : ChangedDisabledImage;
             }
             if (isDown)
             {
-                return normalSet ? MouMouseDown : MouMouseDownChange;
+                return normalSet ? DownImage : ChangedDownImage;
             }
             if (isHover)
             {
-                return normalSet ? MouMouseOn : MouMouseOnChange;
+                return normalSet ? HoverImage : ChangedHoverImage;
             }
-            return normalSet ? MouNormal : MouNormalChange;
+            return normalSet ? NormalImage : ChangedNormalImage;
         }
 
         protected override void OnMouseEnter(EventArgs e)
@@ -90,7 +90,7 @@ namespace daltavik.Controls
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            Image image = StateImage() ?? MouNormal;
+            Image image = StateImage() ?? NormalImage;
             if (image != null)
             {
                 e.Graphics.DrawImage(image, ClientRectangle);
