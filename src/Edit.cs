@@ -100,7 +100,7 @@ namespace daltavik.client.DVDCreater
             }
         }
 
-        private bool isWater;
+        private bool isWatermark;
 
         #region 构造函数
         public Edit()
@@ -130,8 +130,6 @@ namespace daltavik.client.DVDCreater
 
         private void PlayerTimeLab_VisibleChanged(object sender, EventArgs e)
         {
-            Label lab = (Label)sender;
-            bool Visible = lab.Visible;
         }
 
         private void SetControlParent()
@@ -233,9 +231,7 @@ namespace daltavik.client.DVDCreater
                 // StartTimer is enabled at that point.
                 case WM_SIZE:
                     {
-                        IntPtr type = m.WParam;
-                        int newType = type.ToInt32();
-                        if (newType == 0)
+                        if (m.WParam.ToInt32() == 0)
                         {
                             base.Opacity = 0.0;
                             StartTimer.Enabled = true;
@@ -388,7 +384,7 @@ namespace daltavik.client.DVDCreater
             this.Close();
         }
 
-        private void AdjustmentForm_FormClosed(object sender, FormClosedEventArgs e)
+        private void EditForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             // When the dialog closes, VideoPlay.Display is called again, and the shared player
             // lets go of the handlers that Load attaches (each Load attaches them again).
@@ -418,8 +414,7 @@ namespace daltavik.client.DVDCreater
 
             _applyToAllWaterMark = false;
 
-            DialogResult result = base.ShowDialog();
-            return result;
+            return base.ShowDialog();
         }
 
 
@@ -568,11 +563,11 @@ namespace daltavik.client.DVDCreater
             {
                 // Volume is stored as a factor and shown in percent on a 0..300 slider. For
                 // example, 1.0 shows as 100 and 3.0 shows as 300.
-                Volume_Track.Value = (long)(int)(mItem.Volume * 100f);
+                Volume_Track.Value = (int)(mItem.Volume * 100f);
                 // Fade lengths are stored in whole seconds and shown at 100 slider steps per
                 // second. With MaxValue 1000 the slider reaches 10 s.
-                VolumeFadeIn_Track.Value = (long)(mItem.FadeIn_length * 100);
-                VolumeFadeOut_Track.Value = (long)(mItem.FadeOut_length * 100);
+                VolumeFadeIn_Track.Value = mItem.FadeIn_length * 100;
+                VolumeFadeOut_Track.Value = mItem.FadeOut_length * 100;
 
                 SetTab(TabAudioEffectPanel, TabAudioEffectBtn);
                 TabEffectBtn.Enabled = false;
@@ -597,9 +592,9 @@ namespace daltavik.client.DVDCreater
                 }
             }
 
-            Volume_Track.Value = (long)(int)(mItem.Volume * 100f);
-            VolumeFadeIn_Track.Value = (long)(mItem.FadeIn_length * 100);
-            VolumeFadeOut_Track.Value = (long)(mItem.FadeOut_length * 100);
+            Volume_Track.Value = (int)(mItem.Volume * 100f);
+            VolumeFadeIn_Track.Value = mItem.FadeIn_length * 100;
+            VolumeFadeOut_Track.Value = mItem.FadeOut_length * 100;
 
             // _notNumValueChanged stays true while the number boxes are filled, so their handlers
             // and SaveConfigTemp do not send partial crops.
@@ -889,7 +884,7 @@ namespace daltavik.client.DVDCreater
         #endregion
 
         #region EffectConfig
-        private void ComboBoxConfig_SelectedIndexChanged(object sender, EventArgs e)
+        private void ViewTypesBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (isLoad)
             {
@@ -908,9 +903,9 @@ namespace daltavik.client.DVDCreater
             ffPlayer.WatermarkInfo watermarkInfo = mItem.WaterMarkInfo;
             watermarkInfo.m_changed_flag = ffPlayer.WATERMARK_FLAG.WM_FLAG_POS;
             mItem.WaterMarkInfo = watermarkInfo;
-            isWater = true;
+            isWatermark = true;
             SaveConfigTemp(mItem);
-            isWater = false;
+            isWatermark = false;
 
         }
 
@@ -937,7 +932,6 @@ namespace daltavik.client.DVDCreater
                 return;
             }
 
-            int selected_index = EffectBox_3d.SelectedIndex;
             if (EffectBox_3d.SelectedValue == null)
             {
                 return;
@@ -1083,12 +1077,12 @@ namespace daltavik.client.DVDCreater
 
             // Fade in is capped so that fade in plus fade out never exceeds the clip length. For
             // example, an 8 s clip with a 5 s fade out allows at most 3 s of fade in.
-            int seconds_in = (int)(VolumeFadeOut_Track.Value / 100);
+            int seconds_out = (int)(VolumeFadeOut_Track.Value / 100);
             int seconds = (int)(VolumeFadeIn_Track.Value / 100);
             // The progress range is divided by 1,000,000 to get whole seconds. This treats the
             // range as microseconds, with the remainder dropped.
-            int maxDate = (int)(VideoTrack_TBar.MaxValue / (1000 * 1000));
-            int max = maxDate - seconds_in;
+            int maxSeconds = (int)(VideoTrack_TBar.MaxValue / (1000 * 1000));
+            int max = maxSeconds - seconds_out;
 
             if (seconds > max)
             {
@@ -1103,7 +1097,7 @@ namespace daltavik.client.DVDCreater
             ShowFadeInLab.Text = seconds + "s";
         }
 
-        private void VolumeFadeOut_Track_ValueChanged_1(object sender, EventArgs e)
+        private void VolumeFadeOut_Track_ValueChanged(object sender, EventArgs e)
         {
             if (isLoad)
             {
@@ -1112,9 +1106,9 @@ namespace daltavik.client.DVDCreater
 
             int seconds_out = (int)(VolumeFadeOut_Track.Value / 100);
             int seconds = (int)(VolumeFadeIn_Track.Value / 100);
-            int maxDate = (int)(VideoTrack_TBar.MaxValue / (1000 * 1000));
+            int maxSeconds = (int)(VideoTrack_TBar.MaxValue / (1000 * 1000));
             // Fade out gets the same cap, measured against the current fade in.
-            int max = maxDate - seconds;
+            int max = maxSeconds - seconds;
 
             if (seconds_out > max)
             {
@@ -1163,7 +1157,7 @@ namespace daltavik.client.DVDCreater
             // The value is boxed into an object so that PropertyInfo.SetValue writes into that
             // box. The modified box is then unboxed and handed on. Writing through a property on
             // an unboxed copy would be lost.
-            object item = (object)_itemOptions;
+            object item = _itemOptions;
             // attributeName must match a public property of MediaItem exactly, as the Tag strings
             // and literals in this form do. A name that does not match makes GetProperty return
             // null, and the call then throws.
@@ -1183,9 +1177,9 @@ namespace daltavik.client.DVDCreater
             {
                 if (VideoPlay.VideoPlayer.PlayState == ParamLists.PlayerStatus.Start || VideoPlay.VideoPlayer.PlayState == ParamLists.PlayerStatus.Pause)
                 {
-                    // isWater is passed through so the player knows watermark fields changed.
+                    // isWatermark is passed through so the player knows watermark fields changed.
                     // Callers set it to true just around this call and reset it right after.
-                    VideoPlay.VideoPlayer.SetPlayStyle(_itemOptions, isWater, -1);
+                    VideoPlay.VideoPlayer.SetPlayStyle(_itemOptions, isWatermark, -1);
                 }
             }
             this.Invalidate();
@@ -1216,8 +1210,7 @@ namespace daltavik.client.DVDCreater
 
             // Crop reset restores the full frame size from the stored file item, together with the
             // normal view type.
-            MediaItem mediaItemDefault = _fileInfo.MediaItem;
-            mediaitem.CropW = mediaItemDefault.Info.m_Width;
+            mediaitem.CropW = _fileInfo.MediaItem.Info.m_Width;
             mediaitem.CropH = _fileInfo.MediaItem.Info.m_Height;
             mediaitem.ViewType = ViewTypes.Original;
 
@@ -1272,7 +1265,7 @@ namespace daltavik.client.DVDCreater
             // The flag value starts at 20, which equals SWP_NOZORDER | SWP_NOACTIVATE (0x0004 |
             // 0x0010). SWP_NOMOVE (0x0002) is added when the position is unchanged, and SWP_NOSIZE
             // (0x0001) when the size is unchanged.
-            int param = _minWidthHeight;
+            int param = 20;
             if (Location.X == x)
             {
                 if (Location.Y == y)
@@ -1347,9 +1340,9 @@ namespace daltavik.client.DVDCreater
 
                 mItem.WaterMarkInfo = watermarkInfo;
 
-                isWater = true;
+                isWatermark = true;
                 SaveConfigTemp(mItem);
-                isWater = false;
+                isWatermark = false;
             }
         }
 
@@ -1399,9 +1392,9 @@ namespace daltavik.client.DVDCreater
 
             mItem.WaterMarkInfo = watermarkInfo;
 
-            isWater = true;
+            isWatermark = true;
             SaveConfigTemp(mItem);
-            isWater = false;
+            isWatermark = false;
         }
 
 
@@ -1424,9 +1417,9 @@ namespace daltavik.client.DVDCreater
                 watermarkInfo.m_changed_flag = ffPlayer.WATERMARK_FLAG.WM_FLAG_WATERMARK_TYPE | ffPlayer.WATERMARK_FLAG.WM_FLAG_POS;
                 mItem.WaterMarkInfo = watermarkInfo;
 
-                isWater = true;
+                isWatermark = true;
                 SaveConfigTemp(mItem);
-                isWater = false;
+                isWatermark = false;
 
                 // Transparency is stored as 0..255 and shown as a whole-number percent. For
                 // example, 125 shows as 49%.
@@ -1437,7 +1430,7 @@ namespace daltavik.client.DVDCreater
 
         /// <summary>
         /// This is called when the player reports that the user moved or resized the watermark. It
-        /// stores the new rectangle without setting isWater, so the player is not told the
+        /// stores the new rectangle without setting isWatermark, so the player is not told the
         /// watermark changed again.
         /// </summary>
         private void SetWatermarkInfoByDll(int wParam, int lParam)
@@ -1478,9 +1471,9 @@ namespace daltavik.client.DVDCreater
                 watermarkInfo.m_changed_flag = ffPlayer.WATERMARK_FLAG.WM_FLAG_WATERMARK_TYPE;
                 mItem.WaterMarkInfo = watermarkInfo;
 
-                isWater = true;
+                isWatermark = true;
                 SaveConfigTemp(mItem);
-                isWater = false;
+                isWatermark = false;
             }
         }
 
@@ -1511,16 +1504,14 @@ namespace daltavik.client.DVDCreater
                 watermarkInfo.m_changed_flag = ffPlayer.WATERMARK_FLAG.WM_FLAG_TEXTINFO | ffPlayer.WATERMARK_FLAG.WM_FLAG_TRANS;
                 mItem.WaterMarkInfo = watermarkInfo;
 
-                isWater = true;
+                isWatermark = true;
                 SaveConfigTemp(mItem);
-                isWater = false;
+                isWatermark = false;
             }
         }
 
         private void WaterText_TextChanged(object sender, EventArgs e)
         {
-            string strImeMode = this.WaterText.ImeMode.ToString();
-
             MediaItem mItem = _itemOptions;
             ffPlayer.WatermarkInfo watermarkInfo = mItem.WaterMarkInfo;
             watermarkInfo.watermartType = ffPlayer.Water_Type.Text;
@@ -1529,9 +1520,9 @@ namespace daltavik.client.DVDCreater
             // Text that is empty after trimming is stored as null rather than as an empty string.
             watermarkInfo.waterText = string.IsNullOrEmpty(text) ? null : text;
             mItem.WaterMarkInfo = watermarkInfo;
-            isWater = true;
+            isWatermark = true;
             SaveConfigTemp(mItem);
-            isWater = false;
+            isWatermark = false;
         }
 
         private void ApplytoallBtn_Click(object sender, EventArgs e)
@@ -2096,7 +2087,7 @@ namespace daltavik.client.DVDCreater
             this.ViewTypesBox.Name = "ViewTypesBox";
             this.ViewTypesBox.Size = new System.Drawing.Size(121, 20);
             this.ViewTypesBox.TabIndex = 172;
-            this.ViewTypesBox.SelectedIndexChanged += new System.EventHandler(this.ComboBoxConfig_SelectedIndexChanged);
+            this.ViewTypesBox.SelectedIndexChanged += new System.EventHandler(this.ViewTypesBox_SelectedIndexChanged);
             // 
             // TabAudioEffectPanel
             // 
@@ -2286,7 +2277,7 @@ namespace daltavik.client.DVDCreater
             this.VolumeFadeOut_Track.ValueImageBtnDisabled = null;
             this.VolumeFadeOut_Track.ValueImageBtnDown = null;
             this.VolumeFadeOut_Track.ValueImageBtnOn = null;
-            this.VolumeFadeOut_Track.ValueChanged += new System.EventHandler(this.VolumeFadeOut_Track_ValueChanged_1);
+            this.VolumeFadeOut_Track.ValueChanged += new System.EventHandler(this.VolumeFadeOut_Track_ValueChanged);
             // 
             // VolumeFadeIn_Track
             // 
@@ -3404,7 +3395,7 @@ namespace daltavik.client.DVDCreater
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "Edit";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.AdjustmentForm_FormClosed);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.EditForm_FormClosed);
             this.Load += new System.EventHandler(this.EditForm_Load);
             this.Controls.SetChildIndex(this.pic_main, 0);
             this.Controls.SetChildIndex(this.OutputPanel, 0);
