@@ -637,11 +637,11 @@ namespace daltavik.client.DVDCreater
 
                     // Video buttons are padded to 12 slots. CopyTo throws if a menu has more than
                     // 12, and that exception lands in the catch below.
-                    ButtonInfo[] allItems = new ButtonInfo[12];
+                    ButtonInfo[] allItems = new ButtonInfo[DVDMenuInfo.VideoButtonCount];
                     // Navigation slots have a fixed order: 0 holds "pre", 1 holds "next" and 2
                     // holds "play". Names are matched by substring, so a later item that matches
                     // the same word replaces an earlier one, and a slot with no match stays null.
-                    ButtonInfo[] navItems = new ButtonInfo[3];
+                    ButtonInfo[] navItems = new ButtonInfo[DVDMenuInfo.NavButtonCount];
                     info.videoBTItem.CopyTo(allItems, 0);
 
                     int j;
