@@ -449,8 +449,8 @@ namespace daltavik.client.DVDCreater
             //设置转换出的iso参数
             try
             {
-                int recorder = 0;
-                int selindex = 0;
+                int fileOffset = 0;
+                int filledCount = 0;
 
                 if (DVD_radio.Checked && this.cbDriverList.Items.Count == 0)
                 {
@@ -690,8 +690,8 @@ namespace daltavik.client.DVDCreater
                     // The order matters here. The previous menu's filled-button count is added to
                     // the running offset before the count is reset, so each menu starts where the
                     // last one stopped.
-                    recorder += selindex;
-                    selindex = 0;
+                    fileOffset += filledCount;
+                    filledCount = 0;
                     for (int j1 = 0; j1 < info.videoBTItem.Length; j1++)
                     {
                         if (!string.IsNullOrEmpty(info.videoBTItem[j1].imageName))
@@ -700,9 +700,9 @@ namespace daltavik.client.DVDCreater
                             // The file index is this button's slot plus the number of filled
                             // buttons in all earlier menus. For example, if menu 0 has 5 filled
                             // buttons, slot 0 of menu 1 maps to file 5.
-                            ip = Marshal.StringToHGlobalAnsi(ParamLists.ListFileInfo[j1 + recorder].FileName);
+                            ip = Marshal.StringToHGlobalAnsi(ParamLists.ListFileInfo[j1 + fileOffset].FileName);
                             ips[j1] = ip;
-                            selindex++;
+                            filledCount++;
                         }
                     }
                     data.inputFile = ips;
