@@ -233,11 +233,10 @@ namespace daltavik.client.DVDCreater
                     this.WM_NCHITTEST(ref m);
                     break;
                 case WM_SIZE:
-                    IntPtr ip = m.WParam;
                     // For WM_SIZE, wParam 0 means restored and 1 means minimized. Hiding on
                     // minimize, then showing again through the timer, avoids drawing the
                     // half-restored frame.
-                    switch (ip.ToInt32())
+                    switch (m.WParam.ToInt32())
                     {
                         case 0:
                             Scoll_timer.Start();
@@ -696,12 +695,10 @@ namespace daltavik.client.DVDCreater
                     {
                         if (!string.IsNullOrEmpty(info.videoBTItem[j1].imageName))
                         {
-                            IntPtr ip = new IntPtr(Marshal.SizeOf(typeof(char)));
                             // The file index is this button's slot plus the number of filled
                             // buttons in all earlier menus. For example, if menu 0 has 5 filled
                             // buttons, slot 0 of menu 1 maps to file 5.
-                            ip = Marshal.StringToHGlobalAnsi(ParamLists.ListFileInfo[j1 + fileOffset].FileName);
-                            ips[j1] = ip;
+                            ips[j1] = Marshal.StringToHGlobalAnsi(ParamLists.ListFileInfo[j1 + fileOffset].FileName);
                             filledCount++;
                         }
                     }
