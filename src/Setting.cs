@@ -722,7 +722,7 @@ namespace daltavik.client.DVDCreater
                 // equal to the number of records written above.
                 ParamLists.objDVDUIOption.converte2DVDUIMenu = objPoint;
                 ParamLists.objDVDUIOption.dvdLabel = txtDiscLabel.Text;
-                ParamLists.objDVDUIOption.burnPath = txtSaveIso.Text.ToString();
+                ParamLists.objDVDUIOption.burnPath = txtSaveIso.Text;
                 ParamLists.objDVDUIOption.dvdAspect = aspect43_radio.Checked == true ? "4:3" : "16:9";
                 // In the engine's codes, burnType is 3 for an ISO file and 1 for a disc, and the
                 // TV standard is 1 for NTSC and 2 for PAL.
