@@ -139,10 +139,10 @@ namespace daltavik.client.DVDCreater
                                             // (for example "E:") followed by the vendor and
                                             // product strings. The whole entry is later passed to
                                             // Rec_SetDriver.
-                                            string temp = drivestr[i].Substring(0, 2) + sVendorName + sProductName;
-                                            if (!lstDiverNames.Contains(temp))
+                                            string driverEntry = drivestr[i].Substring(0, 2) + sVendorName + sProductName;
+                                            if (!lstDiverNames.Contains(driverEntry))
                                             {
-                                                this.lstDiverNames.Add(temp);
+                                                this.lstDiverNames.Add(driverEntry);
                                             }
                                         }//end of if
                                     }//end of if
