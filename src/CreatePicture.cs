@@ -68,7 +68,7 @@ namespace daltavik.client.DVDCreater
                         // Button rectangles are on a 720x540 grid and are scaled to the output
                         // size, multiplying before dividing to keep integer precision. For
                         // example, y=270 becomes 270*576/540 = 288 on PAL and 240 on NTSC.
-                        g.DrawImage(trBitmap, videoButtons[j].x * objBitmap.Width / 720, videoButtons[j].y * objBitmap.Height / 540, videoButtons[j].w * objBitmap.Width / 720, videoButtons[j].h * objBitmap.Height / 540);
+                        g.DrawImage(trBitmap, videoButtons[j].x * objBitmap.Width / ParamLists.DefaultWidth, videoButtons[j].y * objBitmap.Height / ParamLists.DefaultHeight, videoButtons[j].w * objBitmap.Width / ParamLists.DefaultWidth, videoButtons[j].h * objBitmap.Height / ParamLists.DefaultHeight);
                         trBitmap.Dispose();
                     }
                     for (int j = 0; j < navButtons.Length; j++)
@@ -77,7 +77,7 @@ namespace daltavik.client.DVDCreater
                         Graphics trG = Graphics.FromImage(trBitmap);
                         trG.Clear(Color.FromArgb(5, Color.White));
                         trG.Dispose();
-                        g.DrawImage(trBitmap, navButtons[j].x * objBitmap.Width / 720, navButtons[j].y * objBitmap.Height / 540, navButtons[j].w * objBitmap.Width / 720, navButtons[j].h * objBitmap.Height / 540);
+                        g.DrawImage(trBitmap, navButtons[j].x * objBitmap.Width / ParamLists.DefaultWidth, navButtons[j].y * objBitmap.Height / ParamLists.DefaultHeight, navButtons[j].w * objBitmap.Width / ParamLists.DefaultWidth, navButtons[j].h * objBitmap.Height / ParamLists.DefaultHeight);
                         trBitmap.Dispose();
                     }
                     g.Dispose();
