@@ -253,9 +253,9 @@ namespace PublicUntility.SDvdCreator
         private static void AddButton(StringBuilder spu, StringBuilder buttons, string name, ButtonInfo b, int frameHeight, string command)
         {
             int x0 = b.x & ~1;
-            int y0 = (b.y * frameHeight / 540) & ~1;
+            int y0 = (b.y * frameHeight / ParamLists.DefaultHeight) & ~1;
             int x1 = Math.Min(720, (b.x + b.w + 1) & ~1);
-            int y1 = Math.Min(frameHeight, ((b.y + b.h) * frameHeight / 540 + 1) & ~1);
+            int y1 = Math.Min(frameHeight, ((b.y + b.h) * frameHeight / ParamLists.DefaultHeight + 1) & ~1);
             spu.AppendLine("      <button name=\"" + name + "\" x0=\"" + x0 + "\" y0=\"" + y0 + "\" x1=\"" + x1 + "\" y1=\"" + y1 + "\" />");
             buttons.AppendLine("        <button name=\"" + name + "\">" + command + "</button>");
         }
