@@ -52,16 +52,13 @@ namespace daltavik.client.DVDCreater
                     ParamLists.ListFileInfo.WriteAllFileToLog();
                     return;
                 }
-                string strPath = fileInfo.FileName;
                 // ConvertPath must end with a separator. Index 0 gives title_01_00.vob and index 9
                 // gives title_10_00.vob.
                 _option.outfile = ParamLists.ConvertPath + (i < 9 ? "title_0" : "title_") + (i + 1) + "_00.vob";
-                Int32 l1 = Marshal.SizeOf(_option);
-                IntPtr pm1 = Marshal.AllocHGlobal(l1);
+                IntPtr pm1 = Marshal.AllocHGlobal(Marshal.SizeOf(_option));
                 Marshal.StructureToPtr(_option, pm1, false);
                 MediaItem mediaItem = fileInfo.MediaItem;
-                Int32 l2 = Marshal.SizeOf(mediaItem);
-                IntPtr pm2 = Marshal.AllocHGlobal(l2);
+                IntPtr pm2 = Marshal.AllocHGlobal(Marshal.SizeOf(mediaItem));
                 Marshal.StructureToPtr(mediaItem, pm2, false);
                 _timeLineConverter = daltavik.Controls.ffPlayer.NativeMethods.VideoConverter_CreateConverterObj();
                 System.Diagnostics.Trace.WriteLine("[Info] Start create video on cur thread.");
