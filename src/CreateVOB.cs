@@ -20,7 +20,7 @@ namespace daltavik.client.DVDCreater
         private long _convertedTime;
 
         private ConvertOption _option;
-        private int _now;
+        private int _currentValue;
         private IntPtr _timeLineConverter;
         private bool _isStop;
 
@@ -55,22 +55,22 @@ namespace daltavik.client.DVDCreater
                 // ConvertPath must end with a separator. Index 0 gives title_01_00.vob and index 9
                 // gives title_10_00.vob.
                 _option.outfile = ParamLists.ConvertPath + (i < 9 ? "title_0" : "title_") + (i + 1) + "_00.vob";
-                IntPtr pm1 = Marshal.AllocHGlobal(Marshal.SizeOf(_option));
-                Marshal.StructureToPtr(_option, pm1, false);
+                IntPtr pOption = Marshal.AllocHGlobal(Marshal.SizeOf(_option));
+                Marshal.StructureToPtr(_option, pOption, false);
                 MediaItem mediaItem = fileInfo.MediaItem;
-                IntPtr pm2 = Marshal.AllocHGlobal(Marshal.SizeOf(mediaItem));
-                Marshal.StructureToPtr(mediaItem, pm2, false);
+                IntPtr pMediaItem = Marshal.AllocHGlobal(Marshal.SizeOf(mediaItem));
+                Marshal.StructureToPtr(mediaItem, pMediaItem, false);
                 _timeLineConverter = daltavik.Controls.ffPlayer.NativeMethods.VideoConverter_CreateConverterObj();
                 System.Diagnostics.Trace.WriteLine("[Info] Start create video on cur thread.");
                 // GetCurrentValue and Stop only touch the native converter while this flag is set.
                 _isConverting = true;
-                int ret = daltavik.Controls.ffPlayer.NativeMethods.VideoConverter_ConvertOnCurThread(_timeLineConverter, pm2, 1, pm1, (IntPtr)0, 0, 0, (IntPtr)0);
+                int ret = daltavik.Controls.ffPlayer.NativeMethods.VideoConverter_ConvertOnCurThread(_timeLineConverter, pMediaItem, 1, pOption, (IntPtr)0, 0, 0, (IntPtr)0);
                 _isConverting = false;
                 // The converter reads both blocks during the call, so they are released here.
-                Marshal.DestroyStructure(pm1, typeof(ConvertOption));
-                Marshal.FreeHGlobal(pm1);
-                Marshal.DestroyStructure(pm2, typeof(MediaItem));
-                Marshal.FreeHGlobal(pm2);
+                Marshal.DestroyStructure(pOption, typeof(ConvertOption));
+                Marshal.FreeHGlobal(pOption);
+                Marshal.DestroyStructure(pMediaItem, typeof(MediaItem));
+                Marshal.FreeHGlobal(pMediaItem);
                 _convertedTime += mediaItem.MediaEndPos - mediaItem.MediaStartPos;
                 System.Diagnostics.Trace.WriteLine("[Info] End convert video. The result code is " + ret + ".");
             }
@@ -101,11 +101,11 @@ namespace daltavik.client.DVDCreater
                     // Times are measured against seconds times 1,000,000, so they are taken as
                     // microseconds. E.g. 30 s done of 120 s in total gives 2500. AllDurationSeconds
                     // must be nonzero.
-                    _now = (int)(((nCurTime + _convertedTime) * _PROCESS_SCALE) / (ParamLists.ListFileInfo.AllDurationSeconds * 1000000L));
+                    _currentValue = (int)(((nCurTime + _convertedTime) * _PROCESS_SCALE) / (ParamLists.ListFileInfo.AllDurationSeconds * 1000000L));
                 }
             }
             // Between conversions the last computed value is returned.
-            return _now;
+            return _currentValue;
         }
 
         public int GetTotal()
