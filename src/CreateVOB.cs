@@ -64,7 +64,7 @@ namespace daltavik.client.DVDCreater
                 System.Diagnostics.Trace.WriteLine("[Info] Start create video on cur thread.");
                 // GetCurrentValue and Stop only touch the native converter while this flag is set.
                 _isConverting = true;
-                int ret = daltavik.Controls.ffPlayer.NativeMethods.VideoConverter_ConvertOnCurThread(_timeLineConverter, pMediaItem, 1, pOption, (IntPtr)0, 0, 0, (IntPtr)0);
+                int ret = daltavik.Controls.ffPlayer.NativeMethods.VideoConverter_ConvertOnCurThread(_timeLineConverter, pMediaItem, 1, pOption, IntPtr.Zero, 0, 0, IntPtr.Zero);
                 _isConverting = false;
                 // The converter reads both blocks during the call, so they are released here.
                 Marshal.DestroyStructure(pOption, typeof(ConvertOption));
