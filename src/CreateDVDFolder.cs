@@ -59,16 +59,16 @@ namespace daltavik.client.DVDCreater
                 // takes it by pointer.
                 opData = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(ConverteGroup2DVDUIOption)));
                 Marshal.StructureToPtr(PublicUntility.ParamLists.objDVDUIOption, opData, false);
-                bool pro = true;
+                bool isEncoding = true;
                 Trace.WriteLine("[Info] Waiting the ffenc.exe.");
                 // Polls with no sleep until no process named "ffenc" is running; the folder build
                 // must not start while the encoder is still writing its output.
-                while (pro)
+                while (isEncoding)
                 {
                     Process[] procs = Process.GetProcessesByName("ffenc");
                     if (procs.Length <= 0)
                     {
-                        pro = false;
+                        isEncoding = false;
                     }
                 }
 
@@ -76,7 +76,7 @@ namespace daltavik.client.DVDCreater
                 // 360, so half a millisecond per source second; 3600 seconds of video gives 1800
                 // ms per step.
                 int sleepTimeParam = 180 * PublicUntility.ParamLists.ListFileInfo.AllDurationSeconds / 360;
-                System.Threading.Thread tt = new System.Threading.Thread(delegate()
+                System.Threading.Thread progressThread = new System.Threading.Thread(delegate()
                 {
                     _currentValue = 0;
                     // Stops at 98 so the bar never reports completion on time alone; the finally
@@ -87,7 +87,7 @@ namespace daltavik.client.DVDCreater
                         _currentValue++;
                     }
                 });
-                tt.Start();
+                progressThread.Start();
 
                 Trace.WriteLine("[Info] Start create dvd folder.");
                 // Stop only forwards to the native stop function while this flag is set. It is set
