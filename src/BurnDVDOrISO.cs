@@ -55,11 +55,9 @@ namespace daltavik.client.DVDCreater
                 }
                 else//生成iso文件
                 {
-                    IntPtr ptr1 = new IntPtr(Marshal.SizeOf(typeof(Char)));
-
                     // The native ISO writer takes ANSI strings; it reads them during the call, so
                     // both HGlobal buffers are released once it returns.
-                    ptr1 = Marshal.StringToHGlobalAnsi(root);
+                    IntPtr ptr1 = Marshal.StringToHGlobalAnsi(root);
 
                     string outFile = ParamLists.BurnPath + "\\" + ParamLists.objDVDUIOption.dvdLabel + ".iso";
                     int fileCount = 1;
@@ -70,8 +68,7 @@ namespace daltavik.client.DVDCreater
                         outFile = ParamLists.BurnPath + "\\" + ParamLists.objDVDUIOption.dvdLabel + "(" + fileCount + ").iso";
                         fileCount++;
                     }
-                    IntPtr ptr2 = new IntPtr(Marshal.SizeOf(typeof(Char)));
-                    ptr2 = Marshal.StringToHGlobalAnsi(outFile);
+                    IntPtr ptr2 = Marshal.StringToHGlobalAnsi(outFile);
 
                     int timeTotal = ParamLists.ListFileInfo.AllDurationSeconds;
                     // Sleep interval in milliseconds for each 1% of the estimated progress bar. It
@@ -320,8 +317,7 @@ namespace daltavik.client.DVDCreater
             {
                 if (_isBurning && _burnType == BurnType.USE_CXSDK)
                 {
-                    int process = Interface.Rec_WriteGetProgress();
-                    _currentProcess = process;
+                    _currentProcess = Interface.Rec_WriteGetProgress();
                 }
             }
             else
