@@ -57,7 +57,7 @@ namespace daltavik.client.DVDCreater
                 {
                     // The native ISO writer takes ANSI strings; it reads them during the call, so
                     // both HGlobal buffers are released once it returns.
-                    IntPtr ptr1 = Marshal.StringToHGlobalAnsi(root);
+                    IntPtr pSrcFolder = Marshal.StringToHGlobalAnsi(root);
 
                     string outFile = ParamLists.BurnPath + "\\" + ParamLists.objDVDUIOption.dvdLabel + ".iso";
                     int fileCount = 1;
@@ -68,7 +68,7 @@ namespace daltavik.client.DVDCreater
                         outFile = ParamLists.BurnPath + "\\" + ParamLists.objDVDUIOption.dvdLabel + "(" + fileCount + ").iso";
                         fileCount++;
                     }
-                    IntPtr ptr2 = Marshal.StringToHGlobalAnsi(outFile);
+                    IntPtr pIsoFile = Marshal.StringToHGlobalAnsi(outFile);
 
                     int timeTotal = ParamLists.ListFileInfo.AllDurationSeconds;
                     // Sleep interval in milliseconds for each 1% of the estimated progress bar. It
@@ -93,15 +93,15 @@ namespace daltavik.client.DVDCreater
                     _isBurning = true;
                     if (_isStop)
                     {
-                        Marshal.FreeHGlobal(ptr1);
-                        Marshal.FreeHGlobal(ptr2);
+                        Marshal.FreeHGlobal(pSrcFolder);
+                        Marshal.FreeHGlobal(pIsoFile);
                         return false;
                     }
                     // The writer returns 0 on success; any other code is a failure.
-                    int ret = NativeMethods.makeISOProc(ptr1, ptr2);
+                    int ret = NativeMethods.makeISOProc(pSrcFolder, pIsoFile);
                     _isBurning = false;
-                    Marshal.FreeHGlobal(ptr1);
-                    Marshal.FreeHGlobal(ptr2);
+                    Marshal.FreeHGlobal(pSrcFolder);
+                    Marshal.FreeHGlobal(pIsoFile);
                     Trace.WriteLine("[Info] Created .iso file, ret = " + ret + ".");
                     return ret == 0;
                 }
@@ -282,15 +282,15 @@ namespace daltavik.client.DVDCreater
         private void AddFilesForXPBurn(XPBurn.XPBurnCD xpb, string root, string dir)
         {
             string[] files = Directory.GetFiles(dir);
-            string nFile;
+            string discName;
             foreach (string file in files)
             {
                 // The disc path is the path relative to root, without the leading separator. For
                 // example, root C:\x and file C:\x\VIDEO_TS\a.vob give VIDEO_TS\a.vob. Callers
                 // must pass a root without a trailing separator.
-                nFile = file.Substring(root.Length + 1);
-                xpb.AddFile(file, nFile);
-                Trace.WriteLine("[Info] Add file for XPBurn, file name = " + file + ", disk name=" + nFile);
+                discName = file.Substring(root.Length + 1);
+                xpb.AddFile(file, discName);
+                Trace.WriteLine("[Info] Add file for XPBurn, file name = " + file + ", disk name=" + discName);
             }
             string[] directorys = Directory.GetDirectories(dir);
             foreach (string d in directorys)
