@@ -51,7 +51,7 @@ namespace daltavik.client.DVDCreater
                         Trace.WriteLine("[ERROR] The folder must exist:" + root);
                         return false;
                     }
-                    return BurningThread(root);//
+                    return BurnDisc(root);//
                 }
                 else//生成iso文件
                 {
@@ -121,7 +121,7 @@ namespace daltavik.client.DVDCreater
         /// IMAPI2 returned false or threw. The XPBurn path is never called here, so ret is still
         /// false when the IMAPI2 attempt starts.
         /// </summary>
-        private bool BurningThread(string inPath)
+        private bool BurnDisc(string inPath)
         {
             bool ret = false;
             _isCompleted = false;
