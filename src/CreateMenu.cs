@@ -77,11 +77,11 @@ namespace daltavik.client.DVDCreater
             {
                 if (_isConverting && _timeLineConverter != IntPtr.Zero)
                 {
-                    long st = daltavik.Controls.ffPlayer.NativeMethods.DvdMark_GetCurrentTime(_timeLineConverter);
+                    long currentTime = daltavik.Controls.ffPlayer.NativeMethods.DvdMark_GetCurrentTime(_timeLineConverter);
                     // Conversion half scales the converter time against 30,000,000 units, so a
                     // position of 15,000,000 adds half of eachMenu.
-                    int currentMenu = (int)(eachMenu * st / 30000000L);
-                    processed += currentMenu;
+                    int convertedPart = (int)(eachMenu * currentTime / 30000000L);
+                    processed += convertedPart;
                 }
             }
             return processed;
