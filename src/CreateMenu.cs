@@ -108,7 +108,7 @@ namespace daltavik.client.DVDCreater
             {
                 for (i = 0; i < PublicUntility.ParamLists.MenuInfo.Count && !_isStop; i++)
                 {
-                    result = CreateMenuByThread(i);
+                    result = CreateOneMenu(i);
                     // Menus take consecutive file entries, so the running total offsets the next
                     // menu's file index.
                     _sumFrameCount += _currentFrameCount;
@@ -133,7 +133,7 @@ namespace daltavik.client.DVDCreater
             return result;
         }
 
-        bool CreateMenuByThread(object CurrNumber)
+        bool CreateOneMenu(object CurrNumber)
         {
             int currentMenu = Convert.ToInt32(CurrNumber);
             int result = 0;
