@@ -197,9 +197,8 @@ namespace daltavik.client.DVDCreater
             if (!string.IsNullOrEmpty(PublicUntility.ParamLists.musicPath))
             {
                 oripath = PublicUntility.ParamLists.ConvertPath + DateTime.Now.ToString("yyyyMMddhhmmssffff") + ".bmp";
-                string path = PublicUntility.ParamLists.musicPath;
                 IntPtr pDecoderInfo = IntPtr.Zero;
-                oriPath = path;
+                oriPath = PublicUntility.ParamLists.musicPath;
                 IntPtr x1 = Marshal.StringToHGlobalUni(oriPath);
                 IntPtr x2 = Marshal.StringToHGlobalUni(oripath);
                 // Probes the music file; on failure the timeline simply has no audio item.
