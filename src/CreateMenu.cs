@@ -137,7 +137,7 @@ namespace daltavik.client.DVDCreater
         {
             int currentMenu = Convert.ToInt32(CurrNumber);
             int result = 0;
-            string oriPath = "";
+            string musicPath = "";
             // Thumbnail folders are rebuilt per menu; CreateImage draws one thumbnail per entry
             // here.
             _listThumiPath.Clear();
@@ -168,7 +168,7 @@ namespace daltavik.client.DVDCreater
                 }
                 _listThumiPath.Add(path);
             }
-            string oripath = "";
+            string thumbnailPath = "";
             #region 配置视频信息
             ImageItem objTimeLine = new ImageItem();
             objTimeLine.m_cbsize    = Marshal.SizeOf(objTimeLine);
@@ -196,32 +196,32 @@ namespace daltavik.client.DVDCreater
             objTimeLine.m_FileName = PublicUntility.ParamLists.TempBurnPath + "\\%d.bmp";  // 临时生成图片的位置
             if (!string.IsNullOrEmpty(PublicUntility.ParamLists.musicPath))
             {
-                oripath = PublicUntility.ParamLists.ConvertPath + DateTime.Now.ToString("yyyyMMddhhmmssffff") + ".bmp";
+                thumbnailPath = PublicUntility.ParamLists.ConvertPath + DateTime.Now.ToString("yyyyMMddhhmmssffff") + ".bmp";
                 IntPtr pDecoderInfo = IntPtr.Zero;
-                oriPath = PublicUntility.ParamLists.musicPath;
-                IntPtr x1 = Marshal.StringToHGlobalUni(oriPath);
-                IntPtr x2 = Marshal.StringToHGlobalUni(oripath);
+                musicPath = PublicUntility.ParamLists.musicPath;
+                IntPtr pMusicPath = Marshal.StringToHGlobalUni(musicPath);
+                IntPtr pThumbnailPath = Marshal.StringToHGlobalUni(thumbnailPath);
                 // Probes the music file; on failure the timeline simply has no audio item.
-                result = daltavik.Controls.ffPlayer.NativeMethods.GetMediaInfo(x1, x2, out pDecoderInfo, 0);
-                Marshal.FreeHGlobal(x1);
-                Marshal.FreeHGlobal(x2);
+                result = daltavik.Controls.ffPlayer.NativeMethods.GetMediaInfo(pMusicPath, pThumbnailPath, out pDecoderInfo, 0);
+                Marshal.FreeHGlobal(pMusicPath);
+                Marshal.FreeHGlobal(pThumbnailPath);
                 if (result == 0)
                 {
-                    DECODER_INFO _mediaInfo = (DECODER_INFO)Marshal.PtrToStructure(pDecoderInfo, typeof(DECODER_INFO));
+                    DECODER_INFO mediaInfo = (DECODER_INFO)Marshal.PtrToStructure(pDecoderInfo, typeof(DECODER_INFO));
                     MediaItem item = new MediaItem();
-                    item.MediaEndPos = _mediaInfo.m_Duration;
-                    item.FileName = oriPath;
+                    item.MediaEndPos = mediaInfo.m_Duration;
+                    item.FileName = musicPath;
                     item.MediaType = ViewoMediaTypes.VIEWO_MT_FILE;
-                    item.Info = _mediaInfo;
+                    item.Info = mediaInfo;
                     item.RotateAngle = RotateAngles.ROTATE_ANGLE_0;
-                    item.CropW = _mediaInfo.m_Width;
-                    item.CropH = _mediaInfo.m_Height;
+                    item.CropW = mediaInfo.m_Width;
+                    item.CropH = mediaInfo.m_Height;
                     item.ViewType = ViewTypes.Original;
                     item.VideoDisable = 0;
                     // Audio is disabled when the default stream has no audio flag set (XOR with 1
                     // flips 1 to 0).
-                    item.AudioDisable = _mediaInfo.m_AudioStreamInfo[_mediaInfo.m_defaultAudioStream].m_bAudioStream ^ 1;
-                    item.AudioStreamIndex = _mediaInfo.m_defaultAudioStream;
+                    item.AudioDisable = mediaInfo.m_AudioStreamInfo[mediaInfo.m_defaultAudioStream].m_bAudioStream ^ 1;
+                    item.AudioStreamIndex = mediaInfo.m_defaultAudioStream;
                     item.EffectID = Effects.None;
                     item.Volume = 1.0f;
                     item.FadeOut_length = 0;
