@@ -281,8 +281,7 @@ namespace daltavik.client.DVDCreater
                 return false;
             }
             // 由图片生成视频
-            int sizeConvertionOption = Marshal.SizeOf(_option);
-            IntPtr opConvertedOption = Marshal.AllocHGlobal(sizeConvertionOption);
+            IntPtr opConvertedOption = Marshal.AllocHGlobal(Marshal.SizeOf(_option));
             Marshal.StructureToPtr(_option, opConvertedOption, false);
             _timeLineConverter = daltavik.Controls.ffPlayer.NativeMethods.VideoConverter_CreateConverterObj(); // 创建ffconvert结构
             _isConverting = true;
@@ -435,7 +434,7 @@ namespace daltavik.client.DVDCreater
                 g1.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                 for (int thumbnal = 0; thumbnal < _listThumiPath.Count; thumbnal++)
                 {
-                    string path = _listThumiPath[thumbnal].ToString();
+                    string path = _listThumiPath[thumbnal];
                     o1 = getImage(path,num);
                     if (o1 == null)
                     {
