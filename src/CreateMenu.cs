@@ -416,10 +416,10 @@ namespace daltavik.client.DVDCreater
         /// </summary>
         private int CreateImage(Bitmap bg,int num)
         {
-            Graphics g1 = null;
-            Graphics g3 = null;
-            Bitmap o1 = null;
-            Bitmap o2 = null;
+            Graphics g = null;
+            Graphics maskedG = null;
+            Bitmap thumb = null;
+            Bitmap masked = null;
             try
             {
                 ButtonInfo[] btItemImage = _objMenu.videoBTItem;
@@ -428,34 +428,34 @@ namespace daltavik.client.DVDCreater
                     System.Diagnostics.Trace.WriteLine("[Warning] Failed to create image, the background image can't null.");
                     return 0;
                 }
-                g1 = Graphics.FromImage(bg);
-                g1.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
-                g1.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
-                g1.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+                g = Graphics.FromImage(bg);
+                g.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
+                g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
+                g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                 for (int thumbnal = 0; thumbnal < _listThumiPath.Count; thumbnal++)
                 {
                     string path = _listThumiPath[thumbnal];
-                    o1 = getImage(path,num);
-                    if (o1 == null)
+                    thumb = getImage(path,num);
+                    if (thumb == null)
                     {
                         System.Diagnostics.Trace.WriteLine("[Warning] Failed to init video image, file number is " + num + ".");
                         return 0;
                     }
                     // Thumbnail is resized to the mask size so the mask and overlay line up pixel
                     // for pixel; the loaded frame is released once resized.
-                    Bitmap loaded = o1;
-                    o1 = o1.GetThumbnailImage(_bmMask[thumbnal].Width,_bmMask[thumbnal].Height,delegate{return false;},IntPtr.Zero) as Bitmap;
+                    Bitmap loaded = thumb;
+                    thumb = thumb.GetThumbnailImage(_bmMask[thumbnal].Width,_bmMask[thumbnal].Height,delegate{return false;},IntPtr.Zero) as Bitmap;
                     loaded.Dispose();
-                    if (o1 != null)
+                    if (thumb != null)
                     {
-                        o2 = ImageUtility.PrepareMaskedImage(o1, _bmMask[thumbnal]);
-                        g3 = Graphics.FromImage(o2);
-                        g3.DrawImage(_gImage[thumbnal], 0, 0, o2.Width, o2.Height);
-                        g3.Dispose();
-                        g3 = null;
+                        masked = ImageUtility.PrepareMaskedImage(thumb, _bmMask[thumbnal]);
+                        maskedG = Graphics.FromImage(masked);
+                        maskedG.DrawImage(_gImage[thumbnal], 0, 0, masked.Width, masked.Height);
+                        maskedG.Dispose();
+                        maskedG = null;
                         // Button positions are in template coordinates and are scaled to the
                         // output size; x 360 on a 720 template with 1440 output becomes 720.
-                        g1.DrawImage(o2,
+                        g.DrawImage(masked,
                             new Rectangle(
                                 new Point(
                                     btItemImage[thumbnal].x * bg.Width / Resolution_X,
@@ -467,10 +467,10 @@ namespace daltavik.client.DVDCreater
                                 )
                             )
                         );
-                        o1.Dispose();
-                        o1 = null;
-                        o2.Dispose();
-                        o2 = null;
+                        thumb.Dispose();
+                        thumb = null;
+                        masked.Dispose();
+                        masked = null;
                     }
                     else
                     {
@@ -493,21 +493,21 @@ namespace daltavik.client.DVDCreater
             }
             finally
             {
-                if (o1 != null)
+                if (thumb != null)
                 {
-                    o1.Dispose();
+                    thumb.Dispose();
                 }
-                if (o2 != null)
+                if (masked != null)
                 {
-                    o2.Dispose();
+                    masked.Dispose();
                 }
-                if (g3 != null)
+                if (maskedG != null)
                 {
-                    g3.Dispose();
+                    maskedG.Dispose();
                 }
-                if (g1 != null)
+                if (g != null)
                 {
-                    g1.Dispose();
+                    g.Dispose();
                 }
                 if (bg != null)
                 {
@@ -545,32 +545,32 @@ namespace daltavik.client.DVDCreater
             	_bgImage = Bitmap.FromFile((_objMenu.bgImage.Trim()).Replace('\\', '/'));
             }
             #endregion
-            Bitmap bm = null;
-            Bitmap file = null;
+            Bitmap mask = null;
+            Bitmap buttonImage = null;
 
             for (int thumbnail = 0; thumbnail < btItemImage.Length; thumbnail++)
             {
                 if (!System.IO.Path.IsPathRooted(btItemImage[thumbnail].seleteImage.Trim()))
                 {
-                	bm = Bitmap.FromFile((PublicUntility.ParamLists.templetePath + "\\" + btItemImage[thumbnail].seleteImage.Trim().Replace("/", "\\")).Replace('\\', '/')) as Bitmap;;
+                	mask = Bitmap.FromFile((PublicUntility.ParamLists.templetePath + "\\" + btItemImage[thumbnail].seleteImage.Trim().Replace("/", "\\")).Replace('\\', '/')) as Bitmap;;
                 } 
                 else
                 {
-                	bm = Bitmap.FromFile((btItemImage[thumbnail].seleteImage.Trim()).Replace('\\', '/')) as Bitmap;;
+                	mask = Bitmap.FromFile((btItemImage[thumbnail].seleteImage.Trim()).Replace('\\', '/')) as Bitmap;;
                 }
                 // Applied to each mask before it is stored for compositing.
-                ImageUtility.ooBm(bm);
+                ImageUtility.ooBm(mask);
                 if (!System.IO.Path.IsPathRooted(btItemImage[thumbnail].imageName.Trim()))
                 {
-                	file = Bitmap.FromFile((PublicUntility.ParamLists.templetePath + "\\" + btItemImage[thumbnail].imageName.Trim().Replace("/", "\\")).Replace('\\', '/')) as Bitmap;;
+                	buttonImage = Bitmap.FromFile((PublicUntility.ParamLists.templetePath + "\\" + btItemImage[thumbnail].imageName.Trim().Replace("/", "\\")).Replace('\\', '/')) as Bitmap;;
                 }
                 else
                 {
-                	file = Bitmap.FromFile((btItemImage[thumbnail].imageName.Trim()).Replace('\\', '/')) as Bitmap;
+                	buttonImage = Bitmap.FromFile((btItemImage[thumbnail].imageName.Trim()).Replace('\\', '/')) as Bitmap;
                 }
 
-                _bmMask[thumbnail] = bm;
-                _gImage[thumbnail] = file;
+                _bmMask[thumbnail] = mask;
+                _gImage[thumbnail] = buttonImage;
             }
             Image image = null;
             for (int i = 0; i < btItemText.Length; i++)
@@ -596,30 +596,30 @@ namespace daltavik.client.DVDCreater
             {              
                 ButtonInfo[] btItemText = _objMenu.navBTItem;
                 returnBmp = new Bitmap(width, height);
-                Graphics g3 = Graphics.FromImage(returnBmp);
-                g3.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
-                g3.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
-                g3.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
-                g3.DrawImage(_bgImage, 0, 0, width, height);
+                Graphics g = Graphics.FromImage(returnBmp);
+                g.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
+                g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
+                g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+                g.DrawImage(_bgImage, 0, 0, width, height);
                 if (!string.IsNullOrEmpty(PublicUntility.ParamLists.MenuStr))
                 {
-                    StringFormat sf1 = new StringFormat(StringFormatFlags.NoWrap);
-                    sf1.Alignment = StringAlignment.Near;
-                    sf1.LineAlignment = StringAlignment.Center;
+                    StringFormat sf = new StringFormat(StringFormatFlags.NoWrap);
+                    sf.Alignment = StringAlignment.Near;
+                    sf.LineAlignment = StringAlignment.Center;
                     // Text position is scaled like the buttons, then moved down 34 pixels after
                     // scaling.
-                    Point dd = new Point(PublicUntility.ParamLists.MenuLocation.X*width/Resolution_X, PublicUntility.ParamLists.MenuLocation.Y*height/Resolution_Y + 34);
+                    Point textPoint = new Point(PublicUntility.ParamLists.MenuLocation.X*width/Resolution_X, PublicUntility.ParamLists.MenuLocation.Y*height/Resolution_Y + 34);
                     // MenuColor is read with Value, so it must be set whenever MenuStr is
                     // non-empty.
                     using (Brush br = new SolidBrush(PublicUntility.ParamLists.MenuColor.Value))
                     {
-                        g3.DrawString(PublicUntility.ParamLists.MenuStr, PublicUntility.ParamLists.MenuFont, br, dd, sf1);
+                        g.DrawString(PublicUntility.ParamLists.MenuStr, PublicUntility.ParamLists.MenuFont, br, textPoint, sf);
                     }             
-                    sf1.Dispose();
+                    sf.Dispose();
                 }
                 for (int n = 0; n < btItemText.Length; n++)
                 {
-                    g3.DrawImage(_gImageBtn[n], new Rectangle(
+                    g.DrawImage(_gImageBtn[n], new Rectangle(
                         new Point(
                             btItemText[n].x * returnBmp.Width / Resolution_X,
                             btItemText[n].y * returnBmp.Height / Resolution_Y
@@ -631,7 +631,7 @@ namespace daltavik.client.DVDCreater
                     ));
                     
                 }
-                g3.Dispose();
+                g.Dispose();
             }
             catch (Exception ee)
             {
