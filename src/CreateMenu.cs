@@ -31,8 +31,8 @@ namespace daltavik.client.DVDCreater
         DVDMenuInfo _objMenu;
         Image _bgImage;
         Bitmap[] _bmMask;    // 蒙版
-        Bitmap[] _gImage;    // 视频背景图
-        Image[] _gImageBtn;  // 下方的导航按钮图片
+        Bitmap[] _buttonImages;    // 视频背景图
+        Image[] _navButtonImages;  // 下方的导航按钮图片
         System.Collections.Generic.List<string> _listThumiPath = new List<string>();
         
         #region IProcessor 成员
@@ -450,7 +450,7 @@ namespace daltavik.client.DVDCreater
                     {
                         masked = ImageUtility.PrepareMaskedImage(thumb, _bmMask[thumbnal]);
                         maskedG = Graphics.FromImage(masked);
-                        maskedG.DrawImage(_gImage[thumbnal], 0, 0, masked.Width, masked.Height);
+                        maskedG.DrawImage(_buttonImages[thumbnal], 0, 0, masked.Width, masked.Height);
                         maskedG.Dispose();
                         maskedG = null;
                         // Button positions are in template coordinates and are scaled to the
@@ -526,12 +526,12 @@ namespace daltavik.client.DVDCreater
             if (_bgImage != null)
             {
                 _bgImage.Dispose();
-                for (int i = 0; i < _bmMask.Length; i++) { _bmMask[i].Dispose(); _gImage[i].Dispose(); }
-                for (int i = 0; i < _gImageBtn.Length; i++) { _gImageBtn[i].Dispose(); }
+                for (int i = 0; i < _bmMask.Length; i++) { _bmMask[i].Dispose(); _buttonImages[i].Dispose(); }
+                for (int i = 0; i < _navButtonImages.Length; i++) { _navButtonImages[i].Dispose(); }
             }
             _bmMask = new Bitmap[btItemImage.Length];
-            _gImage = new Bitmap[btItemImage.Length];
-            _gImageBtn = new Bitmap[btItemText.Length];
+            _buttonImages = new Bitmap[btItemImage.Length];
+            _navButtonImages = new Bitmap[btItemText.Length];
             
             #region 设置背景
             // A path that is not rooted is taken as relative to the template folder, with forward
@@ -570,7 +570,7 @@ namespace daltavik.client.DVDCreater
                 }
 
                 _bmMask[thumbnail] = mask;
-                _gImage[thumbnail] = buttonImage;
+                _buttonImages[thumbnail] = buttonImage;
             }
             Image image = null;
             for (int i = 0; i < btItemText.Length; i++)
@@ -583,7 +583,7 @@ namespace daltavik.client.DVDCreater
                 {
                 	image = Bitmap.FromFile((btItemText[i].imageName.Trim()).Replace('\\', '/'));
                 } 
-                _gImageBtn[i] = image ;
+                _navButtonImages[i] = image ;
             }
         }
         /// <summary>
@@ -619,7 +619,7 @@ namespace daltavik.client.DVDCreater
                 }
                 for (int n = 0; n < btItemText.Length; n++)
                 {
-                    g.DrawImage(_gImageBtn[n], new Rectangle(
+                    g.DrawImage(_navButtonImages[n], new Rectangle(
                         new Point(
                             btItemText[n].x * returnBmp.Width / Resolution_X,
                             btItemText[n].y * returnBmp.Height / Resolution_Y
