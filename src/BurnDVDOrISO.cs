@@ -51,15 +51,13 @@ namespace daltavik.client.DVDCreater
                         Trace.WriteLine("[ERROR] The folder must exist:" + root);
                         return false;
                     }
-                    return BurningThread(root);//
+                    return BurnDisc(root);//
                 }
                 else//生成iso文件
                 {
-                    IntPtr ptr1 = new IntPtr(Marshal.SizeOf(typeof(Char)));
-
                     // The native ISO writer takes ANSI strings; it reads them during the call, so
                     // both HGlobal buffers are released once it returns.
-                    ptr1 = Marshal.StringToHGlobalAnsi(root);
+                    IntPtr pSrcFolder = Marshal.StringToHGlobalAnsi(root);
 
                     string outFile = ParamLists.BurnPath + "\\" + ParamLists.objDVDUIOption.dvdLabel + ".iso";
                     int fileCount = 1;
@@ -70,8 +68,7 @@ namespace daltavik.client.DVDCreater
                         outFile = ParamLists.BurnPath + "\\" + ParamLists.objDVDUIOption.dvdLabel + "(" + fileCount + ").iso";
                         fileCount++;
                     }
-                    IntPtr ptr2 = new IntPtr(Marshal.SizeOf(typeof(Char)));
-                    ptr2 = Marshal.StringToHGlobalAnsi(outFile);
+                    IntPtr pIsoFile = Marshal.StringToHGlobalAnsi(outFile);
 
                     int timeTotal = ParamLists.ListFileInfo.AllDurationSeconds;
                     // Sleep interval in milliseconds for each 1% of the estimated progress bar. It
@@ -96,15 +93,15 @@ namespace daltavik.client.DVDCreater
                     _isBurning = true;
                     if (_isStop)
                     {
-                        Marshal.FreeHGlobal(ptr1);
-                        Marshal.FreeHGlobal(ptr2);
+                        Marshal.FreeHGlobal(pSrcFolder);
+                        Marshal.FreeHGlobal(pIsoFile);
                         return false;
                     }
                     // The writer returns 0 on success; any other code is a failure.
-                    int ret = NativeMethods.makeISOProc(ptr1, ptr2);
+                    int ret = NativeMethods.makeISOProc(pSrcFolder, pIsoFile);
                     _isBurning = false;
-                    Marshal.FreeHGlobal(ptr1);
-                    Marshal.FreeHGlobal(ptr2);
+                    Marshal.FreeHGlobal(pSrcFolder);
+                    Marshal.FreeHGlobal(pIsoFile);
                     Trace.WriteLine("[Info] Created .iso file, ret = " + ret + ".");
                     return ret == 0;
                 }
@@ -124,7 +121,7 @@ namespace daltavik.client.DVDCreater
         /// IMAPI2 returned false or threw. The XPBurn path is never called here, so ret is still
         /// false when the IMAPI2 attempt starts.
         /// </summary>
-        private bool BurningThread(string inPath)
+        private bool BurnDisc(string inPath)
         {
             bool ret = false;
             _isCompleted = false;
@@ -285,15 +282,15 @@ namespace daltavik.client.DVDCreater
         private void AddFilesForXPBurn(XPBurn.XPBurnCD xpb, string root, string dir)
         {
             string[] files = Directory.GetFiles(dir);
-            string nFile;
+            string discName;
             foreach (string file in files)
             {
                 // The disc path is the path relative to root, without the leading separator. For
                 // example, root C:\x and file C:\x\VIDEO_TS\a.vob give VIDEO_TS\a.vob. Callers
                 // must pass a root without a trailing separator.
-                nFile = file.Substring(root.Length + 1);
-                xpb.AddFile(file, nFile);
-                Trace.WriteLine("[Info] Add file for XPBurn, file name = " + file + ", disk name=" + nFile);
+                discName = file.Substring(root.Length + 1);
+                xpb.AddFile(file, discName);
+                Trace.WriteLine("[Info] Add file for XPBurn, file name = " + file + ", disk name=" + discName);
             }
             string[] directorys = Directory.GetDirectories(dir);
             foreach (string d in directorys)
@@ -320,8 +317,7 @@ namespace daltavik.client.DVDCreater
             {
                 if (_isBurning && _burnType == BurnType.USE_CXSDK)
                 {
-                    int process = Interface.Rec_WriteGetProgress();
-                    _currentProcess = process;
+                    _currentProcess = Interface.Rec_WriteGetProgress();
                 }
             }
             else

@@ -31,8 +31,8 @@ namespace daltavik.client.DVDCreater
         DVDMenuInfo _objMenu;
         Image _bgImage;
         Bitmap[] _bmMask;    // 蒙版
-        Bitmap[] _gImage;    // 视频背景图
-        Image[] _gImageBtn;  // 下方的导航按钮图片
+        Bitmap[] _buttonImages;    // 视频背景图
+        Image[] _navButtonImages;  // 下方的导航按钮图片
         System.Collections.Generic.List<string> _listThumiPath = new List<string>();
         
         #region IProcessor 成员
@@ -77,11 +77,11 @@ namespace daltavik.client.DVDCreater
             {
                 if (_isConverting && _timeLineConverter != IntPtr.Zero)
                 {
-                    long st = daltavik.Controls.ffPlayer.NativeMethods.DvdMark_GetCurrentTime(_timeLineConverter);
+                    long currentTime = daltavik.Controls.ffPlayer.NativeMethods.DvdMark_GetCurrentTime(_timeLineConverter);
                     // Conversion half scales the converter time against 30,000,000 units, so a
                     // position of 15,000,000 adds half of eachMenu.
-                    int currentMenu = (int)(eachMenu * st / 30000000L);
-                    processed += currentMenu;
+                    int convertedPart = (int)(eachMenu * currentTime / 30000000L);
+                    processed += convertedPart;
                 }
             }
             return processed;
@@ -108,7 +108,7 @@ namespace daltavik.client.DVDCreater
             {
                 for (i = 0; i < PublicUntility.ParamLists.MenuInfo.Count && !_isStop; i++)
                 {
-                    result = CreateMenuByThread(i);
+                    result = CreateOneMenu(i);
                     // Menus take consecutive file entries, so the running total offsets the next
                     // menu's file index.
                     _sumFrameCount += _currentFrameCount;
@@ -133,11 +133,11 @@ namespace daltavik.client.DVDCreater
             return result;
         }
 
-        bool CreateMenuByThread(object CurrNumber)
+        bool CreateOneMenu(object CurrNumber)
         {
             int currentMenu = Convert.ToInt32(CurrNumber);
             int result = 0;
-            string oriPath = "";
+            string musicPath = "";
             // Thumbnail folders are rebuilt per menu; CreateImage draws one thumbnail per entry
             // here.
             _listThumiPath.Clear();
@@ -168,7 +168,7 @@ namespace daltavik.client.DVDCreater
                 }
                 _listThumiPath.Add(path);
             }
-            string oripath = "";
+            string thumbnailPath = "";
             #region 配置视频信息
             ImageItem objTimeLine = new ImageItem();
             objTimeLine.m_cbsize    = Marshal.SizeOf(objTimeLine);
@@ -196,33 +196,32 @@ namespace daltavik.client.DVDCreater
             objTimeLine.m_FileName = PublicUntility.ParamLists.TempBurnPath + "\\%d.bmp";  // 临时生成图片的位置
             if (!string.IsNullOrEmpty(PublicUntility.ParamLists.musicPath))
             {
-                oripath = PublicUntility.ParamLists.ConvertPath + DateTime.Now.ToString("yyyyMMddhhmmssffff") + ".bmp";
-                string path = PublicUntility.ParamLists.musicPath;
+                thumbnailPath = PublicUntility.ParamLists.ConvertPath + DateTime.Now.ToString("yyyyMMddhhmmssffff") + ".bmp";
                 IntPtr pDecoderInfo = IntPtr.Zero;
-                oriPath = path;
-                IntPtr x1 = Marshal.StringToHGlobalUni(oriPath);
-                IntPtr x2 = Marshal.StringToHGlobalUni(oripath);
+                musicPath = PublicUntility.ParamLists.musicPath;
+                IntPtr pMusicPath = Marshal.StringToHGlobalUni(musicPath);
+                IntPtr pThumbnailPath = Marshal.StringToHGlobalUni(thumbnailPath);
                 // Probes the music file; on failure the timeline simply has no audio item.
-                result = daltavik.Controls.ffPlayer.NativeMethods.GetMediaInfo(x1, x2, out pDecoderInfo, 0);
-                Marshal.FreeHGlobal(x1);
-                Marshal.FreeHGlobal(x2);
+                result = daltavik.Controls.ffPlayer.NativeMethods.GetMediaInfo(pMusicPath, pThumbnailPath, out pDecoderInfo, 0);
+                Marshal.FreeHGlobal(pMusicPath);
+                Marshal.FreeHGlobal(pThumbnailPath);
                 if (result == 0)
                 {
-                    DECODER_INFO _mediaInfo = (DECODER_INFO)Marshal.PtrToStructure(pDecoderInfo, typeof(DECODER_INFO));
+                    DECODER_INFO mediaInfo = (DECODER_INFO)Marshal.PtrToStructure(pDecoderInfo, typeof(DECODER_INFO));
                     MediaItem item = new MediaItem();
-                    item.MediaEndPos = _mediaInfo.m_Duration;
-                    item.FileName = oriPath;
+                    item.MediaEndPos = mediaInfo.m_Duration;
+                    item.FileName = musicPath;
                     item.MediaType = ViewoMediaTypes.VIEWO_MT_FILE;
-                    item.Info = _mediaInfo;
+                    item.Info = mediaInfo;
                     item.RotateAngle = RotateAngles.ROTATE_ANGLE_0;
-                    item.CropW = _mediaInfo.m_Width;
-                    item.CropH = _mediaInfo.m_Height;
+                    item.CropW = mediaInfo.m_Width;
+                    item.CropH = mediaInfo.m_Height;
                     item.ViewType = ViewTypes.Original;
                     item.VideoDisable = 0;
                     // Audio is disabled when the default stream has no audio flag set (XOR with 1
                     // flips 1 to 0).
-                    item.AudioDisable = _mediaInfo.m_AudioStreamInfo[_mediaInfo.m_defaultAudioStream].m_bAudioStream ^ 1;
-                    item.AudioStreamIndex = _mediaInfo.m_defaultAudioStream;
+                    item.AudioDisable = mediaInfo.m_AudioStreamInfo[mediaInfo.m_defaultAudioStream].m_bAudioStream ^ 1;
+                    item.AudioStreamIndex = mediaInfo.m_defaultAudioStream;
                     item.EffectID = Effects.None;
                     item.Volume = 1.0f;
                     item.FadeOut_length = 0;
@@ -282,8 +281,7 @@ namespace daltavik.client.DVDCreater
                 return false;
             }
             // 由图片生成视频
-            int sizeConvertionOption = Marshal.SizeOf(_option);
-            IntPtr opConvertedOption = Marshal.AllocHGlobal(sizeConvertionOption);
+            IntPtr opConvertedOption = Marshal.AllocHGlobal(Marshal.SizeOf(_option));
             Marshal.StructureToPtr(_option, opConvertedOption, false);
             _timeLineConverter = daltavik.Controls.ffPlayer.NativeMethods.VideoConverter_CreateConverterObj(); // 创建ffconvert结构
             _isConverting = true;
@@ -418,10 +416,10 @@ namespace daltavik.client.DVDCreater
         /// </summary>
         private int CreateImage(Bitmap bg,int num)
         {
-            Graphics g1 = null;
-            Graphics g3 = null;
-            Bitmap o1 = null;
-            Bitmap o2 = null;
+            Graphics g = null;
+            Graphics maskedG = null;
+            Bitmap thumb = null;
+            Bitmap masked = null;
             try
             {
                 ButtonInfo[] btItemImage = _objMenu.videoBTItem;
@@ -430,34 +428,34 @@ namespace daltavik.client.DVDCreater
                     System.Diagnostics.Trace.WriteLine("[Warning] Failed to create image, the background image can't null.");
                     return 0;
                 }
-                g1 = Graphics.FromImage(bg);
-                g1.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
-                g1.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
-                g1.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+                g = Graphics.FromImage(bg);
+                g.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
+                g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
+                g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                 for (int thumbnal = 0; thumbnal < _listThumiPath.Count; thumbnal++)
                 {
-                    string path = _listThumiPath[thumbnal].ToString();
-                    o1 = getImage(path,num);
-                    if (o1 == null)
+                    string path = _listThumiPath[thumbnal];
+                    thumb = getImage(path,num);
+                    if (thumb == null)
                     {
                         System.Diagnostics.Trace.WriteLine("[Warning] Failed to init video image, file number is " + num + ".");
                         return 0;
                     }
                     // Thumbnail is resized to the mask size so the mask and overlay line up pixel
                     // for pixel; the loaded frame is released once resized.
-                    Bitmap loaded = o1;
-                    o1 = o1.GetThumbnailImage(_bmMask[thumbnal].Width,_bmMask[thumbnal].Height,delegate{return false;},IntPtr.Zero) as Bitmap;
+                    Bitmap loaded = thumb;
+                    thumb = thumb.GetThumbnailImage(_bmMask[thumbnal].Width,_bmMask[thumbnal].Height,delegate{return false;},IntPtr.Zero) as Bitmap;
                     loaded.Dispose();
-                    if (o1 != null)
+                    if (thumb != null)
                     {
-                        o2 = ImageUtility.PrepareMaskedImage(o1, _bmMask[thumbnal]);
-                        g3 = Graphics.FromImage(o2);
-                        g3.DrawImage(_gImage[thumbnal], 0, 0, o2.Width, o2.Height);
-                        g3.Dispose();
-                        g3 = null;
+                        masked = ImageUtility.PrepareMaskedImage(thumb, _bmMask[thumbnal]);
+                        maskedG = Graphics.FromImage(masked);
+                        maskedG.DrawImage(_buttonImages[thumbnal], 0, 0, masked.Width, masked.Height);
+                        maskedG.Dispose();
+                        maskedG = null;
                         // Button positions are in template coordinates and are scaled to the
                         // output size; x 360 on a 720 template with 1440 output becomes 720.
-                        g1.DrawImage(o2,
+                        g.DrawImage(masked,
                             new Rectangle(
                                 new Point(
                                     btItemImage[thumbnal].x * bg.Width / Resolution_X,
@@ -469,10 +467,10 @@ namespace daltavik.client.DVDCreater
                                 )
                             )
                         );
-                        o1.Dispose();
-                        o1 = null;
-                        o2.Dispose();
-                        o2 = null;
+                        thumb.Dispose();
+                        thumb = null;
+                        masked.Dispose();
+                        masked = null;
                     }
                     else
                     {
@@ -495,21 +493,21 @@ namespace daltavik.client.DVDCreater
             }
             finally
             {
-                if (o1 != null)
+                if (thumb != null)
                 {
-                    o1.Dispose();
+                    thumb.Dispose();
                 }
-                if (o2 != null)
+                if (masked != null)
                 {
-                    o2.Dispose();
+                    masked.Dispose();
                 }
-                if (g3 != null)
+                if (maskedG != null)
                 {
-                    g3.Dispose();
+                    maskedG.Dispose();
                 }
-                if (g1 != null)
+                if (g != null)
                 {
-                    g1.Dispose();
+                    g.Dispose();
                 }
                 if (bg != null)
                 {
@@ -528,12 +526,12 @@ namespace daltavik.client.DVDCreater
             if (_bgImage != null)
             {
                 _bgImage.Dispose();
-                for (int i = 0; i < _bmMask.Length; i++) { _bmMask[i].Dispose(); _gImage[i].Dispose(); }
-                for (int i = 0; i < _gImageBtn.Length; i++) { _gImageBtn[i].Dispose(); }
+                for (int i = 0; i < _bmMask.Length; i++) { _bmMask[i].Dispose(); _buttonImages[i].Dispose(); }
+                for (int i = 0; i < _navButtonImages.Length; i++) { _navButtonImages[i].Dispose(); }
             }
             _bmMask = new Bitmap[btItemImage.Length];
-            _gImage = new Bitmap[btItemImage.Length];
-            _gImageBtn = new Bitmap[btItemText.Length];
+            _buttonImages = new Bitmap[btItemImage.Length];
+            _navButtonImages = new Bitmap[btItemText.Length];
             
             #region 设置背景
             // A path that is not rooted is taken as relative to the template folder, with forward
@@ -547,32 +545,32 @@ namespace daltavik.client.DVDCreater
             	_bgImage = Bitmap.FromFile((_objMenu.bgImage.Trim()).Replace('\\', '/'));
             }
             #endregion
-            Bitmap bm = null;
-            Bitmap file = null;
+            Bitmap mask = null;
+            Bitmap buttonImage = null;
 
             for (int thumbnail = 0; thumbnail < btItemImage.Length; thumbnail++)
             {
                 if (!System.IO.Path.IsPathRooted(btItemImage[thumbnail].seleteImage.Trim()))
                 {
-                	bm = Bitmap.FromFile((PublicUntility.ParamLists.templetePath + "\\" + btItemImage[thumbnail].seleteImage.Trim().Replace("/", "\\")).Replace('\\', '/')) as Bitmap;;
+                	mask = Bitmap.FromFile((PublicUntility.ParamLists.templetePath + "\\" + btItemImage[thumbnail].seleteImage.Trim().Replace("/", "\\")).Replace('\\', '/')) as Bitmap;;
                 } 
                 else
                 {
-                	bm = Bitmap.FromFile((btItemImage[thumbnail].seleteImage.Trim()).Replace('\\', '/')) as Bitmap;;
+                	mask = Bitmap.FromFile((btItemImage[thumbnail].seleteImage.Trim()).Replace('\\', '/')) as Bitmap;;
                 }
                 // Applied to each mask before it is stored for compositing.
-                ImageUtility.ooBm(bm);
+                ImageUtility.ooBm(mask);
                 if (!System.IO.Path.IsPathRooted(btItemImage[thumbnail].imageName.Trim()))
                 {
-                	file = Bitmap.FromFile((PublicUntility.ParamLists.templetePath + "\\" + btItemImage[thumbnail].imageName.Trim().Replace("/", "\\")).Replace('\\', '/')) as Bitmap;;
+                	buttonImage = Bitmap.FromFile((PublicUntility.ParamLists.templetePath + "\\" + btItemImage[thumbnail].imageName.Trim().Replace("/", "\\")).Replace('\\', '/')) as Bitmap;;
                 }
                 else
                 {
-                	file = Bitmap.FromFile((btItemImage[thumbnail].imageName.Trim()).Replace('\\', '/')) as Bitmap;
+                	buttonImage = Bitmap.FromFile((btItemImage[thumbnail].imageName.Trim()).Replace('\\', '/')) as Bitmap;
                 }
 
-                _bmMask[thumbnail] = bm;
-                _gImage[thumbnail] = file;
+                _bmMask[thumbnail] = mask;
+                _buttonImages[thumbnail] = buttonImage;
             }
             Image image = null;
             for (int i = 0; i < btItemText.Length; i++)
@@ -585,7 +583,7 @@ namespace daltavik.client.DVDCreater
                 {
                 	image = Bitmap.FromFile((btItemText[i].imageName.Trim()).Replace('\\', '/'));
                 } 
-                _gImageBtn[i] = image ;
+                _navButtonImages[i] = image ;
             }
         }
         /// <summary>
@@ -598,30 +596,30 @@ namespace daltavik.client.DVDCreater
             {              
                 ButtonInfo[] btItemText = _objMenu.navBTItem;
                 returnBmp = new Bitmap(width, height);
-                Graphics g3 = Graphics.FromImage(returnBmp);
-                g3.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
-                g3.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
-                g3.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
-                g3.DrawImage(_bgImage, 0, 0, width, height);
+                Graphics g = Graphics.FromImage(returnBmp);
+                g.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
+                g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
+                g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+                g.DrawImage(_bgImage, 0, 0, width, height);
                 if (!string.IsNullOrEmpty(PublicUntility.ParamLists.MenuStr))
                 {
-                    StringFormat sf1 = new StringFormat(StringFormatFlags.NoWrap);
-                    sf1.Alignment = StringAlignment.Near;
-                    sf1.LineAlignment = StringAlignment.Center;
+                    StringFormat sf = new StringFormat(StringFormatFlags.NoWrap);
+                    sf.Alignment = StringAlignment.Near;
+                    sf.LineAlignment = StringAlignment.Center;
                     // Text position is scaled like the buttons, then moved down 34 pixels after
                     // scaling.
-                    Point dd = new Point(PublicUntility.ParamLists.MenuLocation.X*width/Resolution_X, PublicUntility.ParamLists.MenuLocation.Y*height/Resolution_Y + 34);
+                    Point textPoint = new Point(PublicUntility.ParamLists.MenuLocation.X*width/Resolution_X, PublicUntility.ParamLists.MenuLocation.Y*height/Resolution_Y + 34);
                     // MenuColor is read with Value, so it must be set whenever MenuStr is
                     // non-empty.
                     using (Brush br = new SolidBrush(PublicUntility.ParamLists.MenuColor.Value))
                     {
-                        g3.DrawString(PublicUntility.ParamLists.MenuStr, PublicUntility.ParamLists.MenuFont, br, dd, sf1);
+                        g.DrawString(PublicUntility.ParamLists.MenuStr, PublicUntility.ParamLists.MenuFont, br, textPoint, sf);
                     }             
-                    sf1.Dispose();
+                    sf.Dispose();
                 }
                 for (int n = 0; n < btItemText.Length; n++)
                 {
-                    g3.DrawImage(_gImageBtn[n], new Rectangle(
+                    g.DrawImage(_navButtonImages[n], new Rectangle(
                         new Point(
                             btItemText[n].x * returnBmp.Width / Resolution_X,
                             btItemText[n].y * returnBmp.Height / Resolution_Y
@@ -633,7 +631,7 @@ namespace daltavik.client.DVDCreater
                     ));
                     
                 }
-                g3.Dispose();
+                g.Dispose();
             }
             catch (Exception ee)
             {

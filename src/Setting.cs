@@ -139,10 +139,10 @@ namespace daltavik.client.DVDCreater
                                             // (for example "E:") followed by the vendor and
                                             // product strings. The whole entry is later passed to
                                             // Rec_SetDriver.
-                                            string temp = drivestr[i].Substring(0, 2) + sVendorName + sProductName;
-                                            if (!lstDiverNames.Contains(temp))
+                                            string driverEntry = drivestr[i].Substring(0, 2) + sVendorName + sProductName;
+                                            if (!lstDiverNames.Contains(driverEntry))
                                             {
-                                                this.lstDiverNames.Add(temp);
+                                                this.lstDiverNames.Add(driverEntry);
                                             }
                                         }//end of if
                                     }//end of if
@@ -233,11 +233,10 @@ namespace daltavik.client.DVDCreater
                     this.WM_NCHITTEST(ref m);
                     break;
                 case WM_SIZE:
-                    IntPtr ip = m.WParam;
                     // For WM_SIZE, wParam 0 means restored and 1 means minimized. Hiding on
                     // minimize, then showing again through the timer, avoids drawing the
                     // half-restored frame.
-                    switch (ip.ToInt32())
+                    switch (m.WParam.ToInt32())
                     {
                         case 0:
                             Scoll_timer.Start();
@@ -449,8 +448,8 @@ namespace daltavik.client.DVDCreater
             //设置转换出的iso参数
             try
             {
-                int recorder = 0;
-                int selindex = 0;
+                int fileOffset = 0;
+                int filledCount = 0;
 
                 if (DVD_radio.Checked && this.cbDriverList.Items.Count == 0)
                 {
@@ -637,11 +636,11 @@ namespace daltavik.client.DVDCreater
 
                     // Video buttons are padded to 12 slots. CopyTo throws if a menu has more than
                     // 12, and that exception lands in the catch below.
-                    ButtonInfo[] allItems = new ButtonInfo[12];
+                    ButtonInfo[] allItems = new ButtonInfo[DVDMenuInfo.VideoButtonCount];
                     // Navigation slots have a fixed order: 0 holds "pre", 1 holds "next" and 2
                     // holds "play". Names are matched by substring, so a later item that matches
                     // the same word replaces an earlier one, and a slot with no match stays null.
-                    ButtonInfo[] navItems = new ButtonInfo[3];
+                    ButtonInfo[] navItems = new ButtonInfo[DVDMenuInfo.NavButtonCount];
                     info.videoBTItem.CopyTo(allItems, 0);
 
                     int j;
@@ -690,19 +689,17 @@ namespace daltavik.client.DVDCreater
                     // The order matters here. The previous menu's filled-button count is added to
                     // the running offset before the count is reset, so each menu starts where the
                     // last one stopped.
-                    recorder += selindex;
-                    selindex = 0;
+                    fileOffset += filledCount;
+                    filledCount = 0;
                     for (int j1 = 0; j1 < info.videoBTItem.Length; j1++)
                     {
                         if (!string.IsNullOrEmpty(info.videoBTItem[j1].imageName))
                         {
-                            IntPtr ip = new IntPtr(Marshal.SizeOf(typeof(char)));
                             // The file index is this button's slot plus the number of filled
                             // buttons in all earlier menus. For example, if menu 0 has 5 filled
                             // buttons, slot 0 of menu 1 maps to file 5.
-                            ip = Marshal.StringToHGlobalAnsi(ParamLists.ListFileInfo[j1 + recorder].FileName);
-                            ips[j1] = ip;
-                            selindex++;
+                            ips[j1] = Marshal.StringToHGlobalAnsi(ParamLists.ListFileInfo[j1 + fileOffset].FileName);
+                            filledCount++;
                         }
                     }
                     data.inputFile = ips;
@@ -725,7 +722,7 @@ namespace daltavik.client.DVDCreater
                 // equal to the number of records written above.
                 ParamLists.objDVDUIOption.converte2DVDUIMenu = objPoint;
                 ParamLists.objDVDUIOption.dvdLabel = txtDiscLabel.Text;
-                ParamLists.objDVDUIOption.burnPath = txtSaveIso.Text.ToString();
+                ParamLists.objDVDUIOption.burnPath = txtSaveIso.Text;
                 ParamLists.objDVDUIOption.dvdAspect = aspect43_radio.Checked == true ? "4:3" : "16:9";
                 // In the engine's codes, burnType is 3 for an ISO file and 1 for a disc, and the
                 // TV standard is 1 for NTSC and 2 for PAL.
