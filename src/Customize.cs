@@ -36,7 +36,7 @@ namespace daltavik.client.DVDCreater
         /// Paging direction for getSelectVideoStyle: "+" after Next and "-" after Up. It decides
         /// how NowFrameCount is moved to find the first video shown on the page.
         /// </summary>
-        private string strR = "+";
+        private string pageDirection = "+";
         /// <summary>
         /// The single title label shared by every page. getSelectVideoStyle clears
         /// picture_BackGround and adds this same instance back each time.
@@ -518,7 +518,7 @@ namespace daltavik.client.DVDCreater
                 NowFrameCount = 0;
                 PreCount = 0;
 
-                this.strR = "+";
+                this.pageDirection = "+";
                 
 
                 // A new template throws away every page and title. The page split is computed
@@ -1117,7 +1117,7 @@ namespace daltavik.client.DVDCreater
 
                 // Going forward, the new page starts after all videos of the previous page. Going
                 // back, it starts before the page being returned to.
-                if (strR.Equals("+"))
+                if (pageDirection.Equals("+"))
                 {
                     if (TempleTag != 0)
                     {
@@ -1132,7 +1132,7 @@ namespace daltavik.client.DVDCreater
                 List<string> listPic = new List<string>();
 
 
-                if (strR.Equals("-"))
+                if (pageDirection.Equals("-"))
                 {
                     // Stepping back to the second-to-last page restores the offset saved on the
                     // way forward (LastCount). The last page may hold fewer videos than the pages
@@ -1146,7 +1146,7 @@ namespace daltavik.client.DVDCreater
                         NowFrameCount = LastCount;
                     }
                 }
-                if (strR.Equals("+"))
+                if (pageDirection.Equals("+"))
                 {
                     NowFrameCount += PreCount;
                     // The offset reached on the second-to-last page is saved here for the way
@@ -2104,12 +2104,12 @@ namespace daltavik.client.DVDCreater
         }
 
         /// <summary>
-        /// Steps back one page. strR tells getSelectVideoStyle to move the video offset backwards,
+        /// Steps back one page. pageDirection tells getSelectVideoStyle to move the video offset backwards,
         /// and Up is disabled on page 0.
         /// </summary>
         private void UP_IB_Click(object sender, EventArgs e)
         {
-            strR = "-";
+            pageDirection = "-";
             if (NowFrame != 0)
             {
                 NowFrame--;
@@ -2127,7 +2127,7 @@ namespace daltavik.client.DVDCreater
         /// </summary>
         private void Next_IB_Click(object sender, EventArgs e)
         {
-            strR = "+";
+            pageDirection = "+";
             if (NowFrame != dicStyle.Count)
             {
                 NowFrame++;

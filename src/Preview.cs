@@ -52,7 +52,7 @@ namespace daltavik.client.DVDCreater
         private daltavik.Controls.ImageButton Play_IB;
         private Timer ProgressBar_Scoll;
         private daltavik.Controls.ImageButton btn_cancel;
-        private string strR = "+";
+        private string pageDirection = "+";
         private Label lmenu = new Label();//标题lbl控件
         private string NowFilePath = string.Empty;//当前播放中的文件
         private string NowVideoFilePath = string.Empty;//当前缓存的文件
@@ -863,7 +863,7 @@ namespace daltavik.client.DVDCreater
                 // ListFileInfo.
                 int iVideoLength = Convert.ToInt32(ParamLists.MenuInfo[TempleTag].videoBTItem.Length);
                 //上一个
-                if (this.strR.Equals("-"))
+                if (this.pageDirection.Equals("-"))
                 {
                     if (TempleTag != ParamLists.MenuInfo.Count - 2)
                     {
@@ -875,9 +875,9 @@ namespace daltavik.client.DVDCreater
                     }
                 }
                 //下一个
-                if (this.strR.Equals("+"))
+                if (this.pageDirection.Equals("+"))
                 {
-                    // Moving forward adds the size of the page just left. On the first call strR
+                    // Moving forward adds the size of the page just left. On the first call pageDirection
                     // is "+" and PreCount is 0, so page 0 starts at offset 0.
                     NowFrameCount = NowFrameCount + this.PreCount;
                     // The offset of the second-to-last page is saved for the special case when
@@ -1230,7 +1230,7 @@ namespace daltavik.client.DVDCreater
             {
                 // The direction flag must be set before the page is rebuilt, since
                 // getSelectVideoStyle uses it to move the file offset.
-                strR = "-";
+                pageDirection = "-";
                 if (NowFrame != 0)
                 {
                     NowFrame--;
@@ -1261,7 +1261,7 @@ namespace daltavik.client.DVDCreater
                 }
                 else
                 {
-                    strR = "+";
+                    pageDirection = "+";
                     // The template's own next button calls this even when Next_IB is off, so the
                     // last page is kept here as well.
                     if (NowFrame != ParamLists.MenuInfo.Count - 1)
