@@ -1109,24 +1109,24 @@ namespace daltavik.client.DVDCreater
         /// <summary>
         /// 获取视频的样式
         /// </summary>
-        public void getSelectVideoStyle(int TempleTag)
+        public void getSelectVideoStyle(int pageIndex)
         {
             try
             {
-                frameCount = Convert.ToInt32(ParamLists.MenuInfo[TempleTag].videoBTItem.Length);
+                frameCount = Convert.ToInt32(ParamLists.MenuInfo[pageIndex].videoBTItem.Length);
 
                 // Going forward, the new page starts after all videos of the previous page. Going
                 // back, it starts before the page being returned to.
                 if (pageDirection.Equals("+"))
                 {
-                    if (TempleTag != 0)
+                    if (pageIndex != 0)
                     {
-                        PreCount = Convert.ToInt32(ParamLists.MenuInfo[TempleTag - 1].videoBTItem.Length);
+                        PreCount = Convert.ToInt32(ParamLists.MenuInfo[pageIndex - 1].videoBTItem.Length);
                     }
                 }
                 else
                 {
-                    PreCount = Convert.ToInt32(ParamLists.MenuInfo[TempleTag].videoBTItem.Length);
+                    PreCount = Convert.ToInt32(ParamLists.MenuInfo[pageIndex].videoBTItem.Length);
                 }
 
                 List<string> listPic = new List<string>();
@@ -1137,7 +1137,7 @@ namespace daltavik.client.DVDCreater
                     // Stepping back to the second-to-last page restores the offset saved on the
                     // way forward (LastCount). The last page may hold fewer videos than the pages
                     // before it, so subtracting its length would land in the wrong place.
-                    if (TempleTag != ParamLists.MenuInfo.Count - 2)
+                    if (pageIndex != ParamLists.MenuInfo.Count - 2)
                     {
                         NowFrameCount -= PreCount;
                     }
@@ -1151,7 +1151,7 @@ namespace daltavik.client.DVDCreater
                     NowFrameCount += PreCount;
                     // The offset reached on the second-to-last page is saved here for the way
                     // back.
-                    if (TempleTag + 2 == ParamLists.MenuInfo.Count)
+                    if (pageIndex + 2 == ParamLists.MenuInfo.Count)
                     {
                         LastCount = NowFrameCount;
                     }
@@ -1170,7 +1170,7 @@ namespace daltavik.client.DVDCreater
                     }
                 }
 
-                objMenu = ParamLists.MenuInfo[TempleTag];
+                objMenu = ParamLists.MenuInfo[pageIndex];
 
                 UtilityHelper.ButtonInfo[] videoItem = objMenu.videoBTItem;
                 UtilityHelper.ButtonInfo[] navItem = objMenu.navBTItem;

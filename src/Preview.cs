@@ -851,8 +851,8 @@ namespace daltavik.client.DVDCreater
         /// <summary>
         /// 获取选择的的视频样式
         /// </summary>
-        /// <param name="TempleTag">选中模板</param>
-        public void getSelectVideoStyle(int TempleTag)
+        /// <param name="pageIndex">index of the menu page to show</param>
+        public void getSelectVideoStyle(int pageIndex)
         {
             try
             {
@@ -861,11 +861,11 @@ namespace daltavik.client.DVDCreater
                 List<String> lsVedioPath = new List<String>();
                 // The number of video buttons on the page sets how many files the page takes from
                 // ListFileInfo.
-                int iVideoLength = Convert.ToInt32(ParamLists.MenuInfo[TempleTag].videoBTItem.Length);
+                int iVideoLength = Convert.ToInt32(ParamLists.MenuInfo[pageIndex].videoBTItem.Length);
                 //上一个
                 if (this.pageDirection.Equals("-"))
                 {
-                    if (TempleTag != ParamLists.MenuInfo.Count - 2)
+                    if (pageIndex != ParamLists.MenuInfo.Count - 2)
                     {
                         this.NowFrameCount = this.NowFrameCount - this.PreCount;
                     }
@@ -882,7 +882,7 @@ namespace daltavik.client.DVDCreater
                     NowFrameCount = NowFrameCount + this.PreCount;
                     // The offset of the second-to-last page is saved for the special case when
                     // moving back.
-                    if (TempleTag + 2 == ParamLists.MenuInfo.Count)
+                    if (pageIndex + 2 == ParamLists.MenuInfo.Count)
                     {
                         this.LastCount = NowFrameCount;
                     }
@@ -906,7 +906,7 @@ namespace daltavik.client.DVDCreater
                     }
                 }
                 this.PreCount = iVideoLength;
-                objMenu = ParamLists.MenuInfo[TempleTag];
+                objMenu = ParamLists.MenuInfo[pageIndex];
                 UtilityHelper.ButtonInfo[] videoButton = objMenu.videoBTItem;//视频播放项
                 UtilityHelper.ButtonInfo[] navButton = objMenu.navBTItem;//导航按钮
                 // The previous page's picture boxes and their images in maskImages and
