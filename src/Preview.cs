@@ -1472,7 +1472,7 @@ namespace daltavik.client.DVDCreater
         /// <summary>
         /// 定时更换图片
         /// </summary>
-        private int j = 0;//将其置0	
+        private int screenshotIndex = 0;//将其置0	
         void timer_Pic_Tick(object sender, EventArgs e)
         {
             // Timer ticks already run on the UI thread; Invoke runs the update synchronously.
@@ -1493,31 +1493,31 @@ namespace daltavik.client.DVDCreater
                         PictureBox pic = item as PictureBox;
                         if (!pic.Name.Contains("Btn"))
                         {
-                            string[] temp = Convert.ToString(pic.Tag).Split('|');
-                            if (ParamLists.ListFileInfo.Contains(temp[1]))
+                            string[] tag = Convert.ToString(pic.Tag).Split('|');
+                            if (ParamLists.ListFileInfo.Contains(tag[1]))
                             {
-                                FileItemInfo moviePath = ParamLists.ListFileInfo[temp[1]];
-                                string picPath = moviePath.ScreenshotFolder;
-                                if (!string.IsNullOrEmpty(picPath))
+                                FileItemInfo fileItem = ParamLists.ListFileInfo[tag[1]];
+                                string screenshotFolder = fileItem.ScreenshotFolder;
+                                if (!string.IsNullOrEmpty(screenshotFolder))
                                 {
-                                    var tempscreen = Directory.GetFileSystemEntries(picPath);
-                                    string[] strTemp = Convert.ToString(pic.Name).Split('|');
-                                    // One counter j is shared across all frames on the page, so
+                                    var screenshots = Directory.GetFileSystemEntries(screenshotFolder);
+                                    string[] nameParts = pic.Name.Split('|');
+                                    // One counter screenshotIndex is shared across all frames on the page, so
                                     // each frame in a tick gets the next screenshot number. It
                                     // wraps to 0 before passing the count minus one.
-                                    if (this.j >= tempscreen.ToList().Count - 1) { this.j = 0; }
-                                    string path = tempscreen.ToList().Find(r =>
+                                    if (this.screenshotIndex >= screenshots.ToList().Count - 1) { this.screenshotIndex = 0; }
+                                    string path = screenshots.ToList().Find(r =>
                                     {
                                         // Screenshots are expected as "1.bmp", "2.bmp" and so on
-                                        // in ScreenshotFolder; frame j uses file j+1.
-                                        if (r.Equals(Path.Combine(picPath, (j + 1).ToString() + ".bmp"))) { return true; }
+                                        // in ScreenshotFolder; the counter value n uses file n+1.
+                                        if (r.Equals(Path.Combine(screenshotFolder, (screenshotIndex + 1).ToString() + ".bmp"))) { return true; }
                                         return false;
                                     });
-                                    this.j++;
+                                    this.screenshotIndex++;
                                     // When the screenshot is missing, the second part falls back
                                     // to the selection image path.
-                                    if (File.Exists(path)) { pic.Name = strTemp[0] + "|" + path; }
-                                    else { pic.Name = strTemp[0] + "|" + strTemp[0]; }
+                                    if (File.Exists(path)) { pic.Name = nameParts[0] + "|" + path; }
+                                    else { pic.Name = nameParts[0] + "|" + nameParts[0]; }
                                     pic.Invalidate();
                                 }
                             }
