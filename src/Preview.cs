@@ -1301,52 +1301,50 @@ namespace daltavik.client.DVDCreater
             if (!string.IsNullOrEmpty(ParamLists.musicPath))
             {
                 // The timestamp name gives each call its own output path for GetMediaInfo.
-                string setPath = ParamLists.ConvertPath + DateTime.Now.ToString("yyyyMMddhhmmssffff") + ".bmp";
+                string thumbnailPath = ParamLists.ConvertPath + DateTime.Now.ToString("yyyyMMddhhmmssffff") + ".bmp";
 
-                string StrPath = ParamLists.musicPath;
-                IntPtr imgPointer = IntPtr.Zero;
+                IntPtr pDecoderInfo = IntPtr.Zero;
 
-                string converPath = StrPath;
-                IntPtr pStr = Marshal.StringToHGlobalUni(converPath);
+                IntPtr pMusicPath = Marshal.StringToHGlobalUni(ParamLists.musicPath);
 
-                IntPtr getSetPath = Marshal.StringToHGlobalUni(setPath);
+                IntPtr pThumbnailPath = Marshal.StringToHGlobalUni(thumbnailPath);
 
                 // GetMediaInfo fills a native DECODER_INFO; it is copied into the managed struct
                 // only on success.
-                int mediaInfoeffect = NativeMethods.GetMediaInfo(pStr, getSetPath, out imgPointer, 1);
-                Marshal.FreeHGlobal(pStr);
-                Marshal.FreeHGlobal(getSetPath);
-                if (mediaInfoeffect == (int)DecoderError.XDERR_NONE)
+                int mediaInfoResult = NativeMethods.GetMediaInfo(pMusicPath, pThumbnailPath, out pDecoderInfo, 1);
+                Marshal.FreeHGlobal(pMusicPath);
+                Marshal.FreeHGlobal(pThumbnailPath);
+                if (mediaInfoResult == (int)DecoderError.XDERR_NONE)
                 {
-                    DECODER_INFO m_DecoderInfo = (DECODER_INFO)Marshal.PtrToStructure(imgPointer, typeof(DECODER_INFO));
-                    MediaItem item1 = new MediaItem();
-                    item1.FileName = ParamLists.musicPath;
-                    item1.MediaType = daltavik.Controls.ViewoMediaTypes.Normal;
-                    item1.Info = m_DecoderInfo;
-                    item1.MediaEndPos = m_DecoderInfo.m_Duration;
-                    item1.RotateAngle = RotateAngles.Angle_0;
-                    item1.CropW = 0;
-                    item1.CropH = 0;
-                    item1.ViewType = ViewTypes.Original;
+                    DECODER_INFO m_DecoderInfo = (DECODER_INFO)Marshal.PtrToStructure(pDecoderInfo, typeof(DECODER_INFO));
+                    MediaItem musicItem = new MediaItem();
+                    musicItem.FileName = ParamLists.musicPath;
+                    musicItem.MediaType = daltavik.Controls.ViewoMediaTypes.Normal;
+                    musicItem.Info = m_DecoderInfo;
+                    musicItem.MediaEndPos = m_DecoderInfo.m_Duration;
+                    musicItem.RotateAngle = RotateAngles.Angle_0;
+                    musicItem.CropW = 0;
+                    musicItem.CropH = 0;
+                    musicItem.ViewType = ViewTypes.Original;
                     // Music is played through the video renderer with video off; audio is off when
                     // the default audio stream reports no audio (the flag XOR 1).
-                    item1.VideoDisable = 1;
-                    item1.AudioDisable = m_DecoderInfo.m_AudioStreamInfo[m_DecoderInfo.m_defaultAudioStream].m_bAudioStream ^ 1;
-                    item1.AudioStreamIndex = m_DecoderInfo.m_defaultAudioStream;
-                    item1.EffectID = daltavik.Controls.Effects.None;
-                    item1.Volume = 1.0f;
-                    item1.FadeOut_length = 0;
-                    item1.FadeIn_length = 0;
-                    EffectsArgs mredefne = item1.PEffectArgs_3D;
-                    mredefne.arg1 = -21;
-                    item1.PEffectArgs_3D = mredefne;
+                    musicItem.VideoDisable = 1;
+                    musicItem.AudioDisable = m_DecoderInfo.m_AudioStreamInfo[m_DecoderInfo.m_defaultAudioStream].m_bAudioStream ^ 1;
+                    musicItem.AudioStreamIndex = m_DecoderInfo.m_defaultAudioStream;
+                    musicItem.EffectID = daltavik.Controls.Effects.None;
+                    musicItem.Volume = 1.0f;
+                    musicItem.FadeOut_length = 0;
+                    musicItem.FadeIn_length = 0;
+                    EffectsArgs effectArgs = musicItem.PEffectArgs_3D;
+                    effectArgs.arg1 = -21;
+                    musicItem.PEffectArgs_3D = effectArgs;
                     // The native side reads Cbsize to know the structure size, so it is set after
                     // all fields.
-                    item1.Cbsize = Marshal.SizeOf(item1);
+                    musicItem.Cbsize = Marshal.SizeOf(musicItem);
 
-                    int sizeOfMediaMsg = Marshal.SizeOf(item1);
+                    int sizeOfMediaMsg = Marshal.SizeOf(musicItem);
                     IntPtr ptrMediaMsg = Marshal.AllocHGlobal(sizeOfMediaMsg);
-                    Marshal.StructureToPtr(item1, ptrMediaMsg, false);
+                    Marshal.StructureToPtr(musicItem, ptrMediaMsg, false);
                     int D3DRESULT = 0;
                     try
                     {
