@@ -1336,7 +1336,7 @@ namespace daltavik.client.DVDCreater
                     musicItem.FadeOut_length = 0;
                     musicItem.FadeIn_length = 0;
                     EffectsArgs effectArgs = musicItem.PEffectArgs_3D;
-                    effectArgs.arg1 = -21;
+                    effectArgs.arg1 = ffPlayer.NoneValue;
                     musicItem.PEffectArgs_3D = effectArgs;
                     // The native side reads Cbsize to know the structure size, so it is set after
                     // all fields.
