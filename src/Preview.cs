@@ -570,7 +570,6 @@ namespace daltavik.client.DVDCreater
                         ParamLists.ListFileInfo.WriteAllFileToLog();
                         return;
                     }
-                    string StrPath = f.FileName;
                     // The MediaItem struct is marshalled into unmanaged memory because the native
                     // renderer takes a pointer; it copies the item, so the block is freed after the call.
                     int sizeOfMediaMsg = Marshal.SizeOf(f.MediaItem);
@@ -858,7 +857,6 @@ namespace daltavik.client.DVDCreater
             {
                 List<string> lsImagePath = new List<string>();
                 List<string> lsVideoNamePath = new List<string>();
-                List<String> lsVedioPath = new List<String>();
                 // The number of video buttons on the page sets how many files the page takes from
                 // ListFileInfo.
                 int iVideoLength = Convert.ToInt32(ParamLists.MenuInfo[pageIndex].videoBTItem.Length);
@@ -1178,16 +1176,13 @@ namespace daltavik.client.DVDCreater
                 }
                 int D3DRESULT = 0;
 
-                string StrPath = f.FileName;
-                // The managed string is copied to unmanaged memory; this pointer and strPathptr
-                // are not used afterwards, and the copy is freed after the render call.
-                System.IntPtr strPathptr = new System.IntPtr(Marshal.SizeOf(typeof(char)));
-                System.IntPtr strptr = Marshal.StringToHGlobalUni(StrPath);
-                MediaItem item1 = f.MediaItem;
+                // The file name is copied to unmanaged memory; the copy is not used afterwards,
+                // and it is freed after the render call.
+                System.IntPtr strptr = Marshal.StringToHGlobalUni(f.FileName);
 
-                int sizeOfMediaMsg = Marshal.SizeOf(item1);
+                int sizeOfMediaMsg = Marshal.SizeOf(f.MediaItem);
                 IntPtr ptrMediaMsg = Marshal.AllocHGlobal(sizeOfMediaMsg);
-                Marshal.StructureToPtr(item1, ptrMediaMsg, false);
+                Marshal.StructureToPtr(f.MediaItem, ptrMediaMsg, false);
 
                 D3DRESULT = NativeMethods.VideoConverter_Render(ptrMediaMsg, Player_Panel.Handle, Player_Panel.Width, Player_Panel.Height, 1, IntPtr.Zero, Player_Panel.Width, Player_Panel.Height);
                 Marshal.DestroyStructure(ptrMediaMsg, typeof(MediaItem));
@@ -1399,11 +1394,9 @@ namespace daltavik.client.DVDCreater
 
             m_FileDuratuion = Convert.ToInt32(f.MediaItem.Info.m_Duration / (1000 * 1000));
 
-            MediaItem item1 = f.MediaItem;
-
-            int sizeOfMediaMsg = Marshal.SizeOf(item1);
+            int sizeOfMediaMsg = Marshal.SizeOf(f.MediaItem);
             IntPtr ptrMediaMsg = Marshal.AllocHGlobal(sizeOfMediaMsg);
-            Marshal.StructureToPtr(item1, ptrMediaMsg, false);
+            Marshal.StructureToPtr(f.MediaItem, ptrMediaMsg, false);
 
             D3DRESULT = NativeMethods.VideoConverter_Render(ptrMediaMsg, Player_Panel.Handle, Player_Panel.Width, Player_Panel.Height, 1, IntPtr.Zero, Player_Panel.Width, Player_Panel.Height);
             Marshal.DestroyStructure(ptrMediaMsg, typeof(MediaItem));
