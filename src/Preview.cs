@@ -1051,13 +1051,12 @@ namespace daltavik.client.DVDCreater
             // AccessibleDefaultActionDescription holds the hover state as "True" or "false" text.
             if (!System.Convert.ToBoolean(pic.AccessibleDefaultActionDescription))
             {
-                SolidBrush brush2 = new SolidBrush(Color.Transparent);
-                e.Graphics.FillRectangle(brush2, 0, 0, pic.Width - 1, pic.Height - 1);
+                SolidBrush brush = new SolidBrush(Color.Transparent);
+                e.Graphics.FillRectangle(brush, 0, 0, pic.Width - 1, pic.Height - 1);
             }
-            Graphics cashPmg = e.Graphics;
-            cashPmg.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
-            cashPmg.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
-            cashPmg.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+            e.Graphics.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
+            e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
+            e.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
             var picName = pic.Name.Split('|');
 
             var mask = maskImages[pic];
@@ -1083,7 +1082,7 @@ namespace daltavik.client.DVDCreater
             //画上框框
             g.DrawImage(frame, 0, 0, bgResized.Width, bgResized.Height);
             //显示
-            cashPmg.DrawImage(bgResized, 0, 0, ((PictureBox)sender).Width - 2, ((PictureBox)sender).Height - 2);
+            e.Graphics.DrawImage(bgResized, 0, 0, pic.Width - 2, pic.Height - 2);
             effectImage.Dispose();
             thumbnail.Dispose();
             image32.Dispose();
@@ -1104,26 +1103,25 @@ namespace daltavik.client.DVDCreater
             }
             else
             {
-                var temp = new SolidBrush(Color.Transparent);
-                e.Graphics.FillRectangle(temp, 0, 0, pic.Width, pic.Height);
+                var brush = new SolidBrush(Color.Transparent);
+                e.Graphics.FillRectangle(brush, 0, 0, pic.Width, pic.Height);
             }
             // AccessibleName holds the pressed state; it is cleared on mouse up and on leave.
             if (System.Convert.ToBoolean(pic.AccessibleName))
             {
-                var temp = new SolidBrush(Color.FromArgb(144, 201, 255));
-                e.Graphics.FillRectangle(temp, 0, 0, pic.Width, pic.Height);
+                var brush = new SolidBrush(Color.FromArgb(144, 201, 255));
+                e.Graphics.FillRectangle(brush, 0, 0, pic.Width, pic.Height);
 
                 var p = new Pen(Color.FromArgb(95, 139, 180), 1);
                 e.Graphics.DrawRectangle(p, 0, 0, pic.Width - 1, pic.Height - 1);
             }
 
             // The button image is read from disk on every paint and disposed once drawn.
-            Image img = Image.FromFile((((PictureBox)sender).AccessibleDescription).Replace('\\', '/'));
-            Graphics e2 = e.Graphics;
-            e2.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
-            e2.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
-            e2.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
-            e2.DrawImage(img, 0, 0, ((PictureBox)sender).Width, ((PictureBox)sender).Height);
+            Image img = Image.FromFile(pic.AccessibleDescription.Replace('\\', '/'));
+            e.Graphics.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
+            e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
+            e.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+            e.Graphics.DrawImage(img, 0, 0, pic.Width, pic.Height);
             img.Dispose();
         }
 
