@@ -698,7 +698,7 @@ namespace daltavik.client.DVDCreater
             // With only one menu page there is nothing to move forward to.
             Next_IB.Enabled = ParamLists.MenuInfo.Count == 1 ? false : true;
             Player_Panel.Visible = false;
-            hh = Player_Panel.Handle;
+            playerPanelHandle = Player_Panel.Handle;
             Menu_IB.Enabled = false;
             // The first menu page is built after the handle exists and the load finishes, by
             // posting the call through BeginInvoke.
@@ -711,7 +711,7 @@ namespace daltavik.client.DVDCreater
             Play_IB.Visible = false;
         }
 
-        IntPtr hh;
+        IntPtr playerPanelHandle;
         private int StartFilePathIndex = 0;
 
         private delegate void getSelectDele(int i);
@@ -859,7 +859,7 @@ namespace daltavik.client.DVDCreater
                 List<string> lsVideoNamePath = new List<string>();
                 // The number of video buttons on the page sets how many files the page takes from
                 // ListFileInfo.
-                int iVideoLength = Convert.ToInt32(ParamLists.MenuInfo[pageIndex].videoBTItem.Length);
+                int iVideoLength = ParamLists.MenuInfo[pageIndex].videoBTItem.Length;
                 //上一个
                 if (this.pageDirection.Equals("-"))
                 {
@@ -915,7 +915,7 @@ namespace daltavik.client.DVDCreater
                 picture_BackGround.Controls.Clear();
                 // A rooted path is taken as absolute; otherwise it is relative to the
                 // template folder, with forward slashes changed to backslashes.
-                if (Path.IsPathRooted(objMenu.bgImage.Trim())) { picture_BackGround.AccessibleDescription = objMenu.bgImage.Trim().ToString(); }
+                if (Path.IsPathRooted(objMenu.bgImage.Trim())) { picture_BackGround.AccessibleDescription = objMenu.bgImage.Trim(); }
                 else { picture_BackGround.AccessibleDescription = ParamLists.templetePath + "\\" + objMenu.bgImage.Trim().Replace("/", "\\"); }
                 UpdateImageForBackGround();
                 if (videoButton != null)
@@ -925,11 +925,11 @@ namespace daltavik.client.DVDCreater
                         if (!string.IsNullOrEmpty(videoButton[i].imageName))
                         {
                             PictureBox picFrame = new PictureBox();
-                            if (Path.IsPathRooted(videoButton[i].imageName.Trim())) { picFrame.AccessibleDescription = videoButton[i].imageName.Trim().ToString(); }
+                            if (Path.IsPathRooted(videoButton[i].imageName.Trim())) { picFrame.AccessibleDescription = videoButton[i].imageName.Trim(); }
                             else { picFrame.AccessibleDescription = ParamLists.templetePath + "\\" + videoButton[i].imageName.Trim().Replace("/", "\\"); }
                             // The name holds "selection image|thumbnail path"; the paint and
                             // animation code split it on "|" and rely on this order.
-                            if (Path.IsPathRooted(videoButton[i].seleteImage.Trim())) { picFrame.Name = videoButton[i].seleteImage.Trim().ToString() + "|" + lsImagePath[i].ToString(); }
+                            if (Path.IsPathRooted(videoButton[i].seleteImage.Trim())) { picFrame.Name = videoButton[i].seleteImage.Trim() + "|" + lsImagePath[i].ToString(); }
                             else { picFrame.Name = ParamLists.templetePath + "\\" + videoButton[i].seleteImage.Trim().Replace("/", "\\") + "|" + lsImagePath[i].ToString(); }
                             UpdateImagesForFrames(picFrame);
                             picFrame.Parent = picture_BackGround;
@@ -960,7 +960,7 @@ namespace daltavik.client.DVDCreater
                             PictureBox btn = new PictureBox();
                             // The image is loaded only to test that it exists and opens; the
                             // result is disposed at once, and painting loads it again.
-                            if (Path.IsPathRooted(navButton[i].imageName.Trim())) { btn.AccessibleDescription = navButton[i].imageName.Trim().ToString(); Image.FromFile((navButton[i].imageName.Trim().ToString()).Replace('\\', '/')).Dispose(); }
+                            if (Path.IsPathRooted(navButton[i].imageName.Trim())) { btn.AccessibleDescription = navButton[i].imageName.Trim(); Image.FromFile((navButton[i].imageName.Trim()).Replace('\\', '/')).Dispose(); }
                             else { btn.AccessibleDescription = ParamLists.templetePath + "\\" + navButton[i].imageName.Trim().Replace("/", "\\"); Image.FromFile((ParamLists.templetePath + "\\" + navButton[i].imageName.Trim().Replace("/", "\\")).Replace('\\', '/')).Dispose(); }
                             // The "Btn" prefix is how CreatePicTimer tells navigation buttons from
                             // video frames.
@@ -1010,8 +1010,8 @@ namespace daltavik.client.DVDCreater
         /// </summary>
         private void picFrame_MouseClick(object sender, MouseEventArgs e)
         {
-            string[] temp = Convert.ToString(((PictureBox)sender).Tag).Split('|');
-            NowFilePath = temp[1];
+            string[] tag = Convert.ToString(((PictureBox)sender).Tag).Split('|');
+            NowFilePath = tag[1];
             setPlayVideo(NowFilePath);
         }
 
@@ -1548,7 +1548,7 @@ namespace daltavik.client.DVDCreater
         private void UpdateImagesForFrames(PictureBox pic)
         {
             string[] picName = pic.Name.Split('|');
-            Bitmap img = (Bitmap)Image.FromFile((Convert.ToString(picName[0])).Replace('\\', '/'));
+            Bitmap img = (Bitmap)Image.FromFile(picName[0].Replace('\\', '/'));
             ImageUtility.ooBm(img);
 
             if (maskImages.ContainsKey(pic))
@@ -1574,14 +1574,14 @@ namespace daltavik.client.DVDCreater
                 #region 发送设置风格窗口
                 // A right-click sends a message with the control type and form title through
                 // WM_COPYDATA, id 1900, to the window titled "SetSkinMainFrm".
-                WindowsSendMessage.TAGWINDOWSMESSAGE object1 = new WindowsSendMessage.TAGWINDOWSMESSAGE();
-                object1.ControlName = name;
-                object1.ControlType = type;
-                object1.FormName = this.Text;
-                object1.FormHandle = WindowsSendMessage.FindWindow(null, this.Text);
+                WindowsSendMessage.TAGWINDOWSMESSAGE message = new WindowsSendMessage.TAGWINDOWSMESSAGE();
+                message.ControlName = name;
+                message.ControlType = type;
+                message.FormName = this.Text;
+                message.FormHandle = WindowsSendMessage.FindWindow(null, this.Text);
 
                 WindowsSendMessage.SendCopyData(WindowsSendMessage.FindWindow(null, "SetSkinMainFrm"),
-                1900, UtilityHelper.StructToBytes(object1));
+                1900, UtilityHelper.StructToBytes(message));
                 #endregion
             }
         }
