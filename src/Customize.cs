@@ -612,16 +612,16 @@ namespace daltavik.client.DVDCreater
             {
                 switch (m.Msg)
                 {
-                    case 0xA3: // WM_NCLBUTTONDBLCLK
+                    case Win32.WM_NCLBUTTONDBLCLK:
                         m.Result = IntPtr.Zero;
                         break;
-                    case 0x86: // WM_NCACTIVATE
+                    case Win32.WM_NCACTIVATE:
                         if (m.WParam == IntPtr.Zero)
                         {
                             m.Result = (IntPtr)1;
                         }
                         break;
-                    case 0x84: // WM_NCHITTEST
+                    case Win32.WM_NCHITTEST:
                         this.WM_NCHITTEST(ref m);
                         break;
                     case 0x05: // WM_SIZE
@@ -639,7 +639,7 @@ namespace daltavik.client.DVDCreater
                         }
                         break;
                     case 0x83: // WM_NCCALCSIZE
-                    case 0x85: // WM_NCPAINT
+                    case Win32.WM_NCPAINT:
                     case 0x608:
                         break;
                     default:
@@ -688,50 +688,50 @@ namespace daltavik.client.DVDCreater
                 {
                     if (point.Y <= 8)
                     {
-                        m.Result = (IntPtr)13; // HTTOPLEFT
+                        m.Result = (IntPtr)Win32.HTTOPLEFT;
                     }
                     else if (point.Y > this.Height - 8)
                     {
-                        m.Result = (IntPtr)16; // HTBOTTOMLEFT
+                        m.Result = (IntPtr)Win32.HTBOTTOMLEFT;
                     }
                     else
                     {
-                        m.Result = (IntPtr)10; // HTLEFT
+                        m.Result = (IntPtr)Win32.HTLEFT;
                     }
                 }
                 else if (point.X >= this.Width - 8)
                 {
                     if (point.Y <= 8)
                     {
-                        m.Result = (IntPtr)14; // HTTOPRIGHT
+                        m.Result = (IntPtr)Win32.HTTOPRIGHT;
                     }
                     else if (point.Y >= this.Height - 8)
                     {
-                        m.Result = (IntPtr)17; // HTBOTTOMRIGHT
+                        m.Result = (IntPtr)Win32.HTBOTTOMRIGHT;
                     }
                     else
                     {
-                        m.Result = (IntPtr)11; // HTRIGHT
+                        m.Result = (IntPtr)Win32.HTRIGHT;
                     }
                 }
                 else
                 {
                     if (point.Y <= 8)
                     {
-                        m.Result = (IntPtr)12; // HTTOP
+                        m.Result = (IntPtr)Win32.HTTOP;
                     }
                     else if (point.Y >= this.Height - 8)
                     {
-                        m.Result = (IntPtr)15; // HTBOTTOM
+                        m.Result = (IntPtr)Win32.HTBOTTOM;
                     }
                     else
                     {
-                        m.Result = (IntPtr)2; // HTCAPTION
+                        m.Result = (IntPtr)Win32.HTCAPTION;
                     }
                 }
                 return;
             }
-            m.Result = (IntPtr)2; // HTCAPTION
+            m.Result = (IntPtr)Win32.HTCAPTION;
         }
 
         // Left panel 
