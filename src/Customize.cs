@@ -355,11 +355,11 @@ namespace daltavik.client.DVDCreater
             {
                 // Keeps only the folder part, by cutting at the last separator, to use as the next
                 // InitialDirectory.
-                SelectMusicPath = objOpenFileDialog.FileNames[0].ToString().Remove(objOpenFileDialog.FileNames[0].ToString().LastIndexOf(Path.DirectorySeparatorChar));
-                MusicFile_Txt.Text = objOpenFileDialog.FileName.ToString();
+                SelectMusicPath = objOpenFileDialog.FileNames[0].Remove(objOpenFileDialog.FileNames[0].LastIndexOf(Path.DirectorySeparatorChar));
+                MusicFile_Txt.Text = objOpenFileDialog.FileName;
                 // The chosen track applies to the whole disc: it is stored in the shared
                 // ParamLists field, not per page.
-                ParamLists.musicPath = objOpenFileDialog.FileName.ToString();
+                ParamLists.musicPath = objOpenFileDialog.FileName;
                 RemoveMusic_IB.Enabled = true;
             }
 
@@ -405,15 +405,15 @@ namespace daltavik.client.DVDCreater
             if (objOpenFileDialog.ShowDialog() == DialogResult.OK)
             {
                 // The folder is kept for the next dialog, as with music.
-                SelectBackPath = objOpenFileDialog.FileNames[0].ToString().Remove(objOpenFileDialog.FileNames[0].ToString().LastIndexOf(Path.DirectorySeparatorChar));
-                BackFiels_Text.Text = objOpenFileDialog.FileName.ToString();
-                ParamLists.CustomizeBgPath = objOpenFileDialog.FileName.ToString();
+                SelectBackPath = objOpenFileDialog.FileNames[0].Remove(objOpenFileDialog.FileNames[0].LastIndexOf(Path.DirectorySeparatorChar));
+                BackFiels_Text.Text = objOpenFileDialog.FileName;
+                ParamLists.CustomizeBgPath = objOpenFileDialog.FileName;
                 // AccessibleDescription serves as the image path for every preview PictureBox, and
                 // UpdateImageForControl loads from it.
                 picture_BackGround.AccessibleDescription = ParamLists.CustomizeBgPath;
                 UpdateImageForControl(picture_BackGround);
 
-                SetFrameBackGround(objOpenFileDialog.FileName.ToString());
+                SetFrameBackGround(objOpenFileDialog.FileName);
                 RemoveBackFiles_IB.Enabled = true;
                 // Clears the highlight in the sample list, because a local file now replaces the
                 // sample.
@@ -565,11 +565,11 @@ namespace daltavik.client.DVDCreater
             // Marks the template's background in the sample list. Template paths use '/', while
             // list items hold full paths with '\'.
             string bgImage = cusDvdMenuInfo.bgImage.Replace('/', '\\');
-            foreach (var item in BackGround_Pic.Controls)
+            foreach (PicGroupItem item in BackGround_Pic.Controls)
             {
-                if (((PicGroupItem)item).ImagePath == PublicUntility.ParamLists.templetePath + "\\" + bgImage)
+                if (item.ImagePath == PublicUntility.ParamLists.templetePath + "\\" + bgImage)
                 {
-                    BackGround_Pic.NextSelectSubItem = ((PicGroupItem)item);
+                    BackGround_Pic.NextSelectSubItem = item;
                     BackGround_Pic.NextSelectSubItem.IsMouseDown = true;
                     break;
                 }
@@ -791,9 +791,8 @@ namespace daltavik.client.DVDCreater
                 List<PicGroupItem> picListBackGround = new List<PicGroupItem>();
                 List<PicGroupItem> picListButtonStyle = new List<PicGroupItem>();
                 List<PicGroupItem> picListFrame = new List<PicGroupItem>();
-                foreach (UtilityHelper.DVDMenuInfo temp in ParamLists.listMenuinfo)
+                foreach (UtilityHelper.DVDMenuInfo objInfo in ParamLists.listMenuinfo)
                 {
-                    UtilityHelper.DVDMenuInfo objInfo = (UtilityHelper.DVDMenuInfo)temp;
                     PicGroupItem pictureBackGround = new PicGroupItem(System.Drawing.Image.FromFile((ParamLists.templetePath + "\\" + objInfo.bgImage.Trim().Replace("/", "\\")).Replace('\\', '/')), 114, 91, "BackGround", ParamLists.templetePath + "\\" + objInfo.bgImage.Trim().Replace("/", "\\"),
                         ParamLists.templetePath + "\\" + objInfo.bgImage.Trim().Replace("/", "\\"));
                     pictureBackGround.ItemClick += new PicGroupItem._ItemClick(picItemBackGroup_ItemClick);
@@ -1113,7 +1112,7 @@ namespace daltavik.client.DVDCreater
         {
             try
             {
-                frameCount = Convert.ToInt32(ParamLists.MenuInfo[pageIndex].videoBTItem.Length);
+                frameCount = ParamLists.MenuInfo[pageIndex].videoBTItem.Length;
 
                 // Going forward, the new page starts after all videos of the previous page. Going
                 // back, it starts before the page being returned to.
@@ -1121,12 +1120,12 @@ namespace daltavik.client.DVDCreater
                 {
                     if (pageIndex != 0)
                     {
-                        PreCount = Convert.ToInt32(ParamLists.MenuInfo[pageIndex - 1].videoBTItem.Length);
+                        PreCount = ParamLists.MenuInfo[pageIndex - 1].videoBTItem.Length;
                     }
                 }
                 else
                 {
-                    PreCount = Convert.ToInt32(ParamLists.MenuInfo[pageIndex].videoBTItem.Length);
+                    PreCount = ParamLists.MenuInfo[pageIndex].videoBTItem.Length;
                 }
 
                 List<string> listPic = new List<string>();
@@ -1185,8 +1184,8 @@ namespace daltavik.client.DVDCreater
                 if (bg != null) { bg.Dispose(); }
                 if (Path.IsPathRooted(objMenu.bgImage.Trim()))
                 {
-                    picture_BackGround.AccessibleDescription = objMenu.bgImage.Trim().ToString();
-                    bg = Image.FromFile((objMenu.bgImage.Trim().ToString()).Replace('\\', '/'));
+                    picture_BackGround.AccessibleDescription = objMenu.bgImage.Trim();
+                    bg = Image.FromFile((objMenu.bgImage.Trim()).Replace('\\', '/'));
                     // An absolute path outside the application's Template folder counts as a local
                     // file and is shown in the text box.
                     if (!objMenu.bgImage.Contains(System.Windows.Forms.Application.StartupPath + "\\Template"))
@@ -1248,8 +1247,8 @@ namespace daltavik.client.DVDCreater
                             PictureBox screenShotPic = new PictureBox();
                             if (Path.IsPathRooted(videoItem[i].imageName.Trim()))
                             {
-                                screenShotPic.AccessibleDescription = videoItem[i].imageName.Trim().ToString();
-                                Image imageFile = Image.FromFile((videoItem[i].imageName.Trim().ToString()).Replace('\\', '/'));
+                                screenShotPic.AccessibleDescription = videoItem[i].imageName.Trim();
+                                Image imageFile = Image.FromFile((videoItem[i].imageName.Trim()).Replace('\\', '/'));
                                 imageFile.Dispose();
                             }
                             else
@@ -1261,7 +1260,7 @@ namespace daltavik.client.DVDCreater
                             UpdateImageForControl(screenShotPic, true);
                             if (Path.IsPathRooted(videoItem[i].seleteImage.Trim()))
                             {
-                                screenShotPic.Name = videoItem[i].seleteImage.Trim().ToString();
+                                screenShotPic.Name = videoItem[i].seleteImage.Trim();
                             }
                             else
                             {
@@ -1302,8 +1301,8 @@ namespace daltavik.client.DVDCreater
                             PictureBox screenShotPic = new PictureBox();
                             if (Path.IsPathRooted(navItem[j].imageName.Trim()))
                             {
-                                screenShotPic.AccessibleDescription = navItem[j].imageName.Trim().ToString();
-                                Image imageFile = Image.FromFile((navItem[j].imageName.Trim().ToString()).Replace('\\', '/'));
+                                screenShotPic.AccessibleDescription = navItem[j].imageName.Trim();
+                                Image imageFile = Image.FromFile((navItem[j].imageName.Trim()).Replace('\\', '/'));
                                 imageFile.Dispose();
                             }
                             else
@@ -1521,7 +1520,7 @@ namespace daltavik.client.DVDCreater
             if (e.Button == MouseButtons.Left)
             {
                 mouseDownPoint = e.Location;
-                rect = ((PictureBox)sender).Bounds;
+                rect = picFrm.Bounds;
             }
         }
 
@@ -1576,7 +1575,7 @@ namespace daltavik.client.DVDCreater
                 g.FillRectangle(newBrush, 0, 0, pic.Width-1, pic.Height-1);
                 newBrush.Dispose();
             }
-            if (Convert.ToBoolean(pic.IsAccessible))
+            if (pic.IsAccessible)
             {
                 Pen blackPen = new Pen(Color.Red, 3);
                 blackPen.DashStyle = DashStyle.Dot;
@@ -1585,13 +1584,13 @@ namespace daltavik.client.DVDCreater
             }
             if (!Convert.ToBoolean(pic.AccessibleName))
             {
-                string[] tag = Convert.ToString(((PictureBox)sender).Tag).Split('|');
-                bgImagePic = new Bitmap(((PictureBox)sender).Width - 2, ((PictureBox)sender).Height - 2);
+                string[] tag = Convert.ToString(pic.Tag).Split('|');
+                bgImagePic = new Bitmap(pic.Width - 2, pic.Height - 2);
                 Bitmap bmPic = null;
                 try
                 {
-                    bmMask = (Bitmap)(Image.FromFile((((PictureBox)sender).Name).Replace('\\', '/')));
-                    gImage = (Bitmap)(Image.FromFile((((PictureBox)sender).AccessibleDescription).Replace('\\', '/')));
+                    bmMask = (Bitmap)(Image.FromFile(pic.Name.Replace('\\', '/')));
+                    gImage = (Bitmap)(Image.FromFile(pic.AccessibleDescription.Replace('\\', '/')));
                     bmPic = (Bitmap)(Image.FromFile(tag[0].Replace('\\', '/')));
                 }
                 catch (Exception ex)
@@ -1615,7 +1614,7 @@ namespace daltavik.client.DVDCreater
 
                 g2.DrawImage(gImage, 0, 0, maskImg.Width, maskImg.Height);
 
-                g1.DrawImage(maskImg, 0, 0, ((PictureBox)sender).Width - 2, ((PictureBox)sender).Height - 2);
+                g1.DrawImage(maskImg, 0, 0, pic.Width - 2, pic.Height - 2);
 
                 pic.Image = bgImagePic;
 
@@ -1690,7 +1689,7 @@ namespace daltavik.client.DVDCreater
                     if (!(ctr is Label))
                     {
                         PictureBox picTemp = ctr as PictureBox;
-                        if (picTemp != (sender as PictureBox))
+                        if (picTemp != pic)
                         {
                             Rectangle otherRect = new Rectangle(ctr.Location, ctr.Size);
                             if (newRect.IntersectsWith(otherRect))
@@ -1773,7 +1772,7 @@ namespace daltavik.client.DVDCreater
             if (e.Button == MouseButtons.Left)
             {
                 mouseDownPoint = e.Location;
-                rect = ((PictureBox)sender).Bounds;
+                rect = picBtn.Bounds;
             }
         }
 
@@ -1787,7 +1786,7 @@ namespace daltavik.client.DVDCreater
                 e.Graphics.FillRectangle(newBrush, 0, 0, pic.Width, pic.Height);
                 newBrush.Dispose();
             }
-            if (Convert.ToBoolean(pic.IsAccessible))
+            if (pic.IsAccessible)
             {
                 Pen blackPen = new Pen(Color.Red, 3);
                 blackPen.DashStyle = DashStyle.Dot;
@@ -1927,7 +1926,7 @@ namespace daltavik.client.DVDCreater
             {
                 for (int i = 0; i < dicStyle.Count; i++)
                 {
-                    int videoCount = Convert.ToInt32(dicStyle[i]);
+                    int videoCount = dicStyle[i];
 
                     mpgMenuInfo = this.cusDvdMenuInfo;
 
