@@ -74,7 +74,7 @@ namespace daltavik.client.DVDCreater
         public bool isCreate;
         private Bitmap bmMask;
         private Bitmap bgImagePic;
-        private Bitmap gImage;
+        private Bitmap frameImage;
         private PictureBox picture_BackGround;
         private Image bg;
         private bool IsMouseDown;
@@ -1213,10 +1213,10 @@ namespace daltavik.client.DVDCreater
                     string imagePath = objMenu.bgImage.Replace('/', '\\');
                     // Matching a sample item needs the full template path. A relative bgImage
                     // matches no item, so every item is unmarked.
-                    string buttonStylePath = imagePath.Contains(PublicUntility.ParamLists.templetePath) ? imagePath : PublicUntility.ParamLists.templetePath;
+                    string samplePath = imagePath.Contains(PublicUntility.ParamLists.templetePath) ? imagePath : PublicUntility.ParamLists.templetePath;
                     foreach (PicGroupItem item in this.BackGround_Pic.Controls)
                     {
-                        if (item.ImagePath == buttonStylePath) 
+                        if (item.ImagePath == samplePath) 
                         {
                             BackGround_Pic.NextSelectSubItem = item;
                             this.BackGround_Pic.NextSelectSubItem.IsMouseDown = true;
@@ -1577,10 +1577,10 @@ namespace daltavik.client.DVDCreater
             }
             if (pic.IsAccessible)
             {
-                Pen blackPen = new Pen(Color.Red, 3);
-                blackPen.DashStyle = DashStyle.Dot;
-                g.DrawRectangle(blackPen, 0, 0, pic.Width-1, pic.Height-1);
-                blackPen.Dispose();
+                Pen borderPen = new Pen(Color.Red, 3);
+                borderPen.DashStyle = DashStyle.Dot;
+                g.DrawRectangle(borderPen, 0, 0, pic.Width-1, pic.Height-1);
+                borderPen.Dispose();
             }
             if (!Convert.ToBoolean(pic.AccessibleName))
             {
@@ -1590,7 +1590,7 @@ namespace daltavik.client.DVDCreater
                 try
                 {
                     bmMask = (Bitmap)(Image.FromFile(pic.Name.Replace('\\', '/')));
-                    gImage = (Bitmap)(Image.FromFile(pic.AccessibleDescription.Replace('\\', '/')));
+                    frameImage = (Bitmap)(Image.FromFile(pic.AccessibleDescription.Replace('\\', '/')));
                     bmPic = (Bitmap)(Image.FromFile(tag[0].Replace('\\', '/')));
                 }
                 catch (Exception ex)
@@ -1598,9 +1598,9 @@ namespace daltavik.client.DVDCreater
                     System.Diagnostics.Trace.WriteLine("[Error] Failed to load image,error:\n" + ex.Message + "\nstack:\n" + ex.StackTrace);
                 }
 
-                // bmMask and gImage are fields and keep the last loaded images. When a load fails
+                // bmMask and frameImage are fields and keep the last loaded images. When a load fails
                 // here, the check can pass using bitmaps from an earlier frame.
-                if (bmMask == null || gImage == null || bmPic == null) return;
+                if (bmMask == null || frameImage == null || bmPic == null) return;
 
                 
 
@@ -1612,7 +1612,7 @@ namespace daltavik.client.DVDCreater
                 Graphics g2 = Graphics.FromImage(maskImg);
                 Graphics g1 = Graphics.FromImage(bgImagePic);
 
-                g2.DrawImage(gImage, 0, 0, maskImg.Width, maskImg.Height);
+                g2.DrawImage(frameImage, 0, 0, maskImg.Width, maskImg.Height);
 
                 g1.DrawImage(maskImg, 0, 0, pic.Width - 2, pic.Height - 2);
 
@@ -1788,10 +1788,10 @@ namespace daltavik.client.DVDCreater
             }
             if (pic.IsAccessible)
             {
-                Pen blackPen = new Pen(Color.Red, 3);
-                blackPen.DashStyle = DashStyle.Dot;
-                e.Graphics.DrawRectangle(blackPen, 0, 0, pic.Width - 1, pic.Height - 1);
-                blackPen.Dispose();
+                Pen borderPen = new Pen(Color.Red, 3);
+                borderPen.DashStyle = DashStyle.Dot;
+                e.Graphics.DrawRectangle(borderPen, 0, 0, pic.Width - 1, pic.Height - 1);
+                borderPen.Dispose();
             }
         }
 
@@ -1817,7 +1817,7 @@ namespace daltavik.client.DVDCreater
         }
 
         /// <summary>
-        /// Moves the title outline with the cursor and clamps it inside the preview. labelSize
+        /// Moves the title outline with the cursor and clamps it inside the preview. limit
         /// holds the largest allowed top-left: preview size minus label size. For example, with a
         /// 360 x 288 preview and a 100 x 20 label, the limits are X 260 and Y 268. Overlap with
         /// frames and buttons is not checked for the label.
@@ -1830,17 +1830,17 @@ namespace daltavik.client.DVDCreater
             if (e.Button == MouseButtons.Left)
             {
                 var background = picture_BackGround.Size;
-                var labelSize = new Size(background.Width - lmenu.Width, picture_BackGround.Size.Height - lmenu.Height);
+                var limit = new Size(background.Width - lmenu.Width, picture_BackGround.Size.Height - lmenu.Height);
                 isDrag = true;
                 rect.Location = picture_BackGround.PointToClient(lab.PointToScreen(new Point(e.Location.X - mouseDownPoint.X, e.Location.Y - mouseDownPoint.Y)));
 
-                if (0 > rect.Location.X || labelSize.Height <= rect.Location.Y)
-                    rect.Location = new Point(rect.Location.X < 0 ? 0 : rect.Location.X, rect.Location.Y > labelSize.Height ? labelSize.Height : rect.Location.Y);
-                if (0 > rect.Location.Y || labelSize.Width <= rect.Location.X)
-                    rect.Location = new Point(rect.Location.X > labelSize.Width ? labelSize.Width : rect.Location.X, rect.Location.Y < 0 ? 0 : rect.Location.Y);
+                if (0 > rect.Location.X || limit.Height <= rect.Location.Y)
+                    rect.Location = new Point(rect.Location.X < 0 ? 0 : rect.Location.X, rect.Location.Y > limit.Height ? limit.Height : rect.Location.Y);
+                if (0 > rect.Location.Y || limit.Width <= rect.Location.X)
+                    rect.Location = new Point(rect.Location.X > limit.Width ? limit.Width : rect.Location.X, rect.Location.Y < 0 ? 0 : rect.Location.Y);
 
-                if (labelSize.Width <= rect.Location.X && labelSize.Height <= rect.Location.Y)
-                    rect.Location = new Point(rect.Location.X > labelSize.Width ? labelSize.Width : rect.Location.X, rect.Location.Y > labelSize.Height ? labelSize.Height : rect.Location.Y);
+                if (limit.Width <= rect.Location.X && limit.Height <= rect.Location.Y)
+                    rect.Location = new Point(rect.Location.X > limit.Width ? limit.Width : rect.Location.X, rect.Location.Y > limit.Height ? limit.Height : rect.Location.Y);
                 else if (0 > rect.Location.X && 0 > rect.Location.Y)
                 {
                     rect.Location = new Point(rect.Location.X < 0 ? 0 : rect.Location.X, rect.Location.Y < 0 ? 0 : rect.Location.Y);
@@ -1879,20 +1879,20 @@ namespace daltavik.client.DVDCreater
             g.SmoothingMode = SmoothingMode.HighQuality;
             g.InterpolationMode = InterpolationMode.HighQualityBicubic;
 
-            Label pic = (Label)sender;
-            if (Convert.ToBoolean(pic.AccessibleDefaultActionDescription))
+            Label label = (Label)sender;
+            if (Convert.ToBoolean(label.AccessibleDefaultActionDescription))
             {
-                Pen blackPen = new Pen(Color.Blue, 3);
-                blackPen.DashStyle = DashStyle.Dot;
-                g.DrawRectangle(blackPen, 0, 0, pic.Width - 1, pic.Height - 1);
+                Pen borderPen = new Pen(Color.Blue, 3);
+                borderPen.DashStyle = DashStyle.Dot;
+                g.DrawRectangle(borderPen, 0, 0, label.Width - 1, label.Height - 1);
 
-                blackPen.Dispose();
+                borderPen.Dispose();
             }
 
-            if (!Convert.ToBoolean(pic.AccessibleDefaultActionDescription))
+            if (!Convert.ToBoolean(label.AccessibleDefaultActionDescription))
             {
                 SolidBrush newBrush = new SolidBrush(Color.Transparent);
-                g.FillRectangle(newBrush, 0, 0, pic.Width - 1, pic.Height - 1);
+                g.FillRectangle(newBrush, 0, 0, label.Width - 1, label.Height - 1);
 
                 newBrush.Dispose();
             }
@@ -1983,26 +1983,26 @@ namespace daltavik.client.DVDCreater
                         }
                     }
                     /*清除空数据*/
-                    int otherArray = 0;
+                    int otherCount = 0;
                     for (int k = 0; k < otherNav.Length; k++)
                     {
                         if (!string.IsNullOrEmpty(otherNav[k].imageName))
                         {
-                            otherArray++;
+                            otherCount++;
 
                         }
                     }
 
-                    UtilityHelper.ButtonInfo[] otherNavTemp = new UtilityHelper.ButtonInfo[otherArray];
+                    UtilityHelper.ButtonInfo[] otherNavTemp = new UtilityHelper.ButtonInfo[otherCount];
                     for (int l = 0; l < otherNav.Length; l++)
                     {
                         if (!string.IsNullOrEmpty(otherNav[l].imageName))
                         {
-                            if (otherArray == 1)
+                            if (otherCount == 1)
                             {
                                 otherNavTemp[0] = otherNav[l];
                             }
-                            if (otherArray == 2)
+                            if (otherCount == 2)
                             {
                                 if (l == 0)
                                 {
@@ -2026,7 +2026,7 @@ namespace daltavik.client.DVDCreater
                                     otherNavTemp[1] = otherNav[2];
                                 }
                             }
-                            if (otherArray == 3)
+                            if (otherCount == 3)
                             {
                                 otherNavTemp[l] = otherNav[l];
                             }
