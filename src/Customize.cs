@@ -1425,8 +1425,7 @@ namespace daltavik.client.DVDCreater
             {
                 if (!(ctr is Label))
                 {
-                    PictureBox picTemp = ctr as PictureBox;
-                    if (picTemp != pic)
+                    if (ctr != pic)
                     {
                         Rectangle otherRect = new Rectangle(ctr.Location, ctr.Size);
                         if (rec.IntersectsWith(otherRect))
@@ -1688,8 +1687,7 @@ namespace daltavik.client.DVDCreater
                 {
                     if (!(ctr is Label))
                     {
-                        PictureBox picTemp = ctr as PictureBox;
-                        if (picTemp != pic)
+                        if (ctr != pic)
                         {
                             Rectangle otherRect = new Rectangle(ctr.Location, ctr.Size);
                             if (newRect.IntersectsWith(otherRect))
