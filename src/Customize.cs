@@ -34,7 +34,7 @@ namespace daltavik.client.DVDCreater
         private const int _offset_top_btn = 1;
         /// <summary>
         /// Paging direction for getSelectVideoStyle: "+" after Next and "-" after Up. It decides
-        /// how NowFrameCount is moved to find the first video shown on the page.
+        /// how NowFrameOffset is moved to find the first video shown on the page.
         /// </summary>
         private string pageDirection = "+";
         /// <summary>
@@ -57,9 +57,9 @@ namespace daltavik.client.DVDCreater
         /// <summary>
         /// Index in ParamLists.ListFileInfo of the first video shown on the current page.
         /// </summary>
-        public int NowFrameCount;
+        public int NowFrameOffset;
         /// <summary>
-        /// Frame count of the page just left. It is used to move NowFrameCount when paging.
+        /// Frame count of the page just left. It is used to move NowFrameOffset when paging.
         /// </summary>
         public int PreCount;
         public bool isNew;
@@ -515,7 +515,7 @@ namespace daltavik.client.DVDCreater
                     this.Invoke(new getAllDele(getAllStyle));
                 }
                 NowFrame = 0;
-                NowFrameCount = 0;
+                NowFrameOffset = 0;
                 PreCount = 0;
 
                 this.pageDirection = "+";
@@ -1138,21 +1138,21 @@ namespace daltavik.client.DVDCreater
                     // before it, so subtracting its length would land in the wrong place.
                     if (pageIndex != ParamLists.MenuInfo.Count - 2)
                     {
-                        NowFrameCount -= PreCount;
+                        NowFrameOffset -= PreCount;
                     }
                     else
                     {
-                        NowFrameCount = LastCount;
+                        NowFrameOffset = LastCount;
                     }
                 }
                 if (pageDirection.Equals("+"))
                 {
-                    NowFrameCount += PreCount;
+                    NowFrameOffset += PreCount;
                     // The offset reached on the second-to-last page is saved here for the way
                     // back.
                     if (pageIndex + 2 == ParamLists.MenuInfo.Count)
                     {
-                        LastCount = NowFrameCount;
+                        LastCount = NowFrameOffset;
                     }
 
                 }
@@ -1161,8 +1161,8 @@ namespace daltavik.client.DVDCreater
                 for (int n = 0; n < frameCount; n++)
                 {
                     // Thumbnails are taken in order from the page's starting offset. Slot n on the
-                    // page shows video NowFrameCount + n.
-                    objFileItemInfo = ParamLists.ListFileInfo[n + NowFrameCount];
+                    // page shows video NowFrameOffset + n.
+                    objFileItemInfo = ParamLists.ListFileInfo[n + NowFrameOffset];
                     if (objFileItemInfo != null)
                     {
                         listPic.Add(objFileItemInfo.MediaItem.Info.m_Thumbnail);

@@ -57,7 +57,7 @@ namespace daltavik.client.DVDCreater
         private string NowFilePath = string.Empty;//当前播放中的文件
         private string NowVideoFilePath = string.Empty;//当前缓存的文件
         private Dictionary<string, string> dicFileProgress = new Dictionary<string, string>();//字典格式
-        private int NowFrameCount;//当前文件总数
+        private int NowFrameOffset;//index in ListFileInfo of the current page's first file
         private int EndFilePathIndex = -1;//播放项数组的最后文件下标4
         private Dictionary<PictureBox, Bitmap> frameImages = new Dictionary<PictureBox, Bitmap>();//字典存取图片包括路径图片
         private Dictionary<PictureBox, Bitmap> maskImages = new Dictionary<PictureBox, Bitmap>();//选择框
@@ -865,11 +865,11 @@ namespace daltavik.client.DVDCreater
                 {
                     if (pageIndex != ParamLists.MenuInfo.Count - 2)
                     {
-                        this.NowFrameCount = this.NowFrameCount - this.PreCount;
+                        this.NowFrameOffset = this.NowFrameOffset - this.PreCount;
                     }
                     else
                     {
-                        this.NowFrameCount = this.LastCount;
+                        this.NowFrameOffset = this.LastCount;
                     }
                 }
                 //下一个
@@ -877,24 +877,24 @@ namespace daltavik.client.DVDCreater
                 {
                     // Moving forward adds the size of the page just left. On the first call pageDirection
                     // is "+" and PreCount is 0, so page 0 starts at offset 0.
-                    NowFrameCount = NowFrameCount + this.PreCount;
+                    NowFrameOffset = NowFrameOffset + this.PreCount;
                     // The offset of the second-to-last page is saved for the special case when
                     // moving back.
                     if (pageIndex + 2 == ParamLists.MenuInfo.Count)
                     {
-                        this.LastCount = NowFrameCount;
+                        this.LastCount = NowFrameOffset;
                     }
                 }
                 for (int i = 0; i < iVideoLength; i++)
                 {
 
-                    // Page files are consecutive in ListFileInfo, starting at NowFrameCount, e.g.
+                    // Page files are consecutive in ListFileInfo, starting at NowFrameOffset, e.g.
                     // offset 6 with 3 buttons uses indices 6, 7 and 8.
-                    FileItemInfo f = ParamLists.ListFileInfo[i + NowFrameCount];
+                    FileItemInfo f = ParamLists.ListFileInfo[i + NowFrameOffset];
                     if (f == null)
                     {
                         MsgBox.Show("Information", "\r\n\r\n\r\nFile info not found.", 1);
-                        Trace.WriteLine("[Error] File info not found in getSelectVideoStyle, index=" + (i + NowFrameCount) + ".");
+                        Trace.WriteLine("[Error] File info not found in getSelectVideoStyle, index=" + (i + NowFrameOffset) + ".");
                         ParamLists.ListFileInfo.WriteAllFileToLog();
                     }
                     else
