@@ -1052,42 +1052,42 @@ namespace daltavik.client.DVDCreater
 
 
                 dicStyle = new Dictionary<int, int>();
-                int size = 0, index = 0;
+                int pageCount = 0, lastPageCount = 0;
                 // Fewer videos than slots gives a single, partly filled page.
                 if (ParamLists.VideoCount < count)
                 {
-                    size = 1;
-                    index = ParamLists.VideoCount;
+                    pageCount = 1;
+                    lastPageCount = ParamLists.VideoCount;
                 }
                 else if (count == 1)
                 {
-                    size = ParamLists.VideoCount;
-                    index = count;
+                    pageCount = ParamLists.VideoCount;
+                    lastPageCount = count;
                 }
                 else if (ParamLists.VideoCount % count == 0)
                 {
-                    size = ParamLists.VideoCount / count;
-                    index = count;
+                    pageCount = ParamLists.VideoCount / count;
+                    lastPageCount = count;
                 }
                 else if (ParamLists.VideoCount == count)
                 {
-                    size = 1;
-                    index = count;
+                    pageCount = 1;
+                    lastPageCount = count;
                 }
                 else
                 {
-                    // There is a remainder, so one extra page is added. index is what is left for
+                    // There is a remainder, so one extra page is added. lastPageCount is what is left for
                     // the last page: 7 - (3 - 1) * 3 = 1.
-                    size = ParamLists.VideoCount / count + 1;
-                    index = ParamLists.VideoCount - (size - 1) * count;
+                    pageCount = ParamLists.VideoCount / count + 1;
+                    lastPageCount = ParamLists.VideoCount - (pageCount - 1) * count;
                 }
-                // Only the last page (i == size - 1) receives the index value; every other page
+                // Only the last page (i == pageCount - 1) receives the lastPageCount value; every other page
                 // receives the full count.
-                for (int i = 0; i < size; i++)
+                for (int i = 0; i < pageCount; i++)
                 {
-                    if (i == (size - 1))
+                    if (i == (pageCount - 1))
                     {
-                        dicStyle.Add(i, index);
+                        dicStyle.Add(i, lastPageCount);
                     }
                     else
                     {
