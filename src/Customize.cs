@@ -73,7 +73,7 @@ namespace daltavik.client.DVDCreater
         private UtilityHelper.DVDMenuInfo objMenu = new UtilityHelper.DVDMenuInfo();
         public bool isCreate;
         private Bitmap bmMask;
-        private Bitmap bgImagePic;
+        private Bitmap frameThumbnail;
         private Bitmap frameImage;
         private PictureBox picture_BackGround;
         private Image bg;
@@ -1584,7 +1584,7 @@ namespace daltavik.client.DVDCreater
             if (!Convert.ToBoolean(pic.AccessibleName))
             {
                 string[] tag = Convert.ToString(pic.Tag).Split('|');
-                bgImagePic = new Bitmap(pic.Width - 2, pic.Height - 2);
+                frameThumbnail = new Bitmap(pic.Width - 2, pic.Height - 2);
                 Bitmap bmPic = null;
                 try
                 {
@@ -1609,13 +1609,13 @@ namespace daltavik.client.DVDCreater
 
                 Bitmap maskImg = ImageUtility.PrepareMaskedImage(ImageUtility.Create32bppImageAndClearAlpha(ImageUtility.ThumbnailAsBitmap(bmPic, bmMask.Width, bmMask.Height)), ImageUtility.Create32bppImageAndClearAlpha(bmMask));
                 Graphics g2 = Graphics.FromImage(maskImg);
-                Graphics g1 = Graphics.FromImage(bgImagePic);
+                Graphics g1 = Graphics.FromImage(frameThumbnail);
 
                 g2.DrawImage(frameImage, 0, 0, maskImg.Width, maskImg.Height);
 
                 g1.DrawImage(maskImg, 0, 0, pic.Width - 2, pic.Height - 2);
 
-                pic.Image = bgImagePic;
+                pic.Image = frameThumbnail;
 
                 pic.AccessibleName = "True";
             }

@@ -1076,18 +1076,18 @@ namespace daltavik.client.DVDCreater
             Bitmap thumbnail = ImageUtility.ThumbnailAsBitmap(effectImage, mask.Width, mask.Height);
             Bitmap image32 = ImageUtility.Create32bppImageAndClearAlpha(thumbnail);
             Bitmap mask32 = ImageUtility.Create32bppImageAndClearAlpha(mask);
-            Bitmap bgResized = ImageUtility.PrepareMaskedImage(image32, mask32);
+            Bitmap maskedImage = ImageUtility.PrepareMaskedImage(image32, mask32);
             //创建画布
-            Graphics g = Graphics.FromImage(bgResized);
+            Graphics g = Graphics.FromImage(maskedImage);
             //画上框框
-            g.DrawImage(frame, 0, 0, bgResized.Width, bgResized.Height);
+            g.DrawImage(frame, 0, 0, maskedImage.Width, maskedImage.Height);
             //显示
-            e.Graphics.DrawImage(bgResized, 0, 0, pic.Width - 2, pic.Height - 2);
+            e.Graphics.DrawImage(maskedImage, 0, 0, pic.Width - 2, pic.Height - 2);
             effectImage.Dispose();
             thumbnail.Dispose();
             image32.Dispose();
             mask32.Dispose();
-            bgResized.Dispose();
+            maskedImage.Dispose();
             g.Dispose();
         }
 
