@@ -68,7 +68,7 @@ namespace daltavik.client.DVDCreater
         private string SelectMusicPath = string.Empty;
         private string SelectBackPath = string.Empty;
         public MainForm objForm;
-        private UtilityHelper.DVDMenuInfo mpgMenuInfo = new PublicUntility.UtilityHelper.DVDMenuInfo();
+        private UtilityHelper.DVDMenuInfo pageMenuInfo = new PublicUntility.UtilityHelper.DVDMenuInfo();
         public UtilityHelper.DVDMenuInfo cusDvdMenuInfo;
         private UtilityHelper.DVDMenuInfo objMenu = new UtilityHelper.DVDMenuInfo();
         public bool isCreate;
@@ -1926,13 +1926,13 @@ namespace daltavik.client.DVDCreater
                 {
                     int videoCount = dicStyle[i];
 
-                    mpgMenuInfo = this.cusDvdMenuInfo;
+                    pageMenuInfo = this.cusDvdMenuInfo;
 
-                    UtilityHelper.ButtonInfo[] videoItem = mpgMenuInfo.videoBTItem;
+                    UtilityHelper.ButtonInfo[] videoItem = pageMenuInfo.videoBTItem;
                     // Sized to this page's video count. The template's slots are copied from index
                     // 0, so the template needs at least that many slots.
                     UtilityHelper.ButtonInfo[] videoInfo = new UtilityHelper.ButtonInfo[videoCount];
-                    UtilityHelper.ButtonInfo[] navItem = mpgMenuInfo.navBTItem;
+                    UtilityHelper.ButtonInfo[] navItem = pageMenuInfo.navBTItem;
                     // Three slots, indexed by the template's nav position, so the template holds
                     // at most three nav buttons.
                     UtilityHelper.ButtonInfo[] otherNav = new UtilityHelper.ButtonInfo[3];
@@ -1948,7 +1948,7 @@ namespace daltavik.client.DVDCreater
                         }
                     }
 
-                    mpgMenuInfo.videoBTItem = videoInfo;
+                    pageMenuInfo.videoBTItem = videoInfo;
 
                     if (navItem != null)
                     {
@@ -2030,10 +2030,10 @@ namespace daltavik.client.DVDCreater
                             }
                         }
                     }
-                    mpgMenuInfo.navBTItem = otherNavTemp;
+                    pageMenuInfo.navBTItem = otherNavTemp;
 
 
-                    ParamLists.MenuInfo.Add(i, mpgMenuInfo);
+                    ParamLists.MenuInfo.Add(i, pageMenuInfo);
                 }
             }
             catch (Exception ex)
