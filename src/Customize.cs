@@ -34,9 +34,9 @@ namespace daltavik.client.DVDCreater
         private const int _offset_top_btn = 1;
         /// <summary>
         /// Paging direction for getSelectVideoStyle: "+" after Next and "-" after Up. It decides
-        /// how NowFrameCount is moved to find the first video shown on the page.
+        /// how NowFrameOffset is moved to find the first video shown on the page.
         /// </summary>
-        private string strR = "+";
+        private string pageDirection = "+";
         /// <summary>
         /// The single title label shared by every page. getSelectVideoStyle clears
         /// picture_BackGround and adds this same instance back each time.
@@ -57,9 +57,9 @@ namespace daltavik.client.DVDCreater
         /// <summary>
         /// Index in ParamLists.ListFileInfo of the first video shown on the current page.
         /// </summary>
-        public int NowFrameCount;
+        public int NowFrameOffset;
         /// <summary>
-        /// Frame count of the page just left. It is used to move NowFrameCount when paging.
+        /// Frame count of the page just left. It is used to move NowFrameOffset when paging.
         /// </summary>
         public int PreCount;
         public bool isNew;
@@ -68,13 +68,13 @@ namespace daltavik.client.DVDCreater
         private string SelectMusicPath = string.Empty;
         private string SelectBackPath = string.Empty;
         public MainForm objForm;
-        private UtilityHelper.DVDMenuInfo mpgMenuInfo = new PublicUntility.UtilityHelper.DVDMenuInfo();
+        private UtilityHelper.DVDMenuInfo pageMenuInfo = new PublicUntility.UtilityHelper.DVDMenuInfo();
         public UtilityHelper.DVDMenuInfo cusDvdMenuInfo;
         private UtilityHelper.DVDMenuInfo objMenu = new UtilityHelper.DVDMenuInfo();
         public bool isCreate;
         private Bitmap bmMask;
-        private Bitmap bgImagePic;
-        private Bitmap gImage;
+        private Bitmap frameThumbnail;
+        private Bitmap frameImage;
         private PictureBox picture_BackGround;
         private Image bg;
         private bool IsMouseDown;
@@ -355,11 +355,11 @@ namespace daltavik.client.DVDCreater
             {
                 // Keeps only the folder part, by cutting at the last separator, to use as the next
                 // InitialDirectory.
-                SelectMusicPath = objOpenFileDialog.FileNames[0].ToString().Remove(objOpenFileDialog.FileNames[0].ToString().LastIndexOf(Path.DirectorySeparatorChar));
-                MusicFile_Txt.Text = objOpenFileDialog.FileName.ToString();
+                SelectMusicPath = objOpenFileDialog.FileNames[0].Remove(objOpenFileDialog.FileNames[0].LastIndexOf(Path.DirectorySeparatorChar));
+                MusicFile_Txt.Text = objOpenFileDialog.FileName;
                 // The chosen track applies to the whole disc: it is stored in the shared
                 // ParamLists field, not per page.
-                ParamLists.musicPath = objOpenFileDialog.FileName.ToString();
+                ParamLists.musicPath = objOpenFileDialog.FileName;
                 RemoveMusic_IB.Enabled = true;
             }
 
@@ -405,15 +405,15 @@ namespace daltavik.client.DVDCreater
             if (objOpenFileDialog.ShowDialog() == DialogResult.OK)
             {
                 // The folder is kept for the next dialog, as with music.
-                SelectBackPath = objOpenFileDialog.FileNames[0].ToString().Remove(objOpenFileDialog.FileNames[0].ToString().LastIndexOf(Path.DirectorySeparatorChar));
-                BackFiels_Text.Text = objOpenFileDialog.FileName.ToString();
-                ParamLists.CustomizeBgPath = objOpenFileDialog.FileName.ToString();
+                SelectBackPath = objOpenFileDialog.FileNames[0].Remove(objOpenFileDialog.FileNames[0].LastIndexOf(Path.DirectorySeparatorChar));
+                BackFiels_Text.Text = objOpenFileDialog.FileName;
+                ParamLists.CustomizeBgPath = objOpenFileDialog.FileName;
                 // AccessibleDescription serves as the image path for every preview PictureBox, and
                 // UpdateImageForControl loads from it.
                 picture_BackGround.AccessibleDescription = ParamLists.CustomizeBgPath;
                 UpdateImageForControl(picture_BackGround);
 
-                SetFrameBackGround(objOpenFileDialog.FileName.ToString());
+                SetFrameBackGround(objOpenFileDialog.FileName);
                 RemoveBackFiles_IB.Enabled = true;
                 // Clears the highlight in the sample list, because a local file now replaces the
                 // sample.
@@ -515,10 +515,10 @@ namespace daltavik.client.DVDCreater
                     this.Invoke(new getAllDele(getAllStyle));
                 }
                 NowFrame = 0;
-                NowFrameCount = 0;
+                NowFrameOffset = 0;
                 PreCount = 0;
 
-                this.strR = "+";
+                this.pageDirection = "+";
                 
 
                 // A new template throws away every page and title. The page split is computed
@@ -565,11 +565,11 @@ namespace daltavik.client.DVDCreater
             // Marks the template's background in the sample list. Template paths use '/', while
             // list items hold full paths with '\'.
             string bgImage = cusDvdMenuInfo.bgImage.Replace('/', '\\');
-            foreach (var item in BackGround_Pic.Controls)
+            foreach (PicGroupItem item in BackGround_Pic.Controls)
             {
-                if (((PicGroupItem)item).ImagePath == PublicUntility.ParamLists.templetePath + "\\" + bgImage)
+                if (item.ImagePath == PublicUntility.ParamLists.templetePath + "\\" + bgImage)
                 {
-                    BackGround_Pic.NextSelectSubItem = ((PicGroupItem)item);
+                    BackGround_Pic.NextSelectSubItem = item;
                     BackGround_Pic.NextSelectSubItem.IsMouseDown = true;
                     break;
                 }
@@ -612,16 +612,16 @@ namespace daltavik.client.DVDCreater
             {
                 switch (m.Msg)
                 {
-                    case 0xA3: // WM_NCLBUTTONDBLCLK
+                    case Win32.WM_NCLBUTTONDBLCLK:
                         m.Result = IntPtr.Zero;
                         break;
-                    case 0x86: // WM_NCACTIVATE
+                    case Win32.WM_NCACTIVATE:
                         if (m.WParam == IntPtr.Zero)
                         {
                             m.Result = (IntPtr)1;
                         }
                         break;
-                    case 0x84: // WM_NCHITTEST
+                    case Win32.WM_NCHITTEST:
                         this.WM_NCHITTEST(ref m);
                         break;
                     case 0x05: // WM_SIZE
@@ -639,7 +639,7 @@ namespace daltavik.client.DVDCreater
                         }
                         break;
                     case 0x83: // WM_NCCALCSIZE
-                    case 0x85: // WM_NCPAINT
+                    case Win32.WM_NCPAINT:
                     case 0x608:
                         break;
                     default:
@@ -688,50 +688,50 @@ namespace daltavik.client.DVDCreater
                 {
                     if (point.Y <= 8)
                     {
-                        m.Result = (IntPtr)13; // HTTOPLEFT
+                        m.Result = (IntPtr)Win32.HTTOPLEFT;
                     }
                     else if (point.Y > this.Height - 8)
                     {
-                        m.Result = (IntPtr)16; // HTBOTTOMLEFT
+                        m.Result = (IntPtr)Win32.HTBOTTOMLEFT;
                     }
                     else
                     {
-                        m.Result = (IntPtr)10; // HTLEFT
+                        m.Result = (IntPtr)Win32.HTLEFT;
                     }
                 }
                 else if (point.X >= this.Width - 8)
                 {
                     if (point.Y <= 8)
                     {
-                        m.Result = (IntPtr)14; // HTTOPRIGHT
+                        m.Result = (IntPtr)Win32.HTTOPRIGHT;
                     }
                     else if (point.Y >= this.Height - 8)
                     {
-                        m.Result = (IntPtr)17; // HTBOTTOMRIGHT
+                        m.Result = (IntPtr)Win32.HTBOTTOMRIGHT;
                     }
                     else
                     {
-                        m.Result = (IntPtr)11; // HTRIGHT
+                        m.Result = (IntPtr)Win32.HTRIGHT;
                     }
                 }
                 else
                 {
                     if (point.Y <= 8)
                     {
-                        m.Result = (IntPtr)12; // HTTOP
+                        m.Result = (IntPtr)Win32.HTTOP;
                     }
                     else if (point.Y >= this.Height - 8)
                     {
-                        m.Result = (IntPtr)15; // HTBOTTOM
+                        m.Result = (IntPtr)Win32.HTBOTTOM;
                     }
                     else
                     {
-                        m.Result = (IntPtr)2; // HTCAPTION
+                        m.Result = (IntPtr)Win32.HTCAPTION;
                     }
                 }
                 return;
             }
-            m.Result = (IntPtr)2; // HTCAPTION
+            m.Result = (IntPtr)Win32.HTCAPTION;
         }
 
         // Left panel 
@@ -791,9 +791,8 @@ namespace daltavik.client.DVDCreater
                 List<PicGroupItem> picListBackGround = new List<PicGroupItem>();
                 List<PicGroupItem> picListButtonStyle = new List<PicGroupItem>();
                 List<PicGroupItem> picListFrame = new List<PicGroupItem>();
-                foreach (UtilityHelper.DVDMenuInfo temp in ParamLists.listMenuinfo)
+                foreach (UtilityHelper.DVDMenuInfo objInfo in ParamLists.listMenuinfo)
                 {
-                    UtilityHelper.DVDMenuInfo objInfo = (UtilityHelper.DVDMenuInfo)temp;
                     PicGroupItem pictureBackGround = new PicGroupItem(System.Drawing.Image.FromFile((ParamLists.templetePath + "\\" + objInfo.bgImage.Trim().Replace("/", "\\")).Replace('\\', '/')), 114, 91, "BackGround", ParamLists.templetePath + "\\" + objInfo.bgImage.Trim().Replace("/", "\\"),
                         ParamLists.templetePath + "\\" + objInfo.bgImage.Trim().Replace("/", "\\"));
                     pictureBackGround.ItemClick += new PicGroupItem._ItemClick(picItemBackGroup_ItemClick);
@@ -1053,42 +1052,42 @@ namespace daltavik.client.DVDCreater
 
 
                 dicStyle = new Dictionary<int, int>();
-                int size = 0, index = 0;
+                int pageCount = 0, lastPageCount = 0;
                 // Fewer videos than slots gives a single, partly filled page.
                 if (ParamLists.VideoCount < count)
                 {
-                    size = 1;
-                    index = ParamLists.VideoCount;
+                    pageCount = 1;
+                    lastPageCount = ParamLists.VideoCount;
                 }
                 else if (count == 1)
                 {
-                    size = ParamLists.VideoCount;
-                    index = count;
+                    pageCount = ParamLists.VideoCount;
+                    lastPageCount = count;
                 }
                 else if (ParamLists.VideoCount % count == 0)
                 {
-                    size = ParamLists.VideoCount / count;
-                    index = count;
+                    pageCount = ParamLists.VideoCount / count;
+                    lastPageCount = count;
                 }
                 else if (ParamLists.VideoCount == count)
                 {
-                    size = 1;
-                    index = count;
+                    pageCount = 1;
+                    lastPageCount = count;
                 }
                 else
                 {
-                    // There is a remainder, so one extra page is added. index is what is left for
+                    // There is a remainder, so one extra page is added. lastPageCount is what is left for
                     // the last page: 7 - (3 - 1) * 3 = 1.
-                    size = ParamLists.VideoCount / count + 1;
-                    index = ParamLists.VideoCount - (size - 1) * count;
+                    pageCount = ParamLists.VideoCount / count + 1;
+                    lastPageCount = ParamLists.VideoCount - (pageCount - 1) * count;
                 }
-                // Only the last page (i == size - 1) receives the index value; every other page
+                // Only the last page (i == pageCount - 1) receives the lastPageCount value; every other page
                 // receives the full count.
-                for (int i = 0; i < size; i++)
+                for (int i = 0; i < pageCount; i++)
                 {
-                    if (i == (size - 1))
+                    if (i == (pageCount - 1))
                     {
-                        dicStyle.Add(i, index);
+                        dicStyle.Add(i, lastPageCount);
                     }
                     else
                     {
@@ -1109,51 +1108,51 @@ namespace daltavik.client.DVDCreater
         /// <summary>
         /// 获取视频的样式
         /// </summary>
-        public void getSelectVideoStyle(int TempleTag)
+        public void getSelectVideoStyle(int pageIndex)
         {
             try
             {
-                frameCount = Convert.ToInt32(ParamLists.MenuInfo[TempleTag].videoBTItem.Length);
+                frameCount = ParamLists.MenuInfo[pageIndex].videoBTItem.Length;
 
                 // Going forward, the new page starts after all videos of the previous page. Going
                 // back, it starts before the page being returned to.
-                if (strR.Equals("+"))
+                if (pageDirection.Equals("+"))
                 {
-                    if (TempleTag != 0)
+                    if (pageIndex != 0)
                     {
-                        PreCount = Convert.ToInt32(ParamLists.MenuInfo[TempleTag - 1].videoBTItem.Length);
+                        PreCount = ParamLists.MenuInfo[pageIndex - 1].videoBTItem.Length;
                     }
                 }
                 else
                 {
-                    PreCount = Convert.ToInt32(ParamLists.MenuInfo[TempleTag].videoBTItem.Length);
+                    PreCount = ParamLists.MenuInfo[pageIndex].videoBTItem.Length;
                 }
 
                 List<string> listPic = new List<string>();
 
 
-                if (strR.Equals("-"))
+                if (pageDirection.Equals("-"))
                 {
                     // Stepping back to the second-to-last page restores the offset saved on the
                     // way forward (LastCount). The last page may hold fewer videos than the pages
                     // before it, so subtracting its length would land in the wrong place.
-                    if (TempleTag != ParamLists.MenuInfo.Count - 2)
+                    if (pageIndex != ParamLists.MenuInfo.Count - 2)
                     {
-                        NowFrameCount -= PreCount;
+                        NowFrameOffset -= PreCount;
                     }
                     else
                     {
-                        NowFrameCount = LastCount;
+                        NowFrameOffset = LastCount;
                     }
                 }
-                if (strR.Equals("+"))
+                if (pageDirection.Equals("+"))
                 {
-                    NowFrameCount += PreCount;
+                    NowFrameOffset += PreCount;
                     // The offset reached on the second-to-last page is saved here for the way
                     // back.
-                    if (TempleTag + 2 == ParamLists.MenuInfo.Count)
+                    if (pageIndex + 2 == ParamLists.MenuInfo.Count)
                     {
-                        LastCount = NowFrameCount;
+                        LastCount = NowFrameOffset;
                     }
 
                 }
@@ -1162,15 +1161,15 @@ namespace daltavik.client.DVDCreater
                 for (int n = 0; n < frameCount; n++)
                 {
                     // Thumbnails are taken in order from the page's starting offset. Slot n on the
-                    // page shows video NowFrameCount + n.
-                    objFileItemInfo = ParamLists.ListFileInfo[n + NowFrameCount];
+                    // page shows video NowFrameOffset + n.
+                    objFileItemInfo = ParamLists.ListFileInfo[n + NowFrameOffset];
                     if (objFileItemInfo != null)
                     {
                         listPic.Add(objFileItemInfo.MediaItem.Info.m_Thumbnail);
                     }
                 }
 
-                objMenu = ParamLists.MenuInfo[TempleTag];
+                objMenu = ParamLists.MenuInfo[pageIndex];
 
                 UtilityHelper.ButtonInfo[] videoItem = objMenu.videoBTItem;
                 UtilityHelper.ButtonInfo[] navItem = objMenu.navBTItem;
@@ -1185,8 +1184,8 @@ namespace daltavik.client.DVDCreater
                 if (bg != null) { bg.Dispose(); }
                 if (Path.IsPathRooted(objMenu.bgImage.Trim()))
                 {
-                    picture_BackGround.AccessibleDescription = objMenu.bgImage.Trim().ToString();
-                    bg = Image.FromFile((objMenu.bgImage.Trim().ToString()).Replace('\\', '/'));
+                    picture_BackGround.AccessibleDescription = objMenu.bgImage.Trim();
+                    bg = Image.FromFile((objMenu.bgImage.Trim()).Replace('\\', '/'));
                     // An absolute path outside the application's Template folder counts as a local
                     // file and is shown in the text box.
                     if (!objMenu.bgImage.Contains(System.Windows.Forms.Application.StartupPath + "\\Template"))
@@ -1214,10 +1213,10 @@ namespace daltavik.client.DVDCreater
                     string imagePath = objMenu.bgImage.Replace('/', '\\');
                     // Matching a sample item needs the full template path. A relative bgImage
                     // matches no item, so every item is unmarked.
-                    string buttonStylePath = imagePath.Contains(PublicUntility.ParamLists.templetePath) ? imagePath : PublicUntility.ParamLists.templetePath;
+                    string samplePath = imagePath.Contains(PublicUntility.ParamLists.templetePath) ? imagePath : PublicUntility.ParamLists.templetePath;
                     foreach (PicGroupItem item in this.BackGround_Pic.Controls)
                     {
-                        if (item.ImagePath == buttonStylePath) 
+                        if (item.ImagePath == samplePath) 
                         {
                             BackGround_Pic.NextSelectSubItem = item;
                             this.BackGround_Pic.NextSelectSubItem.IsMouseDown = true;
@@ -1248,8 +1247,8 @@ namespace daltavik.client.DVDCreater
                             PictureBox screenShotPic = new PictureBox();
                             if (Path.IsPathRooted(videoItem[i].imageName.Trim()))
                             {
-                                screenShotPic.AccessibleDescription = videoItem[i].imageName.Trim().ToString();
-                                Image imageFile = Image.FromFile((videoItem[i].imageName.Trim().ToString()).Replace('\\', '/'));
+                                screenShotPic.AccessibleDescription = videoItem[i].imageName.Trim();
+                                Image imageFile = Image.FromFile((videoItem[i].imageName.Trim()).Replace('\\', '/'));
                                 imageFile.Dispose();
                             }
                             else
@@ -1261,7 +1260,7 @@ namespace daltavik.client.DVDCreater
                             UpdateImageForControl(screenShotPic, true);
                             if (Path.IsPathRooted(videoItem[i].seleteImage.Trim()))
                             {
-                                screenShotPic.Name = videoItem[i].seleteImage.Trim().ToString();
+                                screenShotPic.Name = videoItem[i].seleteImage.Trim();
                             }
                             else
                             {
@@ -1302,8 +1301,8 @@ namespace daltavik.client.DVDCreater
                             PictureBox screenShotPic = new PictureBox();
                             if (Path.IsPathRooted(navItem[j].imageName.Trim()))
                             {
-                                screenShotPic.AccessibleDescription = navItem[j].imageName.Trim().ToString();
-                                Image imageFile = Image.FromFile((navItem[j].imageName.Trim().ToString()).Replace('\\', '/'));
+                                screenShotPic.AccessibleDescription = navItem[j].imageName.Trim();
+                                Image imageFile = Image.FromFile((navItem[j].imageName.Trim()).Replace('\\', '/'));
                                 imageFile.Dispose();
                             }
                             else
@@ -1426,8 +1425,7 @@ namespace daltavik.client.DVDCreater
             {
                 if (!(ctr is Label))
                 {
-                    PictureBox picTemp = ctr as PictureBox;
-                    if (picTemp != pic)
+                    if (ctr != pic)
                     {
                         Rectangle otherRect = new Rectangle(ctr.Location, ctr.Size);
                         if (rec.IntersectsWith(otherRect))
@@ -1521,7 +1519,7 @@ namespace daltavik.client.DVDCreater
             if (e.Button == MouseButtons.Left)
             {
                 mouseDownPoint = e.Location;
-                rect = ((PictureBox)sender).Bounds;
+                rect = picFrm.Bounds;
             }
         }
 
@@ -1576,22 +1574,22 @@ namespace daltavik.client.DVDCreater
                 g.FillRectangle(newBrush, 0, 0, pic.Width-1, pic.Height-1);
                 newBrush.Dispose();
             }
-            if (Convert.ToBoolean(pic.IsAccessible))
+            if (pic.IsAccessible)
             {
-                Pen blackPen = new Pen(Color.Red, 3);
-                blackPen.DashStyle = DashStyle.Dot;
-                g.DrawRectangle(blackPen, 0, 0, pic.Width-1, pic.Height-1);
-                blackPen.Dispose();
+                Pen borderPen = new Pen(Color.Red, 3);
+                borderPen.DashStyle = DashStyle.Dot;
+                g.DrawRectangle(borderPen, 0, 0, pic.Width-1, pic.Height-1);
+                borderPen.Dispose();
             }
             if (!Convert.ToBoolean(pic.AccessibleName))
             {
-                string[] tag = Convert.ToString(((PictureBox)sender).Tag).Split('|');
-                bgImagePic = new Bitmap(((PictureBox)sender).Width - 2, ((PictureBox)sender).Height - 2);
+                string[] tag = Convert.ToString(pic.Tag).Split('|');
+                frameThumbnail = new Bitmap(pic.Width - 2, pic.Height - 2);
                 Bitmap bmPic = null;
                 try
                 {
-                    bmMask = (Bitmap)(Image.FromFile((((PictureBox)sender).Name).Replace('\\', '/')));
-                    gImage = (Bitmap)(Image.FromFile((((PictureBox)sender).AccessibleDescription).Replace('\\', '/')));
+                    bmMask = (Bitmap)(Image.FromFile(pic.Name.Replace('\\', '/')));
+                    frameImage = (Bitmap)(Image.FromFile(pic.AccessibleDescription.Replace('\\', '/')));
                     bmPic = (Bitmap)(Image.FromFile(tag[0].Replace('\\', '/')));
                 }
                 catch (Exception ex)
@@ -1599,9 +1597,9 @@ namespace daltavik.client.DVDCreater
                     System.Diagnostics.Trace.WriteLine("[Error] Failed to load image,error:\n" + ex.Message + "\nstack:\n" + ex.StackTrace);
                 }
 
-                // bmMask and gImage are fields and keep the last loaded images. When a load fails
+                // bmMask and frameImage are fields and keep the last loaded images. When a load fails
                 // here, the check can pass using bitmaps from an earlier frame.
-                if (bmMask == null || gImage == null || bmPic == null) return;
+                if (bmMask == null || frameImage == null || bmPic == null) return;
 
                 
 
@@ -1611,13 +1609,13 @@ namespace daltavik.client.DVDCreater
 
                 Bitmap maskImg = ImageUtility.PrepareMaskedImage(ImageUtility.Create32bppImageAndClearAlpha(ImageUtility.ThumbnailAsBitmap(bmPic, bmMask.Width, bmMask.Height)), ImageUtility.Create32bppImageAndClearAlpha(bmMask));
                 Graphics g2 = Graphics.FromImage(maskImg);
-                Graphics g1 = Graphics.FromImage(bgImagePic);
+                Graphics g1 = Graphics.FromImage(frameThumbnail);
 
-                g2.DrawImage(gImage, 0, 0, maskImg.Width, maskImg.Height);
+                g2.DrawImage(frameImage, 0, 0, maskImg.Width, maskImg.Height);
 
-                g1.DrawImage(maskImg, 0, 0, ((PictureBox)sender).Width - 2, ((PictureBox)sender).Height - 2);
+                g1.DrawImage(maskImg, 0, 0, pic.Width - 2, pic.Height - 2);
 
-                pic.Image = bgImagePic;
+                pic.Image = frameThumbnail;
 
                 pic.AccessibleName = "True";
             }
@@ -1689,8 +1687,7 @@ namespace daltavik.client.DVDCreater
                 {
                     if (!(ctr is Label))
                     {
-                        PictureBox picTemp = ctr as PictureBox;
-                        if (picTemp != (sender as PictureBox))
+                        if (ctr != pic)
                         {
                             Rectangle otherRect = new Rectangle(ctr.Location, ctr.Size);
                             if (newRect.IntersectsWith(otherRect))
@@ -1773,7 +1770,7 @@ namespace daltavik.client.DVDCreater
             if (e.Button == MouseButtons.Left)
             {
                 mouseDownPoint = e.Location;
-                rect = ((PictureBox)sender).Bounds;
+                rect = picBtn.Bounds;
             }
         }
 
@@ -1787,12 +1784,12 @@ namespace daltavik.client.DVDCreater
                 e.Graphics.FillRectangle(newBrush, 0, 0, pic.Width, pic.Height);
                 newBrush.Dispose();
             }
-            if (Convert.ToBoolean(pic.IsAccessible))
+            if (pic.IsAccessible)
             {
-                Pen blackPen = new Pen(Color.Red, 3);
-                blackPen.DashStyle = DashStyle.Dot;
-                e.Graphics.DrawRectangle(blackPen, 0, 0, pic.Width - 1, pic.Height - 1);
-                blackPen.Dispose();
+                Pen borderPen = new Pen(Color.Red, 3);
+                borderPen.DashStyle = DashStyle.Dot;
+                e.Graphics.DrawRectangle(borderPen, 0, 0, pic.Width - 1, pic.Height - 1);
+                borderPen.Dispose();
             }
         }
 
@@ -1818,7 +1815,7 @@ namespace daltavik.client.DVDCreater
         }
 
         /// <summary>
-        /// Moves the title outline with the cursor and clamps it inside the preview. labelSize
+        /// Moves the title outline with the cursor and clamps it inside the preview. limit
         /// holds the largest allowed top-left: preview size minus label size. For example, with a
         /// 360 x 288 preview and a 100 x 20 label, the limits are X 260 and Y 268. Overlap with
         /// frames and buttons is not checked for the label.
@@ -1831,17 +1828,17 @@ namespace daltavik.client.DVDCreater
             if (e.Button == MouseButtons.Left)
             {
                 var background = picture_BackGround.Size;
-                var labelSize = new Size(background.Width - lmenu.Width, picture_BackGround.Size.Height - lmenu.Height);
+                var limit = new Size(background.Width - lmenu.Width, picture_BackGround.Size.Height - lmenu.Height);
                 isDrag = true;
                 rect.Location = picture_BackGround.PointToClient(lab.PointToScreen(new Point(e.Location.X - mouseDownPoint.X, e.Location.Y - mouseDownPoint.Y)));
 
-                if (0 > rect.Location.X || labelSize.Height <= rect.Location.Y)
-                    rect.Location = new Point(rect.Location.X < 0 ? 0 : rect.Location.X, rect.Location.Y > labelSize.Height ? labelSize.Height : rect.Location.Y);
-                if (0 > rect.Location.Y || labelSize.Width <= rect.Location.X)
-                    rect.Location = new Point(rect.Location.X > labelSize.Width ? labelSize.Width : rect.Location.X, rect.Location.Y < 0 ? 0 : rect.Location.Y);
+                if (0 > rect.Location.X || limit.Height <= rect.Location.Y)
+                    rect.Location = new Point(rect.Location.X < 0 ? 0 : rect.Location.X, rect.Location.Y > limit.Height ? limit.Height : rect.Location.Y);
+                if (0 > rect.Location.Y || limit.Width <= rect.Location.X)
+                    rect.Location = new Point(rect.Location.X > limit.Width ? limit.Width : rect.Location.X, rect.Location.Y < 0 ? 0 : rect.Location.Y);
 
-                if (labelSize.Width <= rect.Location.X && labelSize.Height <= rect.Location.Y)
-                    rect.Location = new Point(rect.Location.X > labelSize.Width ? labelSize.Width : rect.Location.X, rect.Location.Y > labelSize.Height ? labelSize.Height : rect.Location.Y);
+                if (limit.Width <= rect.Location.X && limit.Height <= rect.Location.Y)
+                    rect.Location = new Point(rect.Location.X > limit.Width ? limit.Width : rect.Location.X, rect.Location.Y > limit.Height ? limit.Height : rect.Location.Y);
                 else if (0 > rect.Location.X && 0 > rect.Location.Y)
                 {
                     rect.Location = new Point(rect.Location.X < 0 ? 0 : rect.Location.X, rect.Location.Y < 0 ? 0 : rect.Location.Y);
@@ -1880,20 +1877,20 @@ namespace daltavik.client.DVDCreater
             g.SmoothingMode = SmoothingMode.HighQuality;
             g.InterpolationMode = InterpolationMode.HighQualityBicubic;
 
-            Label pic = (Label)sender;
-            if (Convert.ToBoolean(pic.AccessibleDefaultActionDescription))
+            Label label = (Label)sender;
+            if (Convert.ToBoolean(label.AccessibleDefaultActionDescription))
             {
-                Pen blackPen = new Pen(Color.Blue, 3);
-                blackPen.DashStyle = DashStyle.Dot;
-                g.DrawRectangle(blackPen, 0, 0, pic.Width - 1, pic.Height - 1);
+                Pen borderPen = new Pen(Color.Blue, 3);
+                borderPen.DashStyle = DashStyle.Dot;
+                g.DrawRectangle(borderPen, 0, 0, label.Width - 1, label.Height - 1);
 
-                blackPen.Dispose();
+                borderPen.Dispose();
             }
 
-            if (!Convert.ToBoolean(pic.AccessibleDefaultActionDescription))
+            if (!Convert.ToBoolean(label.AccessibleDefaultActionDescription))
             {
                 SolidBrush newBrush = new SolidBrush(Color.Transparent);
-                g.FillRectangle(newBrush, 0, 0, pic.Width - 1, pic.Height - 1);
+                g.FillRectangle(newBrush, 0, 0, label.Width - 1, label.Height - 1);
 
                 newBrush.Dispose();
             }
@@ -1927,15 +1924,15 @@ namespace daltavik.client.DVDCreater
             {
                 for (int i = 0; i < dicStyle.Count; i++)
                 {
-                    int videoCount = Convert.ToInt32(dicStyle[i]);
+                    int videoCount = dicStyle[i];
 
-                    mpgMenuInfo = this.cusDvdMenuInfo;
+                    pageMenuInfo = this.cusDvdMenuInfo;
 
-                    UtilityHelper.ButtonInfo[] videoItem = mpgMenuInfo.videoBTItem;
+                    UtilityHelper.ButtonInfo[] videoItem = pageMenuInfo.videoBTItem;
                     // Sized to this page's video count. The template's slots are copied from index
                     // 0, so the template needs at least that many slots.
                     UtilityHelper.ButtonInfo[] videoInfo = new UtilityHelper.ButtonInfo[videoCount];
-                    UtilityHelper.ButtonInfo[] navItem = mpgMenuInfo.navBTItem;
+                    UtilityHelper.ButtonInfo[] navItem = pageMenuInfo.navBTItem;
                     // Three slots, indexed by the template's nav position, so the template holds
                     // at most three nav buttons.
                     UtilityHelper.ButtonInfo[] otherNav = new UtilityHelper.ButtonInfo[3];
@@ -1951,7 +1948,7 @@ namespace daltavik.client.DVDCreater
                         }
                     }
 
-                    mpgMenuInfo.videoBTItem = videoInfo;
+                    pageMenuInfo.videoBTItem = videoInfo;
 
                     if (navItem != null)
                     {
@@ -1984,26 +1981,26 @@ namespace daltavik.client.DVDCreater
                         }
                     }
                     /*清除空数据*/
-                    int otherArray = 0;
+                    int otherCount = 0;
                     for (int k = 0; k < otherNav.Length; k++)
                     {
                         if (!string.IsNullOrEmpty(otherNav[k].imageName))
                         {
-                            otherArray++;
+                            otherCount++;
 
                         }
                     }
 
-                    UtilityHelper.ButtonInfo[] otherNavTemp = new UtilityHelper.ButtonInfo[otherArray];
+                    UtilityHelper.ButtonInfo[] otherNavTemp = new UtilityHelper.ButtonInfo[otherCount];
                     for (int l = 0; l < otherNav.Length; l++)
                     {
                         if (!string.IsNullOrEmpty(otherNav[l].imageName))
                         {
-                            if (otherArray == 1)
+                            if (otherCount == 1)
                             {
                                 otherNavTemp[0] = otherNav[l];
                             }
-                            if (otherArray == 2)
+                            if (otherCount == 2)
                             {
                                 if (l == 0)
                                 {
@@ -2027,16 +2024,16 @@ namespace daltavik.client.DVDCreater
                                     otherNavTemp[1] = otherNav[2];
                                 }
                             }
-                            if (otherArray == 3)
+                            if (otherCount == 3)
                             {
                                 otherNavTemp[l] = otherNav[l];
                             }
                         }
                     }
-                    mpgMenuInfo.navBTItem = otherNavTemp;
+                    pageMenuInfo.navBTItem = otherNavTemp;
 
 
-                    ParamLists.MenuInfo.Add(i, mpgMenuInfo);
+                    ParamLists.MenuInfo.Add(i, pageMenuInfo);
                 }
             }
             catch (Exception ex)
@@ -2104,12 +2101,12 @@ namespace daltavik.client.DVDCreater
         }
 
         /// <summary>
-        /// Steps back one page. strR tells getSelectVideoStyle to move the video offset backwards,
+        /// Steps back one page. pageDirection tells getSelectVideoStyle to move the video offset backwards,
         /// and Up is disabled on page 0.
         /// </summary>
         private void UP_IB_Click(object sender, EventArgs e)
         {
-            strR = "-";
+            pageDirection = "-";
             if (NowFrame != 0)
             {
                 NowFrame--;
@@ -2127,7 +2124,7 @@ namespace daltavik.client.DVDCreater
         /// </summary>
         private void Next_IB_Click(object sender, EventArgs e)
         {
-            strR = "+";
+            pageDirection = "+";
             if (NowFrame != dicStyle.Count)
             {
                 NowFrame++;

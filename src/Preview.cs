@@ -52,12 +52,12 @@ namespace daltavik.client.DVDCreater
         private daltavik.Controls.ImageButton Play_IB;
         private Timer ProgressBar_Scoll;
         private daltavik.Controls.ImageButton btn_cancel;
-        private string strR = "+";
+        private string pageDirection = "+";
         private Label lmenu = new Label();//标题lbl控件
         private string NowFilePath = string.Empty;//当前播放中的文件
         private string NowVideoFilePath = string.Empty;//当前缓存的文件
         private Dictionary<string, string> dicFileProgress = new Dictionary<string, string>();//字典格式
-        private int NowFrameCount;//当前文件总数
+        private int NowFrameOffset;//index in ListFileInfo of the current page's first file
         private int EndFilePathIndex = -1;//播放项数组的最后文件下标4
         private Dictionary<PictureBox, Bitmap> frameImages = new Dictionary<PictureBox, Bitmap>();//字典存取图片包括路径图片
         private Dictionary<PictureBox, Bitmap> maskImages = new Dictionary<PictureBox, Bitmap>();//选择框
@@ -570,7 +570,6 @@ namespace daltavik.client.DVDCreater
                         ParamLists.ListFileInfo.WriteAllFileToLog();
                         return;
                     }
-                    string StrPath = f.FileName;
                     // The MediaItem struct is marshalled into unmanaged memory because the native
                     // renderer takes a pointer; it copies the item, so the block is freed after the call.
                     int sizeOfMediaMsg = Marshal.SizeOf(f.MediaItem);
@@ -699,7 +698,7 @@ namespace daltavik.client.DVDCreater
             // With only one menu page there is nothing to move forward to.
             Next_IB.Enabled = ParamLists.MenuInfo.Count == 1 ? false : true;
             Player_Panel.Visible = false;
-            hh = Player_Panel.Handle;
+            playerPanelHandle = Player_Panel.Handle;
             Menu_IB.Enabled = false;
             // The first menu page is built after the handle exists and the load finishes, by
             // posting the call through BeginInvoke.
@@ -712,7 +711,7 @@ namespace daltavik.client.DVDCreater
             Play_IB.Visible = false;
         }
 
-        IntPtr hh;
+        IntPtr playerPanelHandle;
         private int StartFilePathIndex = 0;
 
         private delegate void getSelectDele(int i);
@@ -851,52 +850,51 @@ namespace daltavik.client.DVDCreater
         /// <summary>
         /// 获取选择的的视频样式
         /// </summary>
-        /// <param name="TempleTag">选中模板</param>
-        public void getSelectVideoStyle(int TempleTag)
+        /// <param name="pageIndex">index of the menu page to show</param>
+        public void getSelectVideoStyle(int pageIndex)
         {
             try
             {
                 List<string> lsImagePath = new List<string>();
                 List<string> lsVideoNamePath = new List<string>();
-                List<String> lsVedioPath = new List<String>();
                 // The number of video buttons on the page sets how many files the page takes from
                 // ListFileInfo.
-                int iVideoLength = Convert.ToInt32(ParamLists.MenuInfo[TempleTag].videoBTItem.Length);
+                int iVideoLength = ParamLists.MenuInfo[pageIndex].videoBTItem.Length;
                 //上一个
-                if (this.strR.Equals("-"))
+                if (this.pageDirection.Equals("-"))
                 {
-                    if (TempleTag != ParamLists.MenuInfo.Count - 2)
+                    if (pageIndex != ParamLists.MenuInfo.Count - 2)
                     {
-                        this.NowFrameCount = this.NowFrameCount - this.PreCount;
+                        this.NowFrameOffset = this.NowFrameOffset - this.PreCount;
                     }
                     else
                     {
-                        this.NowFrameCount = this.LastCount;
+                        this.NowFrameOffset = this.LastCount;
                     }
                 }
                 //下一个
-                if (this.strR.Equals("+"))
+                if (this.pageDirection.Equals("+"))
                 {
-                    // Moving forward adds the size of the page just left. On the first call strR
+                    // Moving forward adds the size of the page just left. On the first call pageDirection
                     // is "+" and PreCount is 0, so page 0 starts at offset 0.
-                    NowFrameCount = NowFrameCount + this.PreCount;
+                    NowFrameOffset = NowFrameOffset + this.PreCount;
                     // The offset of the second-to-last page is saved for the special case when
                     // moving back.
-                    if (TempleTag + 2 == ParamLists.MenuInfo.Count)
+                    if (pageIndex + 2 == ParamLists.MenuInfo.Count)
                     {
-                        this.LastCount = NowFrameCount;
+                        this.LastCount = NowFrameOffset;
                     }
                 }
                 for (int i = 0; i < iVideoLength; i++)
                 {
 
-                    // Page files are consecutive in ListFileInfo, starting at NowFrameCount, e.g.
+                    // Page files are consecutive in ListFileInfo, starting at NowFrameOffset, e.g.
                     // offset 6 with 3 buttons uses indices 6, 7 and 8.
-                    FileItemInfo f = ParamLists.ListFileInfo[i + NowFrameCount];
+                    FileItemInfo f = ParamLists.ListFileInfo[i + NowFrameOffset];
                     if (f == null)
                     {
                         MsgBox.Show("Information", "\r\n\r\n\r\nFile info not found.", 1);
-                        Trace.WriteLine("[Error] File info not found in getSelectVideoStyle, index=" + (i + NowFrameCount) + ".");
+                        Trace.WriteLine("[Error] File info not found in getSelectVideoStyle, index=" + (i + NowFrameOffset) + ".");
                         ParamLists.ListFileInfo.WriteAllFileToLog();
                     }
                     else
@@ -906,7 +904,7 @@ namespace daltavik.client.DVDCreater
                     }
                 }
                 this.PreCount = iVideoLength;
-                objMenu = ParamLists.MenuInfo[TempleTag];
+                objMenu = ParamLists.MenuInfo[pageIndex];
                 UtilityHelper.ButtonInfo[] videoButton = objMenu.videoBTItem;//视频播放项
                 UtilityHelper.ButtonInfo[] navButton = objMenu.navBTItem;//导航按钮
                 // The previous page's picture boxes and their images in maskImages and
@@ -917,7 +915,7 @@ namespace daltavik.client.DVDCreater
                 picture_BackGround.Controls.Clear();
                 // A rooted path is taken as absolute; otherwise it is relative to the
                 // template folder, with forward slashes changed to backslashes.
-                if (Path.IsPathRooted(objMenu.bgImage.Trim())) { picture_BackGround.AccessibleDescription = objMenu.bgImage.Trim().ToString(); }
+                if (Path.IsPathRooted(objMenu.bgImage.Trim())) { picture_BackGround.AccessibleDescription = objMenu.bgImage.Trim(); }
                 else { picture_BackGround.AccessibleDescription = ParamLists.templetePath + "\\" + objMenu.bgImage.Trim().Replace("/", "\\"); }
                 UpdateImageForBackGround();
                 if (videoButton != null)
@@ -927,11 +925,11 @@ namespace daltavik.client.DVDCreater
                         if (!string.IsNullOrEmpty(videoButton[i].imageName))
                         {
                             PictureBox picFrame = new PictureBox();
-                            if (Path.IsPathRooted(videoButton[i].imageName.Trim())) { picFrame.AccessibleDescription = videoButton[i].imageName.Trim().ToString(); }
+                            if (Path.IsPathRooted(videoButton[i].imageName.Trim())) { picFrame.AccessibleDescription = videoButton[i].imageName.Trim(); }
                             else { picFrame.AccessibleDescription = ParamLists.templetePath + "\\" + videoButton[i].imageName.Trim().Replace("/", "\\"); }
                             // The name holds "selection image|thumbnail path"; the paint and
                             // animation code split it on "|" and rely on this order.
-                            if (Path.IsPathRooted(videoButton[i].seleteImage.Trim())) { picFrame.Name = videoButton[i].seleteImage.Trim().ToString() + "|" + lsImagePath[i].ToString(); }
+                            if (Path.IsPathRooted(videoButton[i].seleteImage.Trim())) { picFrame.Name = videoButton[i].seleteImage.Trim() + "|" + lsImagePath[i].ToString(); }
                             else { picFrame.Name = ParamLists.templetePath + "\\" + videoButton[i].seleteImage.Trim().Replace("/", "\\") + "|" + lsImagePath[i].ToString(); }
                             UpdateImagesForFrames(picFrame);
                             picFrame.Parent = picture_BackGround;
@@ -962,7 +960,7 @@ namespace daltavik.client.DVDCreater
                             PictureBox btn = new PictureBox();
                             // The image is loaded only to test that it exists and opens; the
                             // result is disposed at once, and painting loads it again.
-                            if (Path.IsPathRooted(navButton[i].imageName.Trim())) { btn.AccessibleDescription = navButton[i].imageName.Trim().ToString(); Image.FromFile((navButton[i].imageName.Trim().ToString()).Replace('\\', '/')).Dispose(); }
+                            if (Path.IsPathRooted(navButton[i].imageName.Trim())) { btn.AccessibleDescription = navButton[i].imageName.Trim(); Image.FromFile((navButton[i].imageName.Trim()).Replace('\\', '/')).Dispose(); }
                             else { btn.AccessibleDescription = ParamLists.templetePath + "\\" + navButton[i].imageName.Trim().Replace("/", "\\"); Image.FromFile((ParamLists.templetePath + "\\" + navButton[i].imageName.Trim().Replace("/", "\\")).Replace('\\', '/')).Dispose(); }
                             // The "Btn" prefix is how CreatePicTimer tells navigation buttons from
                             // video frames.
@@ -1012,8 +1010,8 @@ namespace daltavik.client.DVDCreater
         /// </summary>
         private void picFrame_MouseClick(object sender, MouseEventArgs e)
         {
-            string[] temp = Convert.ToString(((PictureBox)sender).Tag).Split('|');
-            NowFilePath = temp[1];
+            string[] tag = Convert.ToString(((PictureBox)sender).Tag).Split('|');
+            NowFilePath = tag[1];
             setPlayVideo(NowFilePath);
         }
 
@@ -1053,13 +1051,12 @@ namespace daltavik.client.DVDCreater
             // AccessibleDefaultActionDescription holds the hover state as "True" or "false" text.
             if (!System.Convert.ToBoolean(pic.AccessibleDefaultActionDescription))
             {
-                SolidBrush brush2 = new SolidBrush(Color.Transparent);
-                e.Graphics.FillRectangle(brush2, 0, 0, pic.Width - 1, pic.Height - 1);
+                SolidBrush brush = new SolidBrush(Color.Transparent);
+                e.Graphics.FillRectangle(brush, 0, 0, pic.Width - 1, pic.Height - 1);
             }
-            Graphics cashPmg = e.Graphics;
-            cashPmg.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
-            cashPmg.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
-            cashPmg.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+            e.Graphics.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
+            e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
+            e.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
             var picName = pic.Name.Split('|');
 
             var mask = maskImages[pic];
@@ -1079,18 +1076,18 @@ namespace daltavik.client.DVDCreater
             Bitmap thumbnail = ImageUtility.ThumbnailAsBitmap(effectImage, mask.Width, mask.Height);
             Bitmap image32 = ImageUtility.Create32bppImageAndClearAlpha(thumbnail);
             Bitmap mask32 = ImageUtility.Create32bppImageAndClearAlpha(mask);
-            Bitmap bgResized = ImageUtility.PrepareMaskedImage(image32, mask32);
+            Bitmap maskedImage = ImageUtility.PrepareMaskedImage(image32, mask32);
             //创建画布
-            Graphics g = Graphics.FromImage(bgResized);
+            Graphics g = Graphics.FromImage(maskedImage);
             //画上框框
-            g.DrawImage(frame, 0, 0, bgResized.Width, bgResized.Height);
+            g.DrawImage(frame, 0, 0, maskedImage.Width, maskedImage.Height);
             //显示
-            cashPmg.DrawImage(bgResized, 0, 0, ((PictureBox)sender).Width - 2, ((PictureBox)sender).Height - 2);
+            e.Graphics.DrawImage(maskedImage, 0, 0, pic.Width - 2, pic.Height - 2);
             effectImage.Dispose();
             thumbnail.Dispose();
             image32.Dispose();
             mask32.Dispose();
-            bgResized.Dispose();
+            maskedImage.Dispose();
             g.Dispose();
         }
 
@@ -1106,26 +1103,25 @@ namespace daltavik.client.DVDCreater
             }
             else
             {
-                var temp = new SolidBrush(Color.Transparent);
-                e.Graphics.FillRectangle(temp, 0, 0, pic.Width, pic.Height);
+                var brush = new SolidBrush(Color.Transparent);
+                e.Graphics.FillRectangle(brush, 0, 0, pic.Width, pic.Height);
             }
             // AccessibleName holds the pressed state; it is cleared on mouse up and on leave.
             if (System.Convert.ToBoolean(pic.AccessibleName))
             {
-                var temp = new SolidBrush(Color.FromArgb(144, 201, 255));
-                e.Graphics.FillRectangle(temp, 0, 0, pic.Width, pic.Height);
+                var brush = new SolidBrush(Color.FromArgb(144, 201, 255));
+                e.Graphics.FillRectangle(brush, 0, 0, pic.Width, pic.Height);
 
                 var p = new Pen(Color.FromArgb(95, 139, 180), 1);
                 e.Graphics.DrawRectangle(p, 0, 0, pic.Width - 1, pic.Height - 1);
             }
 
             // The button image is read from disk on every paint and disposed once drawn.
-            Image img = Image.FromFile((((PictureBox)sender).AccessibleDescription).Replace('\\', '/'));
-            Graphics e2 = e.Graphics;
-            e2.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
-            e2.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
-            e2.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
-            e2.DrawImage(img, 0, 0, ((PictureBox)sender).Width, ((PictureBox)sender).Height);
+            Image img = Image.FromFile(pic.AccessibleDescription.Replace('\\', '/'));
+            e.Graphics.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
+            e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
+            e.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+            e.Graphics.DrawImage(img, 0, 0, pic.Width, pic.Height);
             img.Dispose();
         }
 
@@ -1178,16 +1174,13 @@ namespace daltavik.client.DVDCreater
                 }
                 int D3DRESULT = 0;
 
-                string StrPath = f.FileName;
-                // The managed string is copied to unmanaged memory; this pointer and strPathptr
-                // are not used afterwards, and the copy is freed after the render call.
-                System.IntPtr strPathptr = new System.IntPtr(Marshal.SizeOf(typeof(char)));
-                System.IntPtr strptr = Marshal.StringToHGlobalUni(StrPath);
-                MediaItem item1 = f.MediaItem;
+                // The file name is copied to unmanaged memory; the copy is not used afterwards,
+                // and it is freed after the render call.
+                System.IntPtr strptr = Marshal.StringToHGlobalUni(f.FileName);
 
-                int sizeOfMediaMsg = Marshal.SizeOf(item1);
+                int sizeOfMediaMsg = Marshal.SizeOf(f.MediaItem);
                 IntPtr ptrMediaMsg = Marshal.AllocHGlobal(sizeOfMediaMsg);
-                Marshal.StructureToPtr(item1, ptrMediaMsg, false);
+                Marshal.StructureToPtr(f.MediaItem, ptrMediaMsg, false);
 
                 D3DRESULT = NativeMethods.VideoConverter_Render(ptrMediaMsg, Player_Panel.Handle, Player_Panel.Width, Player_Panel.Height, 1, IntPtr.Zero, Player_Panel.Width, Player_Panel.Height);
                 Marshal.DestroyStructure(ptrMediaMsg, typeof(MediaItem));
@@ -1230,7 +1223,7 @@ namespace daltavik.client.DVDCreater
             {
                 // The direction flag must be set before the page is rebuilt, since
                 // getSelectVideoStyle uses it to move the file offset.
-                strR = "-";
+                pageDirection = "-";
                 if (NowFrame != 0)
                 {
                     NowFrame--;
@@ -1261,7 +1254,7 @@ namespace daltavik.client.DVDCreater
                 }
                 else
                 {
-                    strR = "+";
+                    pageDirection = "+";
                     // The template's own next button calls this even when Next_IB is off, so the
                     // last page is kept here as well.
                     if (NowFrame != ParamLists.MenuInfo.Count - 1)
@@ -1301,52 +1294,50 @@ namespace daltavik.client.DVDCreater
             if (!string.IsNullOrEmpty(ParamLists.musicPath))
             {
                 // The timestamp name gives each call its own output path for GetMediaInfo.
-                string setPath = ParamLists.ConvertPath + DateTime.Now.ToString("yyyyMMddhhmmssffff") + ".bmp";
+                string thumbnailPath = ParamLists.ConvertPath + DateTime.Now.ToString("yyyyMMddhhmmssffff") + ".bmp";
 
-                string StrPath = ParamLists.musicPath;
-                IntPtr imgPointer = IntPtr.Zero;
+                IntPtr pDecoderInfo = IntPtr.Zero;
 
-                string converPath = StrPath;
-                IntPtr pStr = Marshal.StringToHGlobalUni(converPath);
+                IntPtr pMusicPath = Marshal.StringToHGlobalUni(ParamLists.musicPath);
 
-                IntPtr getSetPath = Marshal.StringToHGlobalUni(setPath);
+                IntPtr pThumbnailPath = Marshal.StringToHGlobalUni(thumbnailPath);
 
                 // GetMediaInfo fills a native DECODER_INFO; it is copied into the managed struct
                 // only on success.
-                int mediaInfoeffect = NativeMethods.GetMediaInfo(pStr, getSetPath, out imgPointer, 1);
-                Marshal.FreeHGlobal(pStr);
-                Marshal.FreeHGlobal(getSetPath);
-                if (mediaInfoeffect == (int)DecoderError.XDERR_NONE)
+                int mediaInfoResult = NativeMethods.GetMediaInfo(pMusicPath, pThumbnailPath, out pDecoderInfo, 1);
+                Marshal.FreeHGlobal(pMusicPath);
+                Marshal.FreeHGlobal(pThumbnailPath);
+                if (mediaInfoResult == (int)DecoderError.XDERR_NONE)
                 {
-                    DECODER_INFO m_DecoderInfo = (DECODER_INFO)Marshal.PtrToStructure(imgPointer, typeof(DECODER_INFO));
-                    MediaItem item1 = new MediaItem();
-                    item1.FileName = ParamLists.musicPath;
-                    item1.MediaType = daltavik.Controls.ViewoMediaTypes.Normal;
-                    item1.Info = m_DecoderInfo;
-                    item1.MediaEndPos = m_DecoderInfo.m_Duration;
-                    item1.RotateAngle = RotateAngles.Angle_0;
-                    item1.CropW = 0;
-                    item1.CropH = 0;
-                    item1.ViewType = ViewTypes.Original;
+                    DECODER_INFO m_DecoderInfo = (DECODER_INFO)Marshal.PtrToStructure(pDecoderInfo, typeof(DECODER_INFO));
+                    MediaItem musicItem = new MediaItem();
+                    musicItem.FileName = ParamLists.musicPath;
+                    musicItem.MediaType = daltavik.Controls.ViewoMediaTypes.Normal;
+                    musicItem.Info = m_DecoderInfo;
+                    musicItem.MediaEndPos = m_DecoderInfo.m_Duration;
+                    musicItem.RotateAngle = RotateAngles.Angle_0;
+                    musicItem.CropW = 0;
+                    musicItem.CropH = 0;
+                    musicItem.ViewType = ViewTypes.Original;
                     // Music is played through the video renderer with video off; audio is off when
                     // the default audio stream reports no audio (the flag XOR 1).
-                    item1.VideoDisable = 1;
-                    item1.AudioDisable = m_DecoderInfo.m_AudioStreamInfo[m_DecoderInfo.m_defaultAudioStream].m_bAudioStream ^ 1;
-                    item1.AudioStreamIndex = m_DecoderInfo.m_defaultAudioStream;
-                    item1.EffectID = daltavik.Controls.Effects.None;
-                    item1.Volume = 1.0f;
-                    item1.FadeOut_length = 0;
-                    item1.FadeIn_length = 0;
-                    EffectsArgs mredefne = item1.PEffectArgs_3D;
-                    mredefne.arg1 = -21;
-                    item1.PEffectArgs_3D = mredefne;
+                    musicItem.VideoDisable = 1;
+                    musicItem.AudioDisable = m_DecoderInfo.m_AudioStreamInfo[m_DecoderInfo.m_defaultAudioStream].m_bAudioStream ^ 1;
+                    musicItem.AudioStreamIndex = m_DecoderInfo.m_defaultAudioStream;
+                    musicItem.EffectID = daltavik.Controls.Effects.None;
+                    musicItem.Volume = 1.0f;
+                    musicItem.FadeOut_length = 0;
+                    musicItem.FadeIn_length = 0;
+                    EffectsArgs effectArgs = musicItem.PEffectArgs_3D;
+                    effectArgs.arg1 = ffPlayer.NoneValue;
+                    musicItem.PEffectArgs_3D = effectArgs;
                     // The native side reads Cbsize to know the structure size, so it is set after
                     // all fields.
-                    item1.Cbsize = Marshal.SizeOf(item1);
+                    musicItem.Cbsize = Marshal.SizeOf(musicItem);
 
-                    int sizeOfMediaMsg = Marshal.SizeOf(item1);
+                    int sizeOfMediaMsg = Marshal.SizeOf(musicItem);
                     IntPtr ptrMediaMsg = Marshal.AllocHGlobal(sizeOfMediaMsg);
-                    Marshal.StructureToPtr(item1, ptrMediaMsg, false);
+                    Marshal.StructureToPtr(musicItem, ptrMediaMsg, false);
                     int D3DRESULT = 0;
                     try
                     {
@@ -1401,11 +1392,9 @@ namespace daltavik.client.DVDCreater
 
             m_FileDuratuion = Convert.ToInt32(f.MediaItem.Info.m_Duration / (1000 * 1000));
 
-            MediaItem item1 = f.MediaItem;
-
-            int sizeOfMediaMsg = Marshal.SizeOf(item1);
+            int sizeOfMediaMsg = Marshal.SizeOf(f.MediaItem);
             IntPtr ptrMediaMsg = Marshal.AllocHGlobal(sizeOfMediaMsg);
-            Marshal.StructureToPtr(item1, ptrMediaMsg, false);
+            Marshal.StructureToPtr(f.MediaItem, ptrMediaMsg, false);
 
             D3DRESULT = NativeMethods.VideoConverter_Render(ptrMediaMsg, Player_Panel.Handle, Player_Panel.Width, Player_Panel.Height, 1, IntPtr.Zero, Player_Panel.Width, Player_Panel.Height);
             Marshal.DestroyStructure(ptrMediaMsg, typeof(MediaItem));
@@ -1472,7 +1461,7 @@ namespace daltavik.client.DVDCreater
         /// <summary>
         /// 定时更换图片
         /// </summary>
-        private int j = 0;//将其置0	
+        private int screenshotIndex = 0;//将其置0	
         void timer_Pic_Tick(object sender, EventArgs e)
         {
             // Timer ticks already run on the UI thread; Invoke runs the update synchronously.
@@ -1493,31 +1482,31 @@ namespace daltavik.client.DVDCreater
                         PictureBox pic = item as PictureBox;
                         if (!pic.Name.Contains("Btn"))
                         {
-                            string[] temp = Convert.ToString(pic.Tag).Split('|');
-                            if (ParamLists.ListFileInfo.Contains(temp[1]))
+                            string[] tag = Convert.ToString(pic.Tag).Split('|');
+                            if (ParamLists.ListFileInfo.Contains(tag[1]))
                             {
-                                FileItemInfo moviePath = ParamLists.ListFileInfo[temp[1]];
-                                string picPath = moviePath.ScreenshotFolder;
-                                if (!string.IsNullOrEmpty(picPath))
+                                FileItemInfo fileItem = ParamLists.ListFileInfo[tag[1]];
+                                string screenshotFolder = fileItem.ScreenshotFolder;
+                                if (!string.IsNullOrEmpty(screenshotFolder))
                                 {
-                                    var tempscreen = Directory.GetFileSystemEntries(picPath);
-                                    string[] strTemp = Convert.ToString(pic.Name).Split('|');
-                                    // One counter j is shared across all frames on the page, so
+                                    var screenshots = Directory.GetFileSystemEntries(screenshotFolder);
+                                    string[] nameParts = pic.Name.Split('|');
+                                    // One counter screenshotIndex is shared across all frames on the page, so
                                     // each frame in a tick gets the next screenshot number. It
                                     // wraps to 0 before passing the count minus one.
-                                    if (this.j >= tempscreen.ToList().Count - 1) { this.j = 0; }
-                                    string path = tempscreen.ToList().Find(r =>
+                                    if (this.screenshotIndex >= screenshots.ToList().Count - 1) { this.screenshotIndex = 0; }
+                                    string path = screenshots.ToList().Find(r =>
                                     {
                                         // Screenshots are expected as "1.bmp", "2.bmp" and so on
-                                        // in ScreenshotFolder; frame j uses file j+1.
-                                        if (r.Equals(Path.Combine(picPath, (j + 1).ToString() + ".bmp"))) { return true; }
+                                        // in ScreenshotFolder; the counter value n uses file n+1.
+                                        if (r.Equals(Path.Combine(screenshotFolder, (screenshotIndex + 1).ToString() + ".bmp"))) { return true; }
                                         return false;
                                     });
-                                    this.j++;
+                                    this.screenshotIndex++;
                                     // When the screenshot is missing, the second part falls back
                                     // to the selection image path.
-                                    if (File.Exists(path)) { pic.Name = strTemp[0] + "|" + path; }
-                                    else { pic.Name = strTemp[0] + "|" + strTemp[0]; }
+                                    if (File.Exists(path)) { pic.Name = nameParts[0] + "|" + path; }
+                                    else { pic.Name = nameParts[0] + "|" + nameParts[0]; }
                                     pic.Invalidate();
                                 }
                             }
@@ -1559,7 +1548,7 @@ namespace daltavik.client.DVDCreater
         private void UpdateImagesForFrames(PictureBox pic)
         {
             string[] picName = pic.Name.Split('|');
-            Bitmap img = (Bitmap)Image.FromFile((Convert.ToString(picName[0])).Replace('\\', '/'));
+            Bitmap img = (Bitmap)Image.FromFile(picName[0].Replace('\\', '/'));
             ImageUtility.ooBm(img);
 
             if (maskImages.ContainsKey(pic))
@@ -1585,14 +1574,14 @@ namespace daltavik.client.DVDCreater
                 #region 发送设置风格窗口
                 // A right-click sends a message with the control type and form title through
                 // WM_COPYDATA, id 1900, to the window titled "SetSkinMainFrm".
-                WindowsSendMessage.TAGWINDOWSMESSAGE object1 = new WindowsSendMessage.TAGWINDOWSMESSAGE();
-                object1.ControlName = name;
-                object1.ControlType = type;
-                object1.FormName = this.Text;
-                object1.FormHandle = WindowsSendMessage.FindWindow(null, this.Text);
+                WindowsSendMessage.TAGWINDOWSMESSAGE message = new WindowsSendMessage.TAGWINDOWSMESSAGE();
+                message.ControlName = name;
+                message.ControlType = type;
+                message.FormName = this.Text;
+                message.FormHandle = WindowsSendMessage.FindWindow(null, this.Text);
 
                 WindowsSendMessage.SendCopyData(WindowsSendMessage.FindWindow(null, "SetSkinMainFrm"),
-                1900, UtilityHelper.StructToBytes(object1));
+                1900, UtilityHelper.StructToBytes(message));
                 #endregion
             }
         }
