@@ -689,12 +689,12 @@ namespace daltavik.client.DVDCreater
         {
             switch (m.Msg)
             {
-                case 0x00A3: //WM_NCLBUTTONDBLCLK
+                case Win32.WM_NCLBUTTONDBLCLK: //WM_NCLBUTTONDBLCLK
                     {
                         m.Result = (IntPtr)0;
                         return;
                     }
-                case 0x0086: //WM_NCACTIVATE
+                case Win32.WM_NCACTIVATE: //WM_NCACTIVATE
                     {
                         if (m.WParam == new IntPtr(0x00))
                         {
@@ -703,7 +703,7 @@ namespace daltavik.client.DVDCreater
 
                         return;
                     }
-                case 0x0084: //WM_NCHITTEST  
+                case Win32.WM_NCHITTEST: //WM_NCHITTEST  
                     WM_NCHITTEST(ref m);
                     return;
                 case 0x0005: //WM_SIZE
@@ -720,7 +720,7 @@ namespace daltavik.client.DVDCreater
                         return;
                     }
                 case 0x0083: //WM_NCCALCSIZE
-                case 0x0085: //WM_NCPAINT
+                case Win32.WM_NCPAINT: //WM_NCPAINT
                 case 0x0608:
                     return;
             }
@@ -964,34 +964,34 @@ namespace daltavik.client.DVDCreater
                 if (p_pos.X <= Border)
                 {
                     if (p_pos.Y <= Border)
-                        m.Result = (IntPtr)13;//Top - left.
+                        m.Result = (IntPtr)Win32.HTTOPLEFT;//Top - left.
                     else if (p_pos.Y > this.Height - Border)
-                        m.Result = (IntPtr)16;//Left - bottom.
+                        m.Result = (IntPtr)Win32.HTBOTTOMLEFT;//Left - bottom.
                     else
-                        m.Result = (IntPtr)10;//Left.
+                        m.Result = (IntPtr)Win32.HTLEFT;//Left.
                 }
                 else if (p_pos.X >= this.Width - Border)
                 {
                     if (p_pos.Y <= Border)
-                        m.Result = (IntPtr)14;//Top - right.
+                        m.Result = (IntPtr)Win32.HTTOPRIGHT;//Top - right.
                     else if (p_pos.Y >= this.Height - Border)
-                        m.Result = (IntPtr)17;//Bottom - right.
+                        m.Result = (IntPtr)Win32.HTBOTTOMRIGHT;//Bottom - right.
                     else
-                        m.Result = (IntPtr)11;//Right.
+                        m.Result = (IntPtr)Win32.HTRIGHT;//Right.
                 }
                 else
                 {
                     if (p_pos.Y <= Border)
-                        m.Result = (IntPtr)12;//Top.
+                        m.Result = (IntPtr)Win32.HTTOP;//Top.
                     else if (p_pos.Y >= this.Height - Border)
-                        m.Result = (IntPtr)15;//Bottom.
+                        m.Result = (IntPtr)Win32.HTBOTTOM;//Bottom.
                     else
-                        m.Result = (IntPtr)2;//Title.
+                        m.Result = (IntPtr)Win32.HTCAPTION;//Title.
                 }
             }
             else
             {
-                m.Result = (IntPtr)2;//Title.
+                m.Result = (IntPtr)Win32.HTCAPTION;//Title.
             }
         }
 
