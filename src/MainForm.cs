@@ -226,7 +226,7 @@ namespace daltavik.client.DVDCreater
                 File.Delete(Application.StartupPath + "\\DVD&CD光盘刻录SDK授权说明(DVD&CD Burning SDK license).txt");
             }
 
-            ReadDelegate rd = FillDataTable;
+            ReadDelegate rd = CheckUpdateOnStart;
             rd.BeginInvoke(null, null);
             if (!string.IsNullOrEmpty(DvepFilePath))
             {
@@ -234,7 +234,7 @@ namespace daltavik.client.DVDCreater
             }
         }
 
-        private void FillDataTable()
+        private void CheckUpdateOnStart()
         { 
             if (SysUp.NeedUpdate())
             {
