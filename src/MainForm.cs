@@ -242,8 +242,8 @@ namespace daltavik.client.DVDCreater
 
                 if (File.Exists(tempFilePath))
                 {
-                    string m5LocalPath = ParamLists.GetMD5(tempFilePath);
-                    if (m5LocalPath == SysUp.UpdateMD5)
+                    string localMD5 = ParamLists.GetMD5(tempFilePath);
+                    if (localMD5 == SysUp.UpdateMD5)
                     {
                         if (
                             MsgBox.Show("Information", 
@@ -445,8 +445,8 @@ namespace daltavik.client.DVDCreater
                 string TempFilePath = SysUp.tempUpdatePath + "\\" + SysUp.UpdateFile;
                 if (File.Exists(TempFilePath))
                 {
-                    string m5LocalPath = ParamLists.GetMD5(TempFilePath);
-                    if (m5LocalPath == SysUp.UpdateMD5)
+                    string localMD5 = ParamLists.GetMD5(TempFilePath);
+                    if (localMD5 == SysUp.UpdateMD5)
                     {
                         if (MsgBox.Show("Information", "\n" + "\r" + "\n" + "\r" + "\n" + "\rYour current version is not the latest, Update now?", 2))
                         {
