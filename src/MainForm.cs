@@ -165,11 +165,11 @@ namespace daltavik.client.DVDCreater
 
             this.Play_IB.Enabled = false;
 
-            EventHandler c = delegate
+            EventHandler capacityUpdate = delegate
             {
                 UpdateDVDCapacityStr();
             };
-            PublicUntility.ParamLists.ListFileInfo.AllSizeChanged += c;
+            PublicUntility.ParamLists.ListFileInfo.AllSizeChanged += capacityUpdate;
             PublicUntility.ParamLists.ListFileInfo.FileListChanged += ListFileInfo_FileListChanged;
 
             DiscSize = MainForm.DVD_CAPACITY_D5;
