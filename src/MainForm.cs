@@ -46,7 +46,7 @@ namespace daltavik.client.DVDCreater
 
         private List<PublicUntility.FileItemInfo> _lstFileInfoByProject;
 
-        private List<string> listFind = new List<string>();//add failed.
+        private List<string> ListNotAdded = new List<string>();//add failed.
         private List<string> ListAdd = new List<string>();
         private List<string> ListNoFound = new List<string>();
         private List<string> TotalFilePath = new List<string>();
@@ -1132,9 +1132,9 @@ namespace daltavik.client.DVDCreater
                 this.Caption_Pic.Invalidate();
                 string strMessage = "";
                 //添加失败信息提示
-                if (listFind.Count > 0)
+                if (ListNotAdded.Count > 0)
                 {
-                    strMessage = this.GetMessageByError(listFind, "\r\n" + "\r\n" + "File was not added.\r\n");
+                    strMessage = this.GetMessageByError(ListNotAdded, "\r\n" + "\r\n" + "File was not added.\r\n");
                 }
                 if (ListAdd.Count > 0)
                 {
@@ -1184,7 +1184,7 @@ namespace daltavik.client.DVDCreater
             Action ac = obj as Action;
             try
             {
-                listFind.Clear();
+                ListNotAdded.Clear();
                 ListAdd.Clear();
                 ListNoFound.Clear();
                 for (int i = 0; i < NativeConstants.OpenFiles.Length; i++)
@@ -1219,7 +1219,7 @@ namespace daltavik.client.DVDCreater
                             {
                                 System.Diagnostics.Trace.WriteLine("[Error] Failed add file, file=" + path + ", videoStream=" + objPayer.m_bVideoStream
                                     + ", audioStreamCount=" + objPayer.m_AudioStreamCount + ", duration=" + objPayer.m_Duration + ".");
-                                listFind.Add(name);
+                                ListNotAdded.Add(name);
                                 continue;
                             }
 
@@ -1231,7 +1231,7 @@ namespace daltavik.client.DVDCreater
 
                         if (isError)
                         {
-                            listFind.Add(name);
+                            ListNotAdded.Add(name);
                         }
                     }
                     else
