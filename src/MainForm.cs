@@ -47,7 +47,7 @@ namespace daltavik.client.DVDCreater
         private List<PublicUntility.FileItemInfo> _lstFileInfoByProject;
 
         private List<string> ListNotAdded = new List<string>();//add failed.
-        private List<string> ListAdd = new List<string>();
+        private List<string> ListSameName = new List<string>();
         private List<string> ListNoFound = new List<string>();
         private List<string> TotalFilePath = new List<string>();
         private List<string> OpenFilePath = new List<string>();
@@ -1136,10 +1136,10 @@ namespace daltavik.client.DVDCreater
                 {
                     strMessage = this.GetMessageByError(ListNotAdded, "\r\n" + "\r\n" + "File was not added.\r\n");
                 }
-                if (ListAdd.Count > 0)
+                if (ListSameName.Count > 0)
                 {
                     string str = strMessage != "" ? strMessage + "\r\n" + "\r\n" + "File with the same name " : "\r\n" + "\r\n" + "File with the same name ";
-                    strMessage = this.GetMessageByError(ListAdd, str);
+                    strMessage = this.GetMessageByError(ListSameName, str);
                     strMessage += " already exists.\r\n";
                 }
                 if (ListNoFound.Count > 0)
@@ -1185,7 +1185,7 @@ namespace daltavik.client.DVDCreater
             try
             {
                 ListNotAdded.Clear();
-                ListAdd.Clear();
+                ListSameName.Clear();
                 ListNoFound.Clear();
                 for (int i = 0; i < NativeConstants.OpenFiles.Length; i++)
                 {
@@ -1236,7 +1236,7 @@ namespace daltavik.client.DVDCreater
                     }
                     else
                     {
-                        ListAdd.Add(name);
+                        ListSameName.Add(name);
                     }
                 }
 
