@@ -491,10 +491,10 @@ namespace daltavik.client.DVDCreater
                 {
                     MediaItem objItem = itemInfo.MediaItem;
 
-                    DECODER_INFO objPlay = itemInfo.MediaItem.Info;
+                    DECODER_INFO decoderInfo = itemInfo.MediaItem.Info;
                     // 1.
-                    objPlay.m_Thumbnail = thumbnailPath;
-                    objItem.Info = objPlay;
+                    decoderInfo.m_Thumbnail = thumbnailPath;
+                    objItem.Info = decoderInfo;
                     itemInfo.MediaItem = objItem;
                     // 2.
                     itemInfo.Thumbnail = Image.FromFile(thumbnailPath.Replace('\\', '/'));
@@ -1211,21 +1211,21 @@ namespace daltavik.client.DVDCreater
                         Marshal.FreeHGlobal(pThumb);
                         if (0 == flag)
                         {
-                            DECODER_INFO objPayer = (DECODER_INFO)Marshal.PtrToStructure(ptr, typeof(DECODER_INFO));
+                            DECODER_INFO decoderInfo = (DECODER_INFO)Marshal.PtrToStructure(ptr, typeof(DECODER_INFO));
 
-                            if (objPayer.m_bVideoStream == 0
-                                || objPayer.m_AudioStreamCount == 0
-                                || objPayer.m_Duration <= 0L)
+                            if (decoderInfo.m_bVideoStream == 0
+                                || decoderInfo.m_AudioStreamCount == 0
+                                || decoderInfo.m_Duration <= 0L)
                             {
-                                System.Diagnostics.Trace.WriteLine("[Error] Failed add file, file=" + path + ", videoStream=" + objPayer.m_bVideoStream
-                                    + ", audioStreamCount=" + objPayer.m_AudioStreamCount + ", duration=" + objPayer.m_Duration + ".");
+                                System.Diagnostics.Trace.WriteLine("[Error] Failed add file, file=" + path + ", videoStream=" + decoderInfo.m_bVideoStream
+                                    + ", audioStreamCount=" + decoderInfo.m_AudioStreamCount + ", duration=" + decoderInfo.m_Duration + ".");
                                 ListNotAdded.Add(name);
                                 continue;
                             }
 
                             if (File.Exists(thumbailPathStr))
                             {
-                                AddItemByMediaItem(path, name, thumbailPathStr, ref isError, objPayer);
+                                AddItemByMediaItem(path, name, thumbailPathStr, ref isError, decoderInfo);
                             }
                         }
 
@@ -1253,13 +1253,13 @@ namespace daltavik.client.DVDCreater
             }
         }
 
-        private void AddItemByMediaItem(string fileName, string fileNameWithoutExt, string thumbailPathStr, ref bool isError, DECODER_INFO objPlayer)
+        private void AddItemByMediaItem(string fileName, string fileNameWithoutExt, string thumbailPathStr, ref bool isError, DECODER_INFO decoderInfo)
         {
             ParamLists.fileStr = fileName;
 
             FileItemInfo itemInfo = new FileItemInfo();
             itemInfo.FileName = fileName;
-            itemInfo.MediaItem = MediaItem.CreateMediaItem(fileName, objPlayer);
+            itemInfo.MediaItem = MediaItem.CreateMediaItem(fileName, decoderInfo);
             itemInfo.ScreenshotFolder = ParamLists.ConvertPath + @"FramPic\" + fileNameWithoutExt;
             itemInfo.Thumbnail = Image.FromFile(thumbailPathStr.Replace('\\', '/'));
 
