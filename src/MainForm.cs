@@ -1371,24 +1371,24 @@ namespace daltavik.client.DVDCreater
             {
                 Bitmap image = Properties.Resources.Table;
                 Rectangle rect = new Rectangle(0, 0, 73, 47);
-                int i1 = this.getCaption();
-                if (i1 == 0)
+                int captionFrame = this.getCaption();
+                if (captionFrame == 0)
                 {
                     using (Bitmap cut = KiCut(image, 0, 0, 73, 47))
                     {
                         e.Graphics.DrawImage(cut, rect);
                     }
                 }
-                else if (i1 < 13)
+                else if (captionFrame < 13)
                 {
-                    using (Bitmap cut = KiCut(image, 73 * i1, 0, 73, 47))
+                    using (Bitmap cut = KiCut(image, 73 * captionFrame, 0, 73, 47))
                     {
                         e.Graphics.DrawImage(cut, rect);
                     }
                 }
                 else
                 {
-                    using (Bitmap cut = KiCut(image, 73 * (26 - i1), 54, 73, 47))
+                    using (Bitmap cut = KiCut(image, 73 * (26 - captionFrame), 54, 73, 47))
                     {
                         e.Graphics.DrawImage(cut, rect);
                     }
