@@ -1521,23 +1521,23 @@ namespace daltavik.client.DVDCreater
             this.objC.isNew = true;
         }
 
-        private string GetFileSize(long L)
+        private string GetFileSize(long bytes)
         {
             float size;
             string unit = "";
-            if (L >= 1000000000L)
+            if (bytes >= 1000000000L)
             {
-                size = L / 1e+09f;
+                size = bytes / 1e+09f;
                 unit = "GB";
             }
-            else if (L >= 1000000L)
+            else if (bytes >= 1000000L)
             {
-                size = L / 1e+06f;
+                size = bytes / 1e+06f;
                 unit = "MB";
             }
             else
             {
-                size = L / 1000f;
+                size = bytes / 1000f;
                 unit = "KB";
             }
             string sizeStr = size.ToString("0.0");
