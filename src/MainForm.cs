@@ -1610,9 +1610,7 @@ namespace daltavik.client.DVDCreater
             {
                 MediaItem objPlayerConverter = fileInfo.MediaItem;
 
-                int tmpPlayerConverter = System.Runtime.InteropServices.Marshal.SizeOf(objPlayerConverter);
-
-                IntPtr ptrPlayerConverter = System.Runtime.InteropServices.Marshal.AllocHGlobal(tmpPlayerConverter);
+                IntPtr ptrPlayerConverter = System.Runtime.InteropServices.Marshal.AllocHGlobal(System.Runtime.InteropServices.Marshal.SizeOf(objPlayerConverter));
                 System.Runtime.InteropServices.Marshal.StructureToPtr(objPlayerConverter, ptrPlayerConverter, false);
                 playerRes = NativeMethods.VideoConverter_Render(ptrPlayerConverter,
                                                             this.Player_Panel.Handle,
