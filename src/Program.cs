@@ -166,9 +166,9 @@ namespace daltavik.client.DVDCreater
             try
             {
                 RegistryKey key = Registry.ClassesRoot.OpenSubKey(@"http\shell\open\command\");
-                string sBrowserName = key.GetValue("").ToString();
+                string browserCommand = key.GetValue("").ToString();
                 // The command names the browser first, quoted when its path holds spaces.
-                ParamLists.DefaultBrowser = sBrowserName.StartsWith("\"") ? sBrowserName.Split('"')[1] : sBrowserName.Split(' ')[0];
+                ParamLists.DefaultBrowser = browserCommand.StartsWith("\"") ? browserCommand.Split('"')[1] : browserCommand.Split(' ')[0];
             }
             catch (Exception)
             {
