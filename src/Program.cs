@@ -303,15 +303,15 @@ namespace daltavik.client.DVDCreater
             {
                 // Every argument naming an existing file is joined with single spaces, and other
                 // arguments are dropped. With no such file the path becomes empty.
-                string sz = "";
+                string projectFiles = "";
                 for (int i = 0; i < args.Length; i++)
                 {
                     if (File.Exists(args[i]))
                     {
-                        sz = sz + " " + args[i];
+                        projectFiles = projectFiles + " " + args[i];
                     }
                 }
-                MainForm.DvepFilePath = sz.Trim();
+                MainForm.DvepFilePath = projectFiles.Trim();
             }
 
             //Check current user.
