@@ -241,13 +241,13 @@ namespace daltavik.client.DVDCreater
             }
 
             //Init Folders.
-            string PATH = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + ReleaseInfo.CompanyName + "\\" + ReleaseInfo.ProductName;
+            string productDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + ReleaseInfo.CompanyName + "\\" + ReleaseInfo.ProductName;
             // Work folders live under the user's application data folder, one set per company and
             // product.
-            ParamLists.ConvertPath = PATH + "\\Convert";
-            ParamLists.BurnPath = PATH + "\\Burn";
-            ParamLists.TempBurnPath = PATH + "\\Temp";
-            ParamLists.templetePath = PATH + "\\Templete";
+            ParamLists.ConvertPath = productDataFolder + "\\Convert";
+            ParamLists.BurnPath = productDataFolder + "\\Burn";
+            ParamLists.TempBurnPath = productDataFolder + "\\Temp";
+            ParamLists.templetePath = productDataFolder + "\\Templete";
             try
             {
                 // Convert is wiped and recreated on every launch, so nothing from an earlier run
