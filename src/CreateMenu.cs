@@ -561,7 +561,7 @@ namespace daltavik.client.DVDCreater
                 	bm = Bitmap.FromFile((btItemImage[thumbnail].seleteImage.Trim()).Replace('\\', '/')) as Bitmap;;
                 }
                 // Applied to each mask before it is stored for compositing.
-                ImageUtility.ooBm(bm);
+                ImageUtility.MakeMaskOpaque(bm);
                 if (!System.IO.Path.IsPathRooted(btItemImage[thumbnail].imageName.Trim()))
                 {
                 	file = Bitmap.FromFile((PublicUntility.ParamLists.templetePath + "\\" + btItemImage[thumbnail].imageName.Trim().Replace("/", "\\")).Replace('\\', '/')) as Bitmap;;

@@ -1605,7 +1605,7 @@ namespace daltavik.client.DVDCreater
 
                 
 
-                ImageUtility.ooBm(bmMask);
+                ImageUtility.MakeMaskOpaque(bmMask);
 
 
 

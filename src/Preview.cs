@@ -1560,7 +1560,7 @@ namespace daltavik.client.DVDCreater
         {
             string[] picName = pic.Name.Split('|');
             Bitmap img = (Bitmap)Image.FromFile((Convert.ToString(picName[0])).Replace('\\', '/'));
-            ImageUtility.ooBm(img);
+            ImageUtility.MakeMaskOpaque(img);
 
             if (maskImages.ContainsKey(pic))
             {

@@ -48,7 +48,7 @@ namespace PublicUntility
         /// Makes a mask opaque in place: its transparent parts become black (hidden), so only the
         /// colour of a pixel tells how much of the thumbnail shows.
         /// </summary>
-        public static void ooBm(Bitmap bm)
+        public static void MakeMaskOpaque(Bitmap bm)
         {
             if (bm.PixelFormat != PixelFormat.Format32bppArgb)
             {
