@@ -281,7 +281,7 @@ namespace daltavik.client.DVDCreater
                 ReleaseInfo.ReleaseURL,
                 ReleaseInfo.UpgradeURL,
                 ReleaseInfo.Version,
-                SysUp.AutoVersion,
+                SysUp.ServerVersion,
                 false,
                 SysUp.UpdateFile,
                 SysUp.UpdateMD5);

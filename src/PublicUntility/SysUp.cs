@@ -17,7 +17,7 @@ namespace PublicUntility
         public static string tempUpdatePath = Path.Combine(Path.GetTempPath(), "DVDCreater.Update");
         public static string UpdateFile;
         public static string UpdateMD5;
-        public static string AutoVersion;
+        public static string ServerVersion;
 
         /// <summary>
         /// True when the published version is newer than ReleaseInfo.Version; false too when no
@@ -43,10 +43,10 @@ namespace PublicUntility
                         }
                     }
                 }
-                AutoVersion = record["Version"];
+                ServerVersion = record["Version"];
                 UpdateFile = record["FileName"];
                 UpdateMD5 = record["MD5"];
-                return new Version(AutoVersion) > new Version(ReleaseInfo.Version);
+                return new Version(ServerVersion) > new Version(ReleaseInfo.Version);
             }
             catch (Exception e)
             {
