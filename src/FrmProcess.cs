@@ -71,7 +71,7 @@ namespace daltavik.client.DVDCreater
             // reads the final width and height.
             this.Width = picMain.Width;
             this.Height = picMain.Height;
-            CarentRgn(this);
+            SetCornerRegion(this);
         }
 
         private void picMain_MouseDown(object sender, MouseEventArgs e)
@@ -98,7 +98,7 @@ namespace daltavik.client.DVDCreater
         /// Clips the form to a polygon with corners cut back 8 px at the top and 10 px at the
         /// bottom; e.g. on a form 373 wide the top edge spans x 8 to 365.
         /// </summary>
-        private void CarentRgn(Form sender)
+        private void SetCornerRegion(Form sender)
         {
             List<Point> pList = new List<Point>();
             int w = sender.Width;
