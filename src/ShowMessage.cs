@@ -304,9 +304,7 @@ namespace daltavik.client.DVDCreater
                 // timerOpacity. Minimizing hides it again. If WM_SIZE were no longer routed here,
                 // the dialog would stay invisible.
                 case WM_SIZE:
-                    IntPtr wParam = m.WParam;                   
-
-                    switch (wParam.ToInt32())
+                    switch (m.WParam.ToInt32())
                     {
                         case SIZE_RESTORED:
                             this.timerOpacity.Start();
