@@ -34,7 +34,7 @@ namespace daltavik.client.DVDCreater
         private string SelectFilePath = string.Empty;
         private System.Random ran = new System.Random();
 
-        public Customize objC = new Customize();
+        public Customize customizeForm = new Customize();
         public Setting objSet = new Setting();
 
         private const int MSG_RENDER_END = 0x07EA;
@@ -368,8 +368,8 @@ namespace daltavik.client.DVDCreater
             Stop_IB_Click(null, null);
             ParamLists.ListFileInfo.Clear();
             ParamLists.MenuInfo = new Dictionary<int, UtilityHelper.DVDMenuInfo>();
-            objC.getAllVideoStyle();
-            objC.setMenuToDic();
+            customizeForm.getAllVideoStyle();
+            customizeForm.setMenuToDic();
             this.customMenu1.Select();
 
             if (ParamLists.ListFileInfo.AllSize <= DiscSize)
@@ -381,7 +381,7 @@ namespace daltavik.client.DVDCreater
             this.setControlEnble();
             this.setMenuEnble();
 
-            objC.isNew = true;
+            customizeForm.isNew = true;
         }
 
         private void dVDProjectToolStripMenuItem_Click(object sender, EventArgs e)
@@ -851,15 +851,15 @@ namespace daltavik.client.DVDCreater
         private void subItem_ItemClick(string FilePath)
         {
             ParamLists.MenuInfo = new Dictionary<int, UtilityHelper.DVDMenuInfo>();
-            this.objC.menuFilePath = FilePath;
+            this.customizeForm.menuFilePath = FilePath;
             ParamLists.musicPath = "";
             ParamLists.CustomizeBgPath = "";
             this.ClickThumi = FilePath;
-            objC.objForm = this;
-            objC.cusDvdMenuInfo = ParamLists.dicDVDMenuInfo[FilePath];
+            customizeForm.objForm = this;
+            customizeForm.cusDvdMenuInfo = ParamLists.dicDVDMenuInfo[FilePath];
             ParamLists.textInfo = new Dictionary<int, UtilityHelper.TextInfo>(); //Set every text are default.
-            objC.getAllVideoStyle();
-            objC.setMenuToDic();
+            customizeForm.getAllVideoStyle();
+            customizeForm.setMenuToDic();
             this.setControlEnble();
         }
 
@@ -875,16 +875,16 @@ namespace daltavik.client.DVDCreater
 
             this.Stop_IB_Click(null, null);
             this.ClickThumi = FilePath;
-            objC.menuFilePath = FilePath;
-            objC.objForm = this;
-            if (FilePath != objC.menuName)
+            customizeForm.menuFilePath = FilePath;
+            customizeForm.objForm = this;
+            if (FilePath != customizeForm.menuName)
             {
-                objC.cusDvdMenuInfo = ParamLists.dicDVDMenuInfo[FilePath];
+                customizeForm.cusDvdMenuInfo = ParamLists.dicDVDMenuInfo[FilePath];
             }
 
-            objC.ShowInTaskbar = true;
-            objC.ShowIcon = true;
-            objC.ShowDialog();
+            customizeForm.ShowInTaskbar = true;
+            customizeForm.ShowIcon = true;
+            customizeForm.ShowDialog();
             this.setControlEnble();
         }
 
@@ -1318,7 +1318,7 @@ namespace daltavik.client.DVDCreater
         private void UpdateControl()
         {
             this.customMenu1.Select();
-            this.objC.isNew = true;
+            this.customizeForm.isNew = true;
             if (!isLoadByProj || ParamLists.MenuInfo == null)
             {
                 if (ClickThumi != string.Empty)
@@ -1495,10 +1495,10 @@ namespace daltavik.client.DVDCreater
             }
 
             TotalFilePath.Remove(FilePath);
-            objC.isNew = true;
+            customizeForm.isNew = true;
             ParamLists.MenuInfo = new Dictionary<int, UtilityHelper.DVDMenuInfo>();
-            objC.getAllVideoStyle();
-            objC.setMenuToDic();
+            customizeForm.getAllVideoStyle();
+            customizeForm.setMenuToDic();
             this.customMenu1.Select();
             customMenu1.setEnble();
             this.Caption_Pic.Invalidate();
@@ -1518,7 +1518,7 @@ namespace daltavik.client.DVDCreater
             ParamLists.ListFileInfo.Reordering(customMenu1.ListFile.ToArray());
             TotalFilePath = customMenu1.ListFile;
             ParamLists.CheckSaveProject = true;
-            this.objC.isNew = true;
+            this.customizeForm.isNew = true;
         }
 
         private string GetFileSize(long bytes)
@@ -2141,11 +2141,11 @@ namespace daltavik.client.DVDCreater
                     }
                 }
 
-                objC.cusDvdMenuInfo = ParamLists.dicDVDMenuInfo[ParamLists.MenuInfo[0].thumImage];
-                objC.menuFilePath = ParamLists.MenuInfo[0].thumImage;
-                objC.menuName = ParamLists.MenuInfo[0].thumImage;
-                objC.isCreate = false;
-                objC.getAllVideoStyle();
+                customizeForm.cusDvdMenuInfo = ParamLists.dicDVDMenuInfo[ParamLists.MenuInfo[0].thumImage];
+                customizeForm.menuFilePath = ParamLists.MenuInfo[0].thumImage;
+                customizeForm.menuName = ParamLists.MenuInfo[0].thumImage;
+                customizeForm.isCreate = false;
+                customizeForm.getAllVideoStyle();
 
                 customMenu1.IsError = false;
                 this.setControlEnble();
