@@ -1547,7 +1547,7 @@ namespace daltavik.client.DVDCreater
         public String getFileDuration()
         {
             fileDuration = ParamLists.ListFileInfo.AllDurationSeconds;
-            String time = returnMSTimes(Convert.ToInt32(fileDuration));
+            String time = returnMinutes(Convert.ToInt32(fileDuration));
 
             return time + " min";
         }
@@ -1843,7 +1843,7 @@ namespace daltavik.client.DVDCreater
             this.moveDownToolStripMenuItem.Enabled = customMenu1.isMoveDownEnble;
         }
 
-        public static string returnMSTimes(int theSecond)
+        public static string returnMinutes(int theSecond)
         {
             int hour = 0;
             int minute = 0;
