@@ -1295,8 +1295,8 @@ namespace daltavik.client.DVDCreater
                 }
             }
 
-            object o = customMenu1.AddRange(fileName, thumbailPathStr, (itemInfo.MediaItem.MediaEndPos - itemInfo.MediaItem.MediaStartPos) / 1000000L);
-            customMenu1.SetItemAudioStreams(o, itemInfo.MediaItem, ParamLists.IsVideo(itemInfo.MediaItem.FileName));
+            object menuItem = customMenu1.AddRange(fileName, thumbailPathStr, (itemInfo.MediaItem.MediaEndPos - itemInfo.MediaItem.MediaStartPos) / 1000000L);
+            customMenu1.SetItemAudioStreams(menuItem, itemInfo.MediaItem, ParamLists.IsVideo(itemInfo.MediaItem.FileName));
 
             TotalFilePath.Add(fileName);
             OpenFilePath.Add(fileName);
