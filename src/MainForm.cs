@@ -247,7 +247,7 @@ namespace daltavik.client.DVDCreater
                     {
                         if (
                             MsgBox.Show("Information", 
-                                    "\n" + "\r" + "\n" + "\r" + "\n" + "\rYour current version is not the latest," + "\r" + "Update now?", 5))
+                                    "\n" + "\r" + "\n" + "\r" + "\n" + "\rYour current version is not the latest," + "\r" + "Update now?", MsgBox.TYPE.ALERT))
                         {
                             Process.Start(tempFilePath);
                         }
@@ -272,7 +272,7 @@ namespace daltavik.client.DVDCreater
             {
                 MsgBox.Show("Information",
                     "\n\r\n\r\n\rFile not found, file name is \"DRM.Update.exe\".",
-                    5);
+                    MsgBox.TYPE.ALERT);
                 return;
             }
 
@@ -296,7 +296,7 @@ namespace daltavik.client.DVDCreater
             }
             catch (Exception ex)
             {
-                MsgBox.Show("Information", "Failed to run DRM.Update.exe, error info:" + ex.Message, 5);
+                MsgBox.Show("Information", "Failed to run DRM.Update.exe, error info:" + ex.Message, MsgBox.TYPE.ALERT);
             }
         }
 
@@ -448,7 +448,7 @@ namespace daltavik.client.DVDCreater
                     string localMD5 = ParamLists.GetMD5(TempFilePath);
                     if (localMD5 == SysUp.UpdateMD5)
                     {
-                        if (MsgBox.Show("Information", "\n" + "\r" + "\n" + "\r" + "\n" + "\rYour current version is not the latest, Update now?", 2))
+                        if (MsgBox.Show("Information", "\n" + "\r" + "\n" + "\r" + "\n" + "\rYour current version is not the latest, Update now?", (int)SysMessageBoxButtons.YesNoOption))
                         {
                             System.Diagnostics.Process.Start(TempFilePath);
                         }
@@ -469,7 +469,7 @@ namespace daltavik.client.DVDCreater
             }
             else
             {
-                MsgBox.Show("Information", "\n" + "\r" + "\n" + "\r" + "\n" + "\rYour current version is already the latest", 5);
+                MsgBox.Show("Information", "\n" + "\r" + "\n" + "\r" + "\n" + "\rYour current version is already the latest", MsgBox.TYPE.ALERT);
             }
         }
 

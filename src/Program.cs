@@ -213,7 +213,7 @@ namespace daltavik.client.DVDCreater
             {
                 // This copy exits before it reaches the code below that wipes the Convert folder
                 // the running copy is using.
-                MsgBox.Show("Information", "\n\r\n\r\n\rDVD Maker is running!", 1);
+                MsgBox.Show("Information", "\n\r\n\r\n\rDVD Maker is running!", (int)SysMessageBoxButtons.OKOption);
                 return;
             }
 
