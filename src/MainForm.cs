@@ -457,8 +457,8 @@ namespace daltavik.client.DVDCreater
                 }
 
                 //Can't use the local download version, download it by the updater
-                Process[] thisproc = Process.GetProcesses();
-                foreach (Process p in thisproc)
+                Process[] processes = Process.GetProcesses();
+                foreach (Process p in processes)
                 {
                     if (p.ProcessName == Process.GetCurrentProcess().ProcessName)
                     {
@@ -930,8 +930,8 @@ namespace daltavik.client.DVDCreater
 
         private void MainForm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            Process[] thisproc = Process.GetProcesses();
-            foreach (Process p in thisproc)
+            Process[] processes = Process.GetProcesses();
+            foreach (Process p in processes)
             {
                 if (p.ProcessName.ToLower() == "daltavik.update")
                 {
