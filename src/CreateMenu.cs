@@ -559,7 +559,7 @@ namespace daltavik.client.DVDCreater
                 	mask = Bitmap.FromFile((btItemImage[thumbnail].seleteImage.Trim()).Replace('\\', '/')) as Bitmap;;
                 }
                 // Applied to each mask before it is stored for compositing.
-                ImageUtility.ooBm(mask);
+                ImageUtility.MakeMaskOpaque(mask);
                 if (!System.IO.Path.IsPathRooted(btItemImage[thumbnail].imageName.Trim()))
                 {
                 	buttonImage = Bitmap.FromFile((PublicUntility.ParamLists.templetePath + "\\" + btItemImage[thumbnail].imageName.Trim().Replace("/", "\\")).Replace('\\', '/')) as Bitmap;;

@@ -1603,7 +1603,7 @@ namespace daltavik.client.DVDCreater
 
                 
 
-                ImageUtility.ooBm(bmMask);
+                ImageUtility.MakeMaskOpaque(bmMask);
 
 
 

@@ -34,7 +34,7 @@ namespace daltavik.client.DVDCreater
         private string SelectFilePath = string.Empty;
         private System.Random ran = new System.Random();
 
-        public Customize objC = new Customize();
+        public Customize customizeForm = new Customize();
         public Setting objSet = new Setting();
 
         private const int MSG_RENDER_END = 0x07EA;
@@ -46,8 +46,8 @@ namespace daltavik.client.DVDCreater
 
         private List<PublicUntility.FileItemInfo> _lstFileInfoByProject;
 
-        private List<string> listFind = new List<string>();//add failed.
-        private List<string> ListAdd = new List<string>();
+        private List<string> ListNotAdded = new List<string>();//add failed.
+        private List<string> ListSameName = new List<string>();
         private List<string> ListNoFound = new List<string>();
         private List<string> TotalFilePath = new List<string>();
         private List<string> OpenFilePath = new List<string>();
@@ -165,11 +165,11 @@ namespace daltavik.client.DVDCreater
 
             this.Play_IB.Enabled = false;
 
-            EventHandler c = delegate
+            EventHandler capacityUpdate = delegate
             {
                 UpdateDVDCapacityStr();
             };
-            PublicUntility.ParamLists.ListFileInfo.AllSizeChanged += c;
+            PublicUntility.ParamLists.ListFileInfo.AllSizeChanged += capacityUpdate;
             PublicUntility.ParamLists.ListFileInfo.FileListChanged += ListFileInfo_FileListChanged;
 
             DiscSize = MainForm.DVD_CAPACITY_D5;
@@ -226,7 +226,7 @@ namespace daltavik.client.DVDCreater
                 File.Delete(Application.StartupPath + "\\DVD&CD光盘刻录SDK授权说明(DVD&CD Burning SDK license).txt");
             }
 
-            ReadDelegate rd = FillDataTable;
+            ReadDelegate rd = CheckUpdateOnStart;
             rd.BeginInvoke(null, null);
             if (!string.IsNullOrEmpty(DvepFilePath))
             {
@@ -234,7 +234,7 @@ namespace daltavik.client.DVDCreater
             }
         }
 
-        private void FillDataTable()
+        private void CheckUpdateOnStart()
         { 
             if (SysUp.NeedUpdate())
             {
@@ -242,12 +242,12 @@ namespace daltavik.client.DVDCreater
 
                 if (File.Exists(tempFilePath))
                 {
-                    string m5LocalPath = ParamLists.GetMD5(tempFilePath);
-                    if (m5LocalPath == SysUp.UpdateMD5)
+                    string localMD5 = ParamLists.GetMD5(tempFilePath);
+                    if (localMD5 == SysUp.UpdateMD5)
                     {
                         if (
                             MsgBox.Show("Information", 
-                                    "\n" + "\r" + "\n" + "\r" + "\n" + "\rYour current version is not the latest," + "\r" + "Update now?", 5))
+                                    "\n" + "\r" + "\n" + "\r" + "\n" + "\rYour current version is not the latest," + "\r" + "Update now?", MsgBox.TYPE.ALERT))
                         {
                             Process.Start(tempFilePath);
                         }
@@ -272,7 +272,7 @@ namespace daltavik.client.DVDCreater
             {
                 MsgBox.Show("Information",
                     "\n\r\n\r\n\rFile not found, file name is \"DRM.Update.exe\".",
-                    5);
+                    MsgBox.TYPE.ALERT);
                 return;
             }
 
@@ -281,7 +281,7 @@ namespace daltavik.client.DVDCreater
                 ReleaseInfo.ReleaseURL,
                 ReleaseInfo.UpgradeURL,
                 ReleaseInfo.Version,
-                SysUp.AutoVersion,
+                SysUp.ServerVersion,
                 false,
                 SysUp.UpdateFile,
                 SysUp.UpdateMD5);
@@ -296,7 +296,7 @@ namespace daltavik.client.DVDCreater
             }
             catch (Exception ex)
             {
-                MsgBox.Show("Information", "Failed to run DRM.Update.exe, error info:" + ex.Message, 5);
+                MsgBox.Show("Information", "Failed to run DRM.Update.exe, error info:" + ex.Message, MsgBox.TYPE.ALERT);
             }
         }
 
@@ -368,8 +368,8 @@ namespace daltavik.client.DVDCreater
             Stop_IB_Click(null, null);
             ParamLists.ListFileInfo.Clear();
             ParamLists.MenuInfo = new Dictionary<int, UtilityHelper.DVDMenuInfo>();
-            objC.getAllVideoStyle();
-            objC.setMenuToDic();
+            customizeForm.getAllVideoStyle();
+            customizeForm.setMenuToDic();
             this.customMenu1.Select();
 
             if (ParamLists.ListFileInfo.AllSize <= DiscSize)
@@ -381,7 +381,7 @@ namespace daltavik.client.DVDCreater
             this.setControlEnble();
             this.setMenuEnble();
 
-            objC.isNew = true;
+            customizeForm.isNew = true;
         }
 
         private void dVDProjectToolStripMenuItem_Click(object sender, EventArgs e)
@@ -445,10 +445,10 @@ namespace daltavik.client.DVDCreater
                 string TempFilePath = SysUp.tempUpdatePath + "\\" + SysUp.UpdateFile;
                 if (File.Exists(TempFilePath))
                 {
-                    string m5LocalPath = ParamLists.GetMD5(TempFilePath);
-                    if (m5LocalPath == SysUp.UpdateMD5)
+                    string localMD5 = ParamLists.GetMD5(TempFilePath);
+                    if (localMD5 == SysUp.UpdateMD5)
                     {
-                        if (MsgBox.Show("Information", "\n" + "\r" + "\n" + "\r" + "\n" + "\rYour current version is not the latest, Update now?", 2))
+                        if (MsgBox.Show("Information", "\n" + "\r" + "\n" + "\r" + "\n" + "\rYour current version is not the latest, Update now?", (int)SysMessageBoxButtons.YesNoOption))
                         {
                             System.Diagnostics.Process.Start(TempFilePath);
                         }
@@ -457,8 +457,8 @@ namespace daltavik.client.DVDCreater
                 }
 
                 //Can't use the local download version, download it by the updater
-                Process[] thisproc = Process.GetProcesses();
-                foreach (Process p in thisproc)
+                Process[] processes = Process.GetProcesses();
+                foreach (Process p in processes)
                 {
                     if (p.ProcessName == Process.GetCurrentProcess().ProcessName)
                     {
@@ -469,7 +469,7 @@ namespace daltavik.client.DVDCreater
             }
             else
             {
-                MsgBox.Show("Information", "\n" + "\r" + "\n" + "\r" + "\n" + "\rYour current version is already the latest", 5);
+                MsgBox.Show("Information", "\n" + "\r" + "\n" + "\r" + "\n" + "\rYour current version is already the latest", MsgBox.TYPE.ALERT);
             }
         }
 
@@ -491,10 +491,10 @@ namespace daltavik.client.DVDCreater
                 {
                     MediaItem objItem = itemInfo.MediaItem;
 
-                    DECODER_INFO objPlay = itemInfo.MediaItem.Info;
+                    DECODER_INFO decoderInfo = itemInfo.MediaItem.Info;
                     // 1.
-                    objPlay.m_Thumbnail = thumbnailPath;
-                    objItem.Info = objPlay;
+                    decoderInfo.m_Thumbnail = thumbnailPath;
+                    objItem.Info = decoderInfo;
                     itemInfo.MediaItem = objItem;
                     // 2.
                     itemInfo.Thumbnail = Image.FromFile(thumbnailPath.Replace('\\', '/'));
@@ -689,12 +689,12 @@ namespace daltavik.client.DVDCreater
         {
             switch (m.Msg)
             {
-                case 0x00A3: //WM_NCLBUTTONDBLCLK
+                case Win32.WM_NCLBUTTONDBLCLK: //WM_NCLBUTTONDBLCLK
                     {
                         m.Result = (IntPtr)0;
                         return;
                     }
-                case 0x0086: //WM_NCACTIVATE
+                case Win32.WM_NCACTIVATE: //WM_NCACTIVATE
                     {
                         if (m.WParam == new IntPtr(0x00))
                         {
@@ -703,7 +703,7 @@ namespace daltavik.client.DVDCreater
 
                         return;
                     }
-                case 0x0084: //WM_NCHITTEST  
+                case Win32.WM_NCHITTEST: //WM_NCHITTEST  
                     WM_NCHITTEST(ref m);
                     return;
                 case 0x0005: //WM_SIZE
@@ -720,7 +720,7 @@ namespace daltavik.client.DVDCreater
                         return;
                     }
                 case 0x0083: //WM_NCCALCSIZE
-                case 0x0085: //WM_NCPAINT
+                case Win32.WM_NCPAINT: //WM_NCPAINT
                 case 0x0608:
                     return;
             }
@@ -851,15 +851,15 @@ namespace daltavik.client.DVDCreater
         private void subItem_ItemClick(string FilePath)
         {
             ParamLists.MenuInfo = new Dictionary<int, UtilityHelper.DVDMenuInfo>();
-            this.objC.menuFilePath = FilePath;
+            this.customizeForm.menuFilePath = FilePath;
             ParamLists.musicPath = "";
             ParamLists.CustomizeBgPath = "";
             this.ClickThumi = FilePath;
-            objC.objForm = this;
-            objC.cusDvdMenuInfo = ParamLists.dicDVDMenuInfo[FilePath];
+            customizeForm.objForm = this;
+            customizeForm.cusDvdMenuInfo = ParamLists.dicDVDMenuInfo[FilePath];
             ParamLists.textInfo = new Dictionary<int, UtilityHelper.TextInfo>(); //Set every text are default.
-            objC.getAllVideoStyle();
-            objC.setMenuToDic();
+            customizeForm.getAllVideoStyle();
+            customizeForm.setMenuToDic();
             this.setControlEnble();
         }
 
@@ -875,16 +875,16 @@ namespace daltavik.client.DVDCreater
 
             this.Stop_IB_Click(null, null);
             this.ClickThumi = FilePath;
-            objC.menuFilePath = FilePath;
-            objC.objForm = this;
-            if (FilePath != objC.menuName)
+            customizeForm.menuFilePath = FilePath;
+            customizeForm.objForm = this;
+            if (FilePath != customizeForm.menuName)
             {
-                objC.cusDvdMenuInfo = ParamLists.dicDVDMenuInfo[FilePath];
+                customizeForm.cusDvdMenuInfo = ParamLists.dicDVDMenuInfo[FilePath];
             }
 
-            objC.ShowInTaskbar = true;
-            objC.ShowIcon = true;
-            objC.ShowDialog();
+            customizeForm.ShowInTaskbar = true;
+            customizeForm.ShowIcon = true;
+            customizeForm.ShowDialog();
             this.setControlEnble();
         }
 
@@ -930,8 +930,8 @@ namespace daltavik.client.DVDCreater
 
         private void MainForm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            Process[] thisproc = Process.GetProcesses();
-            foreach (Process p in thisproc)
+            Process[] processes = Process.GetProcesses();
+            foreach (Process p in processes)
             {
                 if (p.ProcessName.ToLower() == "daltavik.update")
                 {
@@ -964,34 +964,34 @@ namespace daltavik.client.DVDCreater
                 if (p_pos.X <= Border)
                 {
                     if (p_pos.Y <= Border)
-                        m.Result = (IntPtr)13;//Top - left.
+                        m.Result = (IntPtr)Win32.HTTOPLEFT;//Top - left.
                     else if (p_pos.Y > this.Height - Border)
-                        m.Result = (IntPtr)16;//Left - bottom.
+                        m.Result = (IntPtr)Win32.HTBOTTOMLEFT;//Left - bottom.
                     else
-                        m.Result = (IntPtr)10;//Left.
+                        m.Result = (IntPtr)Win32.HTLEFT;//Left.
                 }
                 else if (p_pos.X >= this.Width - Border)
                 {
                     if (p_pos.Y <= Border)
-                        m.Result = (IntPtr)14;//Top - right.
+                        m.Result = (IntPtr)Win32.HTTOPRIGHT;//Top - right.
                     else if (p_pos.Y >= this.Height - Border)
-                        m.Result = (IntPtr)17;//Bottom - right.
+                        m.Result = (IntPtr)Win32.HTBOTTOMRIGHT;//Bottom - right.
                     else
-                        m.Result = (IntPtr)11;//Right.
+                        m.Result = (IntPtr)Win32.HTRIGHT;//Right.
                 }
                 else
                 {
                     if (p_pos.Y <= Border)
-                        m.Result = (IntPtr)12;//Top.
+                        m.Result = (IntPtr)Win32.HTTOP;//Top.
                     else if (p_pos.Y >= this.Height - Border)
-                        m.Result = (IntPtr)15;//Bottom.
+                        m.Result = (IntPtr)Win32.HTBOTTOM;//Bottom.
                     else
-                        m.Result = (IntPtr)2;//Title.
+                        m.Result = (IntPtr)Win32.HTCAPTION;//Title.
                 }
             }
             else
             {
-                m.Result = (IntPtr)2;//Title.
+                m.Result = (IntPtr)Win32.HTCAPTION;//Title.
             }
         }
 
@@ -1132,14 +1132,14 @@ namespace daltavik.client.DVDCreater
                 this.Caption_Pic.Invalidate();
                 string strMessage = "";
                 //添加失败信息提示
-                if (listFind.Count > 0)
+                if (ListNotAdded.Count > 0)
                 {
-                    strMessage = this.GetMessageByError(listFind, "\r\n" + "\r\n" + "File was not added.\r\n");
+                    strMessage = this.GetMessageByError(ListNotAdded, "\r\n" + "\r\n" + "File was not added.\r\n");
                 }
-                if (ListAdd.Count > 0)
+                if (ListSameName.Count > 0)
                 {
                     string str = strMessage != "" ? strMessage + "\r\n" + "\r\n" + "File with the same name " : "\r\n" + "\r\n" + "File with the same name ";
-                    strMessage = this.GetMessageByError(ListAdd, str);
+                    strMessage = this.GetMessageByError(ListSameName, str);
                     strMessage += " already exists.\r\n";
                 }
                 if (ListNoFound.Count > 0)
@@ -1184,8 +1184,8 @@ namespace daltavik.client.DVDCreater
             Action ac = obj as Action;
             try
             {
-                listFind.Clear();
-                ListAdd.Clear();
+                ListNotAdded.Clear();
+                ListSameName.Clear();
                 ListNoFound.Clear();
                 for (int i = 0; i < NativeConstants.OpenFiles.Length; i++)
                 {
@@ -1211,32 +1211,32 @@ namespace daltavik.client.DVDCreater
                         Marshal.FreeHGlobal(pThumb);
                         if (0 == flag)
                         {
-                            DECODER_INFO objPayer = (DECODER_INFO)Marshal.PtrToStructure(ptr, typeof(DECODER_INFO));
+                            DECODER_INFO decoderInfo = (DECODER_INFO)Marshal.PtrToStructure(ptr, typeof(DECODER_INFO));
 
-                            if (objPayer.m_bVideoStream == 0
-                                || objPayer.m_AudioStreamCount == 0
-                                || objPayer.m_Duration <= 0L)
+                            if (decoderInfo.m_bVideoStream == 0
+                                || decoderInfo.m_AudioStreamCount == 0
+                                || decoderInfo.m_Duration <= 0L)
                             {
-                                System.Diagnostics.Trace.WriteLine("[Error] Failed add file, file=" + path + ", videoStream=" + objPayer.m_bVideoStream
-                                    + ", audioStreamCount=" + objPayer.m_AudioStreamCount + ", duration=" + objPayer.m_Duration + ".");
-                                listFind.Add(name);
+                                System.Diagnostics.Trace.WriteLine("[Error] Failed add file, file=" + path + ", videoStream=" + decoderInfo.m_bVideoStream
+                                    + ", audioStreamCount=" + decoderInfo.m_AudioStreamCount + ", duration=" + decoderInfo.m_Duration + ".");
+                                ListNotAdded.Add(name);
                                 continue;
                             }
 
                             if (File.Exists(thumbailPathStr))
                             {
-                                AddItemByMediaItem(path, name, thumbailPathStr, ref isError, objPayer);
+                                AddItemByMediaItem(path, name, thumbailPathStr, ref isError, decoderInfo);
                             }
                         }
 
                         if (isError)
                         {
-                            listFind.Add(name);
+                            ListNotAdded.Add(name);
                         }
                     }
                     else
                     {
-                        ListAdd.Add(name);
+                        ListSameName.Add(name);
                     }
                 }
 
@@ -1253,13 +1253,13 @@ namespace daltavik.client.DVDCreater
             }
         }
 
-        private void AddItemByMediaItem(string fileName, string fileNameWithoutExt, string thumbailPathStr, ref bool isError, DECODER_INFO objPlayer)
+        private void AddItemByMediaItem(string fileName, string fileNameWithoutExt, string thumbailPathStr, ref bool isError, DECODER_INFO decoderInfo)
         {
             ParamLists.fileStr = fileName;
 
             FileItemInfo itemInfo = new FileItemInfo();
             itemInfo.FileName = fileName;
-            itemInfo.MediaItem = MediaItem.CreateMediaItem(fileName, objPlayer);
+            itemInfo.MediaItem = MediaItem.CreateMediaItem(fileName, decoderInfo);
             itemInfo.ScreenshotFolder = ParamLists.ConvertPath + @"FramPic\" + fileNameWithoutExt;
             itemInfo.Thumbnail = Image.FromFile(thumbailPathStr.Replace('\\', '/'));
 
@@ -1295,8 +1295,8 @@ namespace daltavik.client.DVDCreater
                 }
             }
 
-            object o = customMenu1.AddRange(fileName, thumbailPathStr, (itemInfo.MediaItem.MediaEndPos - itemInfo.MediaItem.MediaStartPos) / 1000000L);
-            customMenu1.SetItemAudioStreams(o, itemInfo.MediaItem, ParamLists.IsVideo(itemInfo.MediaItem.FileName));
+            object menuItem = customMenu1.AddRange(fileName, thumbailPathStr, (itemInfo.MediaItem.MediaEndPos - itemInfo.MediaItem.MediaStartPos) / 1000000L);
+            customMenu1.SetItemAudioStreams(menuItem, itemInfo.MediaItem, ParamLists.IsVideo(itemInfo.MediaItem.FileName));
 
             TotalFilePath.Add(fileName);
             OpenFilePath.Add(fileName);
@@ -1318,7 +1318,7 @@ namespace daltavik.client.DVDCreater
         private void UpdateControl()
         {
             this.customMenu1.Select();
-            this.objC.isNew = true;
+            this.customizeForm.isNew = true;
             if (!isLoadByProj || ParamLists.MenuInfo == null)
             {
                 if (ClickThumi != string.Empty)
@@ -1371,24 +1371,24 @@ namespace daltavik.client.DVDCreater
             {
                 Bitmap image = Properties.Resources.Table;
                 Rectangle rect = new Rectangle(0, 0, 73, 47);
-                int i1 = this.getCaption();
-                if (i1 == 0)
+                int captionFrame = this.getCaption();
+                if (captionFrame == 0)
                 {
                     using (Bitmap cut = KiCut(image, 0, 0, 73, 47))
                     {
                         e.Graphics.DrawImage(cut, rect);
                     }
                 }
-                else if (i1 < 13)
+                else if (captionFrame < 13)
                 {
-                    using (Bitmap cut = KiCut(image, 73 * i1, 0, 73, 47))
+                    using (Bitmap cut = KiCut(image, 73 * captionFrame, 0, 73, 47))
                     {
                         e.Graphics.DrawImage(cut, rect);
                     }
                 }
                 else
                 {
-                    using (Bitmap cut = KiCut(image, 73 * (26 - i1), 54, 73, 47))
+                    using (Bitmap cut = KiCut(image, 73 * (26 - captionFrame), 54, 73, 47))
                     {
                         e.Graphics.DrawImage(cut, rect);
                     }
@@ -1495,10 +1495,10 @@ namespace daltavik.client.DVDCreater
             }
 
             TotalFilePath.Remove(FilePath);
-            objC.isNew = true;
+            customizeForm.isNew = true;
             ParamLists.MenuInfo = new Dictionary<int, UtilityHelper.DVDMenuInfo>();
-            objC.getAllVideoStyle();
-            objC.setMenuToDic();
+            customizeForm.getAllVideoStyle();
+            customizeForm.setMenuToDic();
             this.customMenu1.Select();
             customMenu1.setEnble();
             this.Caption_Pic.Invalidate();
@@ -1518,26 +1518,26 @@ namespace daltavik.client.DVDCreater
             ParamLists.ListFileInfo.Reordering(customMenu1.ListFile.ToArray());
             TotalFilePath = customMenu1.ListFile;
             ParamLists.CheckSaveProject = true;
-            this.objC.isNew = true;
+            this.customizeForm.isNew = true;
         }
 
-        private string GetFileSize(long L)
+        private string GetFileSize(long bytes)
         {
             float size;
             string unit = "";
-            if (L >= 1000000000L)
+            if (bytes >= 1000000000L)
             {
-                size = L / 1e+09f;
+                size = bytes / 1e+09f;
                 unit = "GB";
             }
-            else if (L >= 1000000L)
+            else if (bytes >= 1000000L)
             {
-                size = L / 1e+06f;
+                size = bytes / 1e+06f;
                 unit = "MB";
             }
             else
             {
-                size = L / 1000f;
+                size = bytes / 1000f;
                 unit = "KB";
             }
             string sizeStr = size.ToString("0.0");
@@ -1547,7 +1547,7 @@ namespace daltavik.client.DVDCreater
         public String getFileDuration()
         {
             fileDuration = ParamLists.ListFileInfo.AllDurationSeconds;
-            String time = returnMSTimes(Convert.ToInt32(fileDuration));
+            String time = returnMinutes(Convert.ToInt32(fileDuration));
 
             return time + " min";
         }
@@ -1610,9 +1610,7 @@ namespace daltavik.client.DVDCreater
             {
                 MediaItem objPlayerConverter = fileInfo.MediaItem;
 
-                int tmpPlayerConverter = System.Runtime.InteropServices.Marshal.SizeOf(objPlayerConverter);
-
-                IntPtr ptrPlayerConverter = System.Runtime.InteropServices.Marshal.AllocHGlobal(tmpPlayerConverter);
+                IntPtr ptrPlayerConverter = System.Runtime.InteropServices.Marshal.AllocHGlobal(System.Runtime.InteropServices.Marshal.SizeOf(objPlayerConverter));
                 System.Runtime.InteropServices.Marshal.StructureToPtr(objPlayerConverter, ptrPlayerConverter, false);
                 playerRes = NativeMethods.VideoConverter_Render(ptrPlayerConverter,
                                                             this.Player_Panel.Handle,
@@ -1845,7 +1843,7 @@ namespace daltavik.client.DVDCreater
             this.moveDownToolStripMenuItem.Enabled = customMenu1.isMoveDownEnble;
         }
 
-        public static string returnMSTimes(int theSecond)
+        public static string returnMinutes(int theSecond)
         {
             int hour = 0;
             int minute = 0;
@@ -2143,11 +2141,11 @@ namespace daltavik.client.DVDCreater
                     }
                 }
 
-                objC.cusDvdMenuInfo = ParamLists.dicDVDMenuInfo[ParamLists.MenuInfo[0].thumImage];
-                objC.menuFilePath = ParamLists.MenuInfo[0].thumImage;
-                objC.menuName = ParamLists.MenuInfo[0].thumImage;
-                objC.isCreate = false;
-                objC.getAllVideoStyle();
+                customizeForm.cusDvdMenuInfo = ParamLists.dicDVDMenuInfo[ParamLists.MenuInfo[0].thumImage];
+                customizeForm.menuFilePath = ParamLists.MenuInfo[0].thumImage;
+                customizeForm.menuName = ParamLists.MenuInfo[0].thumImage;
+                customizeForm.isCreate = false;
+                customizeForm.getAllVideoStyle();
 
                 customMenu1.IsError = false;
                 this.setControlEnble();

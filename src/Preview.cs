@@ -1549,7 +1549,7 @@ namespace daltavik.client.DVDCreater
         {
             string[] picName = pic.Name.Split('|');
             Bitmap img = (Bitmap)Image.FromFile(picName[0].Replace('\\', '/'));
-            ImageUtility.ooBm(img);
+            ImageUtility.MakeMaskOpaque(img);
 
             if (maskImages.ContainsKey(pic))
             {

@@ -166,9 +166,9 @@ namespace daltavik.client.DVDCreater
             try
             {
                 RegistryKey key = Registry.ClassesRoot.OpenSubKey(@"http\shell\open\command\");
-                string sBrowserName = key.GetValue("").ToString();
+                string browserCommand = key.GetValue("").ToString();
                 // The command names the browser first, quoted when its path holds spaces.
-                ParamLists.DefaultBrowser = sBrowserName.StartsWith("\"") ? sBrowserName.Split('"')[1] : sBrowserName.Split(' ')[0];
+                ParamLists.DefaultBrowser = browserCommand.StartsWith("\"") ? browserCommand.Split('"')[1] : browserCommand.Split(' ')[0];
             }
             catch (Exception)
             {
@@ -213,7 +213,7 @@ namespace daltavik.client.DVDCreater
             {
                 // This copy exits before it reaches the code below that wipes the Convert folder
                 // the running copy is using.
-                MsgBox.Show("Information", "\n\r\n\r\n\rDVD Maker is running!", 1);
+                MsgBox.Show("Information", "\n\r\n\r\n\rDVD Maker is running!", (int)SysMessageBoxButtons.OKOption);
                 return;
             }
 
@@ -241,13 +241,13 @@ namespace daltavik.client.DVDCreater
             }
 
             //Init Folders.
-            string PATH = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + ReleaseInfo.CompanyName + "\\" + ReleaseInfo.ProductName;
+            string productDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\" + ReleaseInfo.CompanyName + "\\" + ReleaseInfo.ProductName;
             // Work folders live under the user's application data folder, one set per company and
             // product.
-            ParamLists.ConvertPath = PATH + "\\Convert";
-            ParamLists.BurnPath = PATH + "\\Burn";
-            ParamLists.TempBurnPath = PATH + "\\Temp";
-            ParamLists.templetePath = PATH + "\\Templete";
+            ParamLists.ConvertPath = productDataFolder + "\\Convert";
+            ParamLists.BurnPath = productDataFolder + "\\Burn";
+            ParamLists.TempBurnPath = productDataFolder + "\\Temp";
+            ParamLists.templetePath = productDataFolder + "\\Templete";
             try
             {
                 // Convert is wiped and recreated on every launch, so nothing from an earlier run
@@ -303,15 +303,15 @@ namespace daltavik.client.DVDCreater
             {
                 // Every argument naming an existing file is joined with single spaces, and other
                 // arguments are dropped. With no such file the path becomes empty.
-                string sz = "";
+                string projectFiles = "";
                 for (int i = 0; i < args.Length; i++)
                 {
                     if (File.Exists(args[i]))
                     {
-                        sz = sz + " " + args[i];
+                        projectFiles = projectFiles + " " + args[i];
                     }
                 }
-                MainForm.DvepFilePath = sz.Trim();
+                MainForm.DvepFilePath = projectFiles.Trim();
             }
 
             //Check current user.
