@@ -603,12 +603,12 @@ namespace daltavik.client.DVDCreater
                         if (blocks > 4.5 * 1024 * 1024 * 1024)
                         {
                             //dual layer
-                            ObjMain.DiscSize = 8507991552L;
+                            ObjMain.DiscSize = MainForm.DVD_CAPACITY_D9;
                         }
                         else
                         {
                             //single layer
-                            ObjMain.DiscSize = 4528780736L;
+                            ObjMain.DiscSize = MainForm.DVD_CAPACITY_D5;
                         }
                         ObjMain.Caption_Pic.Invalidate();
                         //check the writable disc size.
