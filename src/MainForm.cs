@@ -689,12 +689,12 @@ namespace daltavik.client.DVDCreater
         {
             switch (m.Msg)
             {
-                case Win32.WM_NCLBUTTONDBLCLK: //WM_NCLBUTTONDBLCLK
+                case Win32.WM_NCLBUTTONDBLCLK:
                     {
                         m.Result = (IntPtr)0;
                         return;
                     }
-                case Win32.WM_NCACTIVATE: //WM_NCACTIVATE
+                case Win32.WM_NCACTIVATE:
                     {
                         if (m.WParam == new IntPtr(0x00))
                         {
@@ -703,7 +703,7 @@ namespace daltavik.client.DVDCreater
 
                         return;
                     }
-                case Win32.WM_NCHITTEST: //WM_NCHITTEST  
+                case Win32.WM_NCHITTEST:
                     WM_NCHITTEST(ref m);
                     return;
                 case 0x0005: //WM_SIZE
@@ -720,7 +720,7 @@ namespace daltavik.client.DVDCreater
                         return;
                     }
                 case 0x0083: //WM_NCCALCSIZE
-                case Win32.WM_NCPAINT: //WM_NCPAINT
+                case Win32.WM_NCPAINT:
                 case 0x0608:
                     return;
             }
